@@ -1,0 +1,45 @@
+namespace draroVel
+{    
+    partial class zRichTextBox
+    {
+        /// <summary> 
+        /// Required designer variable.
+        /// </summary>
+        private System.ComponentModel.IContainer components = null;
+
+        /// <summary> 
+        /// Clean up any resources being used.
+        /// </summary>
+        /// <param name="disposing">true if managed resources should be disposed; otherwise, false.</param>
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        #region Component Designer generated code
+
+        /// <summary> 
+        /// Required method for Designer support - do not modify 
+        /// the contents of this method with the code editor.
+        /// </summary>
+        private void InitializeComponent()
+        {
+            this.SuspendLayout();
+            // 
+            // zRichTextBox
+            // 
+            this.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(50)))), ((int)(((byte)(91)))), ((int)(((byte)(137)))));
+            this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.zRichTextBox_KeyDown);
+            this.Enter += new System.EventHandler(this.zRichTextBox_Enter);
+            this.Validating += new System.ComponentModel.CancelEventHandler(this.zRichTextBox_Validating);
+            this.ResumeLayout(false);
+
+        }
+
+        #endregion
+    }
+}

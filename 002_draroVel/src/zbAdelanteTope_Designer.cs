@@ -1,0 +1,52 @@
+namespace draroVel
+{
+    partial class zbAdelanteTope
+    {
+        /// <summary> 
+        /// Required designer variable.
+        /// </summary>
+        private System.ComponentModel.IContainer components = null;
+
+        /// <summary> 
+        /// Clean up any resources being used.
+        /// </summary>
+        /// <param name="disposing">true if managed resources should be disposed; otherwise, false.</param>
+        protected override void Dispose(bool disposing)
+        {
+            // components stays null unless the designer adds non-visual components; base.Dispose
+            // is always called so the button itself is released.
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        #region Component Designer generated code
+
+        /// <summary> 
+        /// Required method for Designer support - do not modify 
+        /// the contents of this method with the code editor.
+        /// </summary>
+        private void InitializeComponent()
+        {
+            this.SuspendLayout();
+            // 
+            // zbAdelanteTope
+            // 
+            this.Descripcion = "Ultimo";
+            this.FlatAppearance.BorderSize = 0;
+            this.FlatAppearance.MouseDownBackColor = System.Drawing.Color.Transparent;
+            this.FlatAppearance.MouseOverBackColor = System.Drawing.Color.Transparent;
+            this.Image = global::draroVel.Properties.Resources.adelanteTope_01;
+            this.ImgDisabled = global::draroVel.Properties.Resources.adelanteTope_03;
+            this.ImgEnabled = global::draroVel.Properties.Resources.adelanteTope_01;
+            this.ImgHover = global::draroVel.Properties.Resources.adelanteTope_02;
+            this.MinimumSize = new System.Drawing.Size(35, 35);
+            this.ResumeLayout(false);
+
+        }
+
+        #endregion
+    }
+}

@@ -1,0 +1,9 @@
+namespace BrasaTo.demohka {
+    using System.Web.Services;
+    using System.Web.Services.Protocols;
+    using System.Xml.Serialization;
+    
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.6.1038.0")]
+    public delegate void DescargaCDRCompletedEventHandler(object sender, DescargaCDRCompletedEventArgs e);
+}

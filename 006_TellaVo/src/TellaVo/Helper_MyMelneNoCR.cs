@@ -1,0 +1,8 @@
+using System.Data.Sql;
+
+namespace TellaVo
+{
+    public class Helper_MyMelneNoCR
+    {
+    }
+}
