@@ -8,6 +8,11 @@ namespace Log.Service.Contract.Constants
         llNormal = 0,
         llNormalR = 1,
         llDetail = 2,
-        llComplete = 3
+        llComplete = 3,
+        // Names the logger and its callers use for the same four levels.
+        Normal = llNormal,
+        Low = llNormalR,
+        High = llDetail,
+        Milestones = llComplete
     }
 }

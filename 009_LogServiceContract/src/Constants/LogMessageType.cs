@@ -12,6 +12,18 @@ namespace Log.Service.Contract.Constants
         mkCritic = 4,
         mkDebug = 5,
         mkCipher = 6,
-        mkNone = 7
+        mkNone = 7,
+        // Names the logger and its callers use for the same kinds.
+        Traces = mkOperation,
+        Milestone = mkInform,
+        Warning = mkInform,
+        Report = mkReport,
+        Exception = mkException,
+        Error = mkException,
+        Critic = mkCritic,
+        Fatal = mkCritic,
+        DebugMode = mkDebug,
+        Encrypted = mkCipher,
+        Nothing = mkNone
     }
 }

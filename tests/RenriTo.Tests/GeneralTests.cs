@@ -1,0 +1,17 @@
+using RenriTo;
+using Xunit;
+
+namespace RenriTo.Tests
+{
+    public class GeneralTests
+    {
+        [Fact]
+        public void Encode_GivesTheTextThatDecodesBack()
+        {
+            string encriptado;
+            General.Encode("clave secreta", out encriptado);
+            Assert.NotEqual("clave secreta", encriptado);
+            Assert.Equal("clave secreta", IniCryptClass.Decode(encriptado));
+        }
+    }
+}
