@@ -125,5 +125,10 @@ namespace WelveLor {
             this.ConnBase = null;
             return null;
         }
+
+        // Ningun modulo queda exento de las validaciones de la licencia.
+        private bool isGeneric(string moduleName) {
+            return false;
+        }
     }
 }

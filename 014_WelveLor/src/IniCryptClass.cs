@@ -20,6 +20,15 @@ namespace WelveLor
 
         #endregion
 
+        /// <summary>
+        /// Ключ задается при создании
+        /// </summary>
+        /// <param name="servCode"></param>
+        public IniCryptClass(string servCode)
+        {
+            _servCode = servCode;
+        }
+
         #region Шифровка и дешифровка
 
         /// <summary>

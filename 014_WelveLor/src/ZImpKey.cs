@@ -1030,7 +1030,7 @@ namespace WelveLor
                         }
                         else
                         {
-                            uint intCantLicencias = o.Get_Variable_Numeric(lintValue, md5Class.HashParam(lintValue.ToString(), "S"), SntKey.getLicHandle(), string.Empty);
+                            int intCantLicencias = o.Get_Variable_Numeric(lintValue, md5Class.HashParam(lintValue.ToString(), "S"), SntKey.getLicHandle(), string.Empty);
                             Valor = intCantLicencias.ToString();
                         }
                         int start = fi.Name.IndexOf("R_");
