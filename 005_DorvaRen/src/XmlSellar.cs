@@ -357,9 +357,9 @@ namespace DorvaRen
                     _log.Write(mDescripcionError, global::Log.Service.Contract.Constants.LogMessageType.Error);
                     return;
                 }
-                if (My.MyProject.Computer.FileSystem.FileExists(OutXmlPath))
+                if (System.IO.File.Exists(OutXmlPath))
                 {
-                    XMLLeido = My.MyProject.Computer.FileSystem.ReadAllText(OutXmlPath);
+                    XMLLeido = System.IO.File.ReadAllText(OutXmlPath);
                 }
 
                 _log.Write("Cadena original: " + strCadenaOriginal, global::Log.Service.Contract.Constants.LogMessageType.Error);
