@@ -1,5 +1,14 @@
 namespace ConectorBase21 {
     [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "4.6.81.0")]
+    public delegate void CargarCertificadoCompletedEventHandler(object sender, CargarCertificadoCompletedEventArgs e);
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "4.6.81.0")]
+    public delegate void ComunicacionBajaCompletedEventHandler(object sender, ComunicacionBajaCompletedEventArgs e);
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "4.6.81.0")]
+    public delegate void DescargaArchivoCompletedEventHandler(object sender, DescargaArchivoCompletedEventArgs e);
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "4.6.81.0")]
     public delegate void EnviarCompletedEventHandler(object sender, EnviarCompletedEventArgs e);
     
     [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "4.6.81.0")]

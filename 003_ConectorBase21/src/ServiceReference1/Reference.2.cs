@@ -1061,15 +1061,3 @@ namespace ConectorBase21.ServiceReference1 {
         }
     }
 }
-
-namespace ConectorBase21 {
-    
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "4.6.81.0")]
-    public delegate void CargarCertificadoCompletedEventHandler(object sender, CargarCertificadoCompletedEventArgs e);
-
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "4.6.81.0")]
-    public delegate void ComunicacionBajaCompletedEventHandler(object sender, ComunicacionBajaCompletedEventArgs e);
-
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "4.6.81.0")]
-    public delegate void DescargaArchivoCompletedEventHandler(object sender, DescargaArchivoCompletedEventArgs e);
-}
