@@ -24,7 +24,8 @@ namespace ConectorBase21.Tests
             settings["ConectorBase21_PeruService_Service"] = "http://127.0.0.1:" + servicio.Port + "/Service.svc";
             Directory.CreateDirectory(dir);
             f = new Facturacion();
-            f.Credenciales(Ruc, "erp", "secreto");
+            try { f.Credenciales(Ruc, "erp", "secreto"); }
+            catch { Dispose(); throw; }
         }
 
         public void Dispose() { servicio.Dispose(); Directory.Delete(dir, true); }
