@@ -203,7 +203,7 @@ namespace FRNetToVB6
             {
                 ExecExternalReport(
                 GenerateXMLReportInfo(
-                ExecutionType.rptFromFileParams, codigoRpt, embeberRpt,
+                ExecutionType.rptFromXml, codigoRpt, embeberRpt,
                 String.Empty, String.Empty, String.Empty, String.Empty, null, null,
                  String.Empty, String.Empty)
                  );
@@ -247,7 +247,7 @@ namespace FRNetToVB6
                 // first.
                 ExecExternalReport(
                 GenerateXMLReportInfo(
-                ExecutionType.rptFromFileParams, String.Empty, embeberRpt,
+                ExecutionType.rptFromParametroRptxml, String.Empty, embeberRpt,
                 tituloReporte, rptXML, parametrosXML, String.Empty, null, null,
                  String.Empty, String.Empty));
             }
@@ -311,7 +311,7 @@ namespace FRNetToVB6
             {
                 ExecExternalReport(
                 GenerateXMLReportInfo(
-                ExecutionType.rptFromFileParams, codigoRpt, embeberRpt,
+                ExecutionType.ExportFromXmlToPDF, codigoRpt, embeberRpt,
                 String.Empty, String.Empty, String.Empty, nombreArchivoExportar, null, null,
                  String.Empty, String.Empty));
             }
@@ -367,7 +367,7 @@ namespace FRNetToVB6
             {
                 ExecExternalReport(
                 GenerateXMLReportInfo(
-                ExecutionType.rptFromFileParams, codigoRpt, embeberRpt,
+                ExecutionType.rptFromXmlParmas, codigoRpt, embeberRpt,
                 String.Empty, String.Empty, String.Empty, String.Empty, nomParametros, valParametros,
                  String.Empty, String.Empty));
             }
@@ -457,7 +457,7 @@ namespace FRNetToVB6
             {
                 ExecExternalReport(
                 GenerateXMLReportInfo(
-                ExecutionType.rptFromFileParams, codigoRpt, embeberRpt,
+                ExecutionType.ExportFromXmlParmasToPDF, codigoRpt, embeberRpt,
                 String.Empty, String.Empty, String.Empty, nombreArchivoExportar, nomParametros, valParametros,
                  String.Empty, String.Empty));
             }
@@ -504,7 +504,7 @@ namespace FRNetToVB6
             {
                 ExecExternalReport(
                 GenerateXMLReportInfo(
-                ExecutionType.rptFromFileParams, String.Empty, embeberRpt,
+                ExecutionType.rptFromFile, String.Empty, embeberRpt,
                 tituloReporte, String.Empty, String.Empty, String.Empty, null, null,
                 nombreArchivo, ruta));
             }
@@ -543,7 +543,7 @@ namespace FRNetToVB6
             {
                 ExecExternalReport(
                 GenerateXMLReportInfo(
-                ExecutionType.rptFromFileParams, String.Empty, embeberRpt,
+                ExecutionType.ExportFromFileToPDF, String.Empty, embeberRpt,
                 tituloReporte, String.Empty, String.Empty, nombreArchivoExportar, null, null,
                 nombreArchivo, ruta));
             }
@@ -680,7 +680,7 @@ namespace FRNetToVB6
             {
                 ExecExternalReport(
                 GenerateXMLReportInfo(
-                ExecutionType.rptFromFileParams, String.Empty, embeberRpt,
+                ExecutionType.ExportFromFileParamsToPDF, String.Empty, embeberRpt,
                 tituloReporte, String.Empty, String.Empty, nombreArchivoExportar, nomParametros, valParametros,
                 nombreArchivo, ruta));
             }

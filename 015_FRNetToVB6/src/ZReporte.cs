@@ -1488,7 +1488,8 @@ namespace FRNetToVB6
             set
             {
                 String[] vSpecificPrinters = new String[PrinterSettings.InstalledPrinters.Count];
-                PrinterSettings.InstalledPrinters.CopyTo(vSpecificPrinters, 0);
+                // Copied one by one: Mono's PrinterSettings.StringCollection.CopyTo throws NotImplementedException.
+                for (int i = 0; i < vSpecificPrinters.Length; i++) vSpecificPrinters[i] = PrinterSettings.InstalledPrinters[i];
                 List<string> lstSpecificPrinters = vSpecificPrinters.ToList();
 
                 if ((value != "") && (value != null))
