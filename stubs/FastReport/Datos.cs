@@ -18,9 +18,6 @@ namespace FastReport.Data
         internal readonly List<T> Lista = new List<T>();
         internal XElement Dueno;
 
-        public int Count { get { return Lista.Count; } }
-        public T this[int index] { get { return Lista[index]; } }
-
         public void Add(T item)
         {
             Lista.Add(item);
@@ -53,7 +50,7 @@ namespace FastReport.Data
         public Parameter(string name) { Name = name; }
         public string Expression { get { return Leer("Expression", ""); } set { Escribir("Expression", value); } }
         /// <summary>The value given at run time; when null, Expression gives it.</summary>
-        public object Value { get; set; }
+        internal object Value { get; set; }
     }
 
     public class ParameterCollection : ColeccionXml<Parameter> { }
@@ -101,7 +98,7 @@ namespace FastReport
         internal readonly XElement Elemento;
         private readonly Dictionary<string, DataTable> datos = new Dictionary<string, DataTable>(StringComparer.OrdinalIgnoreCase);
 
-        public ParameterCollection Parameters { get; private set; }
+        internal ParameterCollection Parameters { get; private set; }
         public ConnectionCollection Connections { get; private set; }
 
         internal ReportDictionary(Report reporte, XElement elemento)

@@ -173,7 +173,7 @@ namespace FastReport
     public class ReportPage : PageBase
     {
         public float PaperWidth { get { return LeerF("PaperWidth", 210f); } set { EscribirF("PaperWidth", value); } }
-        public float PaperHeight { get { return LeerF("PaperHeight", 297f); } set { EscribirF("PaperHeight", value); } }
+        internal float PaperHeight { get { return LeerF("PaperHeight", 297f); } set { EscribirF("PaperHeight", value); } }
     }
 
     public class Style : Base

@@ -101,7 +101,7 @@ namespace FastReport
 
         public event CustomLoadEventHandler LoadBaseReport;
 
-        public string FileName { get; set; }
+        internal string FileName { get; set; }
         public bool UseFileCache { get; set; }
         public PreviewControl Preview { get; set; }
         public PrintSettings PrintSettings { get; } = new PrintSettings();
