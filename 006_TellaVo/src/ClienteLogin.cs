@@ -3,7 +3,6 @@ using System.Configuration;
 using System.Xml;
 
 using TellaVo;
-using TellaVo._Code.Bases;
 using TellaVo._Code.Afip_Argentina;
 
 /// <summary>

@@ -1,6 +1,5 @@
 using System.Security.AccessControl;
 using TellaVo.Clases;
-using TellaVo.ServiceEfactPeru;
 
 namespace TellaVo
 {

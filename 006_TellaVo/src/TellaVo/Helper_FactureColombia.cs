@@ -1,4 +1,3 @@
-using DTETimbreNET20;
 using RestSharp;
 using System;
 using System.IO;

@@ -93,7 +93,7 @@ namespace TellaVo
         /// </summary>
         public static string CargarDocumentoEmision(SoapRequest _Request)
         {
-            Log.Info("LoogerError", "Inicio Envio de Documento");
+            Clases.Log.Info("LoogerError", "Inicio Envio de Documento");
             try
             {
                 string Version = "";
@@ -201,13 +201,13 @@ namespace TellaVo
                     RespuestaXml = ResponseXml.GetXmlResponseEmision(Version, CodRespuesta, MensajeRespuesta, HashText, NombreDoc.Replace(".csv", ".xml"), _Request.Xml_peticion_transformado, "", "", "", "", "");
                 }
                 string HostName = System.Net.Dns.GetHostName();
-                Log.Debug("LoggerDebug", "Respuesta Insert " + HostName + RespuestaXml);
+                Clases.Log.Debug("LoggerDebug", "Respuesta Insert " + HostName + RespuestaXml);
 
                 return RespuestaXml;
             }
             catch (Exception ex)
             {
-                Log.Error("LoogerError", "Error Envio del Documento", ex.InnerException);
+                Clases.Log.Error("LoogerError", "Error Envio del Documento", ex.InnerException);
                 // Callers get the message with the operation name appended, as an
                 // ArgumentException.
                 throw new ArgumentException(ex.Message + ", Cargar Documento");
@@ -291,7 +291,7 @@ namespace TellaVo
             }
             catch (Exception ex)
             {
-                Log.Error("LoogerError", "Error Anulacion de Documento", ex.InnerException);
+                Clases.Log.Error("LoogerError", "Error Anulacion de Documento", ex.InnerException);
                 throw new ArgumentException(ex.Message + ", Anulacion de Documento");
             }
         }
@@ -322,7 +322,7 @@ namespace TellaVo
             }
             catch (Exception ex)
             {
-                Log.Error("LoogerError", "Error Creando Pdf", ex.InnerException);
+                Clases.Log.Error("LoogerError", "Error Creando Pdf", ex.InnerException);
                 throw new ArgumentException(ex.Message);
             }
         }
@@ -335,7 +335,7 @@ namespace TellaVo
         /// </summary>
         public static string ConsultarDocumento(SoapRequest _Request)
         {
-            Log.Info("LoggerInfo", "Iniciando Consulta de Documento");
+            Clases.Log.Info("LoggerInfo", "Iniciando Consulta de Documento");
             try
             {
                 InicializarParametros(_Request);
@@ -361,7 +361,7 @@ namespace TellaVo
                 RestClient cliente = new RestClient(url);
                 var request = new RestRequest(Method.GET);
                 request.AddHeader("Authorization", token);
-                Log.Debug("LoggerDebug", "Obteniendo Token de autorización");
+                Clases.Log.Debug("LoggerDebug", "Obteniendo Token de autorización");
                 IRestResponse respuesta = cliente.Execute(request);
                 // Takes the sixth response header by position and strips "attachment;filename=" to
                 // leave the file name.
@@ -401,12 +401,12 @@ namespace TellaVo
                 }
                 string RespuestaXml = Helper_EfactPeru.GetXmlResponseConsulta(Status, CodRespuesta, "", MsgError, contDispArchivo, "", CodBar);
                 string HostName = System.Net.Dns.GetHostName();
-                Log.Debug("LoggerDebug", "Respuesta Aprobar " + HostName + RespuestaXml);
+                Clases.Log.Debug("LoggerDebug", "Respuesta Aprobar " + HostName + RespuestaXml);
                 return RespuestaXml;
             }
             catch (Exception ex)
             {
-                Log.Error("LoogerError", "Error en la consulta del documento", ex.InnerException);
+                Clases.Log.Error("LoogerError", "Error en la consulta del documento", ex.InnerException);
                 throw new ArgumentException(ex.Message + ", Cargar Documento");
             }
         }

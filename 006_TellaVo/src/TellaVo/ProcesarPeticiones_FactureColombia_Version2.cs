@@ -5,13 +5,9 @@ using System.Xml;
 using TellaVo.Clases;
 using TellaVo._Code.General;
 using Newtonsoft.Json;
-using DTETimbreNET20;
-using DTEBOXClienteNET20;
-using DTEDocumentoNET20;
 using System.IO;
 using System.Security.Cryptography.X509Certificates;
 using System.Web;
-using TellaVo._Code.Abstract;
 
 namespace TellaVo
 {

@@ -21,6 +21,7 @@ using Personalizado = TellaVo._Code.Chile.GDEXpress.Personalizado;
 using Referencia = TellaVo._Code.Chile.GDEXpress.Referencia;
 using TipoDocumento = DTEBoxCliente.TipoDocumento;
 using TipoPdf417 = DTEBoxCliente.TipoPdf417;
+using TED = GDEGateway.Timbre.TED;
 
 namespace TellaVo
 {

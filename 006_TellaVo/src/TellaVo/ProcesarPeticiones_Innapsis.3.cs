@@ -2,34 +2,16 @@ using System;
 using System.Collections.Generic;
 using System.Xml.Linq;
 using PLColab.Client;
-using TCGIdentificador = TSSoluciones.GCPFE.ProduccionIntegracion.NET20;
-using TCGProduccionEst51 = TSSoluciones.GCPFE.ProduccionIntegracion.NET20.TCGProduccionEst51;
-using TSSoluciones.GCPFE.CapaDAO.NET20;
-using TSSoluciones.GCPFE.CapaDTO.NET20;
 using log4net;
-using DInt = DTE.DataIntegration.XML.NETServiceClient;
-using GE.Client;
-using FirmaHash;
-using ClassErrorFE;
 using RestSharp;
-using ADDOC = ADDocNamespace;
 using System.Net;
-using FEXML;
-using TCGBiller = TSSoluciones.GCPFE.CapaDAO.NET20.Biller;
-using TellaVo.DIANDS;
 
-using TSSoluciones.GCPFE.ProduccionIntegracion.NET20;
-using TSSoluciones.GCPFE.CapaAbstracta.NET20;
 using System.Net.Http;
 using System.Net.Http.Headers;
-using TSSoluciones.GCPFE.CertifyHash.NET20;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using System.Xml.Serialization;
 using log4net.Util;
-using APISFacturScan;
-using HomologacionFacturScan;
-using WSInnappsis;
 
 
 namespace TellaVo

@@ -7,12 +7,8 @@ using log4net;
 using Newtonsoft.Json.Linq;
 using System.Net;
 using System.Xml.XPath;
-using DTEDefinitionsNET20;
-using QRCodeEncoderLibrary;
-using DTETimbreNET20;
 using System.Security.Cryptography.X509Certificates;
 using PLColab;
-using EntityNETClass;
 
 namespace TellaVo
 {

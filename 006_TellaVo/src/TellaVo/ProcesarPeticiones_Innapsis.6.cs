@@ -6,7 +6,6 @@ using RestSharp;
 using System.Xml;
 using log4net;
 using System.Net;
-using TellaVo.wsFE;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using System.IO.Compression;

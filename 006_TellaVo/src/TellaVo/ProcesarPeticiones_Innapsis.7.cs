@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using RestSharp;
-using Zeus.Cifrado.Key;
 using TellaVo._Code.Colombia.Facture;
 using Newtonsoft.Json;
 using log4net;

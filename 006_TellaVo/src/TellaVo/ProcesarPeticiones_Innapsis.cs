@@ -1,6 +1,5 @@
 namespace TellaVo
 {
-    using DocumentNodeCarga;
     using Newtonsoft.Json;
     using Newtonsoft.Json.Linq;
     using System;
@@ -9,11 +8,6 @@ namespace TellaVo
     using System.Net;
     using System.Xml;
     using TellaVo._Code.General;
-    using TellaVo.Documento;
-    using TellaVo.InnapsisModels;
-    using TellaVo.Models;
-    using TellaVo.ResolucionController;
-    using TellaVo.RespuestasProveedor;
 
     public partial class ProcesarPeticiones_Innapsis
     {
@@ -403,7 +397,7 @@ namespace TellaVo
                     var credentialsWithouSensData = JsonConvert.SerializeObject(new { u = Username, p = "*******************", s = "*******************" });
                     // Imprimir Peticion antes del metodo para dejarla en el log.
                     request.AddParameter("application/json", credentialsWithouSensData, RestSharp.ParameterType.RequestBody);
-                    Documento.Helper_FactureColombia.GuardarLog(RutaLog, request, cliente);
+                    Helper_FactureColombia.GuardarLog(RutaLog, request, cliente);
                     request.Parameters.RemoveAt(3);
                 }
 
@@ -491,7 +485,7 @@ namespace TellaVo
             }
             catch (Exception Ex)
             {
-                Models.Log.CreateLog(RutaLog, Ex.Message, false, "", true, "log");
+                Log.CreateLog(RutaLog, Ex.Message, false, "", true, "log");
                 throw new ArgumentException(Ex.Message + ", StackTrace: " + Ex.StackTrace);
             }
         }

@@ -2,7 +2,6 @@ using System;
 using System.IO;
 using System.Text.RegularExpressions;
 using System.Xml;
-using TellaVo._Code.Lantero;
 using TellaVo._Code;
 using TellaVo._Code.Mexico.Lantero;
 using System.Configuration;
@@ -174,7 +173,7 @@ namespace TellaVo
                 rutaArchivo = Path.Combine(rutaArchivo, carpeta);
                 ValidarRutaDentroDeBase(rutaArchivo, Path.Combine(rutaArchivo, nombreArchivo));
 
-                FacturadorUniversal.Helper_FacturadorUniversal.Escribir_archivoUTF(rutaArchivo, nombreArchivo, _Request.Xml_peticion_transformado);
+                Helper_FacturadorUniversal.Escribir_archivoUTF(rutaArchivo, nombreArchivo, _Request.Xml_peticion_transformado);
                 requestXml.RutaArchivo = Path.Combine(rutaArchivo, nombreArchivo);
                 #endregion --FIN-- Carga de variables de la petición y servidor de lantero
 
@@ -230,7 +229,7 @@ namespace TellaVo
                 nombreArchivoXML += ".xml";
                 ValidarRutaDentroDeBase(rutaRespuesta, fullRuta);
                 ValidarRutaDentroDeBase(rutaRespuesta, Path.Combine(fullRuta, nombreArchivoXML));
-                resultado = FacturadorUniversal.Helper_FacturadorUniversal.Leer_archivoUTF(fullRuta, nombreArchivoXML);
+                resultado = Helper_FacturadorUniversal.Leer_archivoUTF(fullRuta, nombreArchivoXML);
                 resultado = @"<Response><ResponseFacturador>" + resultado + @"</ResponseFacturador><XmlGenerado></XmlGenerado></Response>";
                 #endregion
                 return resultado;

@@ -11,7 +11,6 @@ using System.Security.Cryptography.X509Certificates;
 using System.ServiceModel;
 using System.Web.Services.Protocols;
 using System.Xml.XPath;
-using TellaVo._Code.Abstract;
 using TellaVo.Clases;
 using TellaVo.ServiceMyMelneNo;
 using TellaVo._Code.General;

@@ -13,7 +13,6 @@ using RestSharp;
 using Newtonsoft.Json;
 using log4net;
 
-using TellaVo._Code.Common;
 using System.Net.Http;
 using System.IO;
 

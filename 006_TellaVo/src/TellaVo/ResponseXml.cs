@@ -1,3 +1,5 @@
+using System.Linq;
+
 namespace TellaVo
 {
     /// <summary>
@@ -17,7 +19,7 @@ namespace TellaVo
         /// contain "]]&gt;", which would close the section early. A null argument gives an empty
         /// element, because concatenation treats null as empty.
         /// </summary>
-        public static string GetXmlResponseEmision(string estado, string result_code, string transactionId, string descripcion, string archivo_emitido, string resultDocument, string json_message, string uuid, string url, string urlPdf, string codigoRequest, string xmlAutorizacion = null, string xmlFirmado = null, string fechaHoraAutorizacion = null, string codigoRequestBase64 = null)
+        public static string GetXmlResponseEmision(string estado, string result_code, string transactionId, string descripcion, string archivo_emitido = null, string resultDocument = null, string json_message = null, string uuid = null, string url = null, string urlPdf = null, string codigoRequest = null, string xmlAutorizacion = null, string xmlFirmado = null, string fechaHoraAutorizacion = null, string codigoRequestBase64 = null)
         {
             xmlAutorizacion = xmlAutorizacion != null ? xmlAutorizacion : "";
             xmlFirmado = xmlFirmado != null ? xmlFirmado : "";
@@ -40,6 +42,19 @@ namespace TellaVo
                             "<fechaHoraAutorizacion>" + fechaHoraAutorizacion + "</fechaHoraAutorizacion>" +
                         "</response>";
             return xml;
+        }
+
+        /// <summary>
+        /// The issuing answer, also handing back its estado, result_code, transactionId and the
+        /// document number (the last part of a transactionId "emisor|tipo|numero").
+        /// </summary>
+        public static string GetXmlResponseEmision(string estado, string result_code, string transactionId, string descripcion, string archivo_emitido, string resultDocument, string json_message, string uuid, string url, string urlPdf, string codigoRequest, out string isSuccess, out string resultCode, out string orderReference, out string documentNumber)
+        {
+            isSuccess = estado;
+            resultCode = result_code;
+            orderReference = transactionId;
+            documentNumber = (transactionId ?? "").Split('|').Last();
+            return GetXmlResponseEmision(estado, result_code, transactionId, descripcion, archivo_emitido, resultDocument, json_message, uuid, url, urlPdf, codigoRequest);
         }
 
         /// <summary>

@@ -3,7 +3,6 @@ using System.Xml;
 using System.Xml.Schema;
 using System.IO;
 using System.Web;
-using ZeusXadesNet;
 using System.Xml.Serialization;
 using System.Data.Sql;
 using System.Data.SqlClient;
@@ -16,6 +15,14 @@ namespace TellaVo
         private static bool ErrorValidate { get; set; }
         private static string ErrorDescription { get; set; }
         #endregion
+
+        /// <summary>
+        /// Without a namespace the schema is added under its own targetNamespace.
+        /// </summary>
+        public static string Validation(string xml, string facturador, string facturador_electronico, string proceso)
+        {
+            return Validation(xml, facturador, facturador_electronico, proceso, null);
+        }
 
         public static string Validation(string xml, string facturador, string facturador_electronico, string proceso, string nameSpace)
         {

@@ -8,8 +8,6 @@ using System.IO;
 using TellaVo.Clases;
 
 
-using ZeusXadesNet.dss.core;
-using ZeusXadesNet.dss.core.signing;
 
 using System.Security.Cryptography;
 using System.Net.Http;

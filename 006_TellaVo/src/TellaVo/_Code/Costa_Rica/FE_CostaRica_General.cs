@@ -1,4 +1,3 @@
-using TellaVo._Code.Clases;
 
 namespace TellaVo._Code.Costa_Rica
 {

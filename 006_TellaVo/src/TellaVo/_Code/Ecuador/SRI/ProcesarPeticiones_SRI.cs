@@ -8,10 +8,9 @@ using System.Text;
 using System.Text.RegularExpressions;
 using System.Xml;
 using System.Xml.Serialization;
-using TellaVo._Code.Clases;
 using TellaVo._Code.Universal.FacturadorUniversal;
 using TellaVo.Clases;
-using ZenrilinXadesNet.Clases;
+using ZeusXadesNet.Clases;
 
 namespace TellaVo._Code.Ecuador.SRI
 {

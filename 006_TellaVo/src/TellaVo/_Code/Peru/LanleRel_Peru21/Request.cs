@@ -4,7 +4,6 @@ using System.Net;
 using RestSharp;
 using System.Text;
 using TellaVo._Code.Peru.LanleRel_Peru;
-using TellaVo._Code.LanleRelColombia;
 
 namespace TellaVo._Code.Peru.LanleRel_Peru21
 {

@@ -154,37 +154,37 @@ namespace TellaVo._Code.Universal.FacturadorUniversal
                 switch (facturador_electronico.ToUpper())
                 {
                     case "MYSATCOM_CR":
-                        soapResponse = _Code.Colombia.MyMelneNo_CR.ProcesarPeticiones_MyMelneNoCR.Procesar(_Request);
+                        soapResponse = TellaVo.ProcesarPeticiones_MyMelneNoCR.Procesar(_Request);
                         xmlResponse_Documento = soapResponse.Xml;
                         break;
                     case "EFACT":
-                        xmlResponse_Documento = _Code.Peru.EFact.ProcesarPeticiones_EfactPeru.CargarDocumentoEmision(_Request);
+                        xmlResponse_Documento = TellaVo.ProcesarPeticiones_EfactPeru.CargarDocumentoEmision(_Request);
                         break;
                     case "FACTURE COLOMBIA":
-                        xmlResponse_Documento = _Code.Colombia.Facture.ProcesarPeticiones_FactureColombia_Version2.EmitirDocumentos(_Request);
+                        xmlResponse_Documento = TellaVo.ProcesarPeticiones_FactureColombia_Version2.EmitirDocumentos(_Request);
                         break;
                     case "LANTERO":
-                        xmlResponse_Documento = _Code.Mexico.Lantero.ProcesarPeticiones_LanteroMexico.CargarDocumentoEmision(_Request);
+                        xmlResponse_Documento = TellaVo.ProcesarPeticiones_LanteroMexico.CargarDocumentoEmision(_Request);
                         facturador_electronico = facturador_electronico + "." + ConfigurationManager.AppSettings["LanteroMex_Facturador"];
                         break;
                     case "ASPEL":
-                        xmlResponse_Documento = _Code.Mexico.Aspel.ProcesarPeticiones_AspelMexico.CargarDocumentoEmision(_Request);
+                        xmlResponse_Documento = TellaVo.ProcesarPeticiones_AspelMexico.CargarDocumentoEmision(_Request);
                         break;
                     case "CARVAJAL":
                         if (ConfigurationManager.AppSettings["Carvajal_Enable"].Equals("1"))
                         {
-                            xmlResponse_Documento = _Code.Colombia.Carvajal.ProcesarPeticiones_Carvajal.CargarDocumentoEmision(_Request);
+                            xmlResponse_Documento = ProcesarPeticiones_Carvajal.CargarDocumentoEmision(_Request);
                         }
                         else
                         {
-                            xmlResponse_Documento = Colombia.Nortetec.ProcesarPeticiones_Nortetec.CargarDocumentoEmision(_Request);
+                            xmlResponse_Documento = ProcesarPeticiones_Nortetec.CargarDocumentoEmision(_Request);
                         }
                         break;
                     case "INFILE":
-                        xmlResponse_Documento = _Code.Guatemala.Infile.ProcesarPeticiones_InfileGuatemala.CargarDocumentoEmision(_Request);
+                        xmlResponse_Documento = TellaVo.ProcesarPeticiones_InfileGuatemala.CargarDocumentoEmision(_Request);
                         break;
                     case "MYSATCOM_EC":
-                        xmlResponse_Documento = _Code.Ecuador.MyMelneNo_EC.ProcesarPeticiones_MyMelneNoEC.CargarDocumentoEmision(_Request);
+                        xmlResponse_Documento = TellaVo.ProcesarPeticiones_MyMelneNoEC.CargarDocumentoEmision(_Request);
                         break;
                     default: 
                         xmlResponse_Documento = _Code.Universal.FacturadorUniversal.ProcesarPeticiones_UblColombia.CargarDocumentoEmision(_Request);
@@ -205,34 +205,34 @@ namespace TellaVo._Code.Universal.FacturadorUniversal
             switch (facturador_electronico.ToUpper())
             {
                 case "MYSATCOM_CR":
-                    soapResponse = Colombia.MyMelneNo_CR.ProcesarPeticiones_MyMelneNoCR.Procesar(_Request);
+                    soapResponse = TellaVo.ProcesarPeticiones_MyMelneNoCR.Procesar(_Request);
                     xmlSalidaDocumento = soapResponse.Xml;
                     break;
                 case "EFACT":
-                    xmlSalidaDocumento = Peru.EFact.ProcesarPeticiones_EfactPeru.ConsultarDocumento(_Request);
+                    xmlSalidaDocumento = TellaVo.ProcesarPeticiones_EfactPeru.ConsultarDocumento(_Request);
                     break;
                 case "FACTURE COLOMBIA":
-                    xmlSalidaDocumento = Colombia.Facture.ProcesarPeticiones_FactureColombia_Version2.ConsultarDocumentos(_Request);
+                    xmlSalidaDocumento = TellaVo.ProcesarPeticiones_FactureColombia_Version2.ConsultarDocumentos(_Request);
                     break;
                 case "LANTERO":
-                    xmlSalidaDocumento = Mexico.Lantero.ProcesarPeticiones_LanteroMexico.ConsultarDocumentos(_Request);
+                    xmlSalidaDocumento = TellaVo.ProcesarPeticiones_LanteroMexico.ConsultarDocumentos(_Request);
                     facturador_electronico = facturador_electronico + "." + ConfigurationManager.AppSettings["LanteroMex_Facturador"];
                     break;
                 case "CARVAJAL":
                     if (ConfigurationManager.AppSettings["Carvajal_Enable"].Equals("1"))
                     {
-                        xmlSalidaDocumento = Colombia.Carvajal.ProcesarPeticiones_Carvajal.ConsultarDocumentos(_Request, "");
+                        xmlSalidaDocumento = ProcesarPeticiones_Carvajal.ConsultarDocumentos(_Request, "");
                     }
                     else
                     {
-                        xmlSalidaDocumento = Colombia.Nortetec.ProcesarPeticiones_Nortetec.ConsultarDocumentos(_Request);
+                        xmlSalidaDocumento = ProcesarPeticiones_Nortetec.ConsultarDocumentos(_Request);
                     }
                     break;
                 case "INFILE":
-                    xmlSalidaDocumento = Guatemala.Infile.ProcesarPeticiones_InfileGuatemala.ConsultarDocumentos(_Request);
+                    xmlSalidaDocumento = TellaVo.ProcesarPeticiones_InfileGuatemala.ConsultarDocumentos(_Request);
                     break;
                 case "MYSATCOM_EC":
-                    xmlSalidaDocumento = _Code.Ecuador.MyMelneNo_EC.ProcesarPeticiones_MyMelneNoEC.EstadoDocumento(_Request);
+                    xmlSalidaDocumento = TellaVo.ProcesarPeticiones_MyMelneNoEC.EstadoDocumento(_Request);
                     break;
                 default:
                     xmlSalidaDocumento = _Code.Universal.FacturadorUniversal.ProcesarPeticiones_UblColombia.ConsultarDocumentos(_Request);
@@ -258,10 +258,10 @@ namespace TellaVo._Code.Universal.FacturadorUniversal
             switch (facturador_electronico.ToUpper())
             {
                 case "EFACT":
-                    resultado = Peru.EFact.ProcesarPeticiones_EfactPeru.AnularDocumento(request);
+                    resultado = TellaVo.ProcesarPeticiones_EfactPeru.AnularDocumento(request);
                     break;
                 case "LANTERO":
-                    resultado = Mexico.Lantero.ProcesarPeticiones_LanteroMexico.AnularDocumentos(request);
+                    resultado = TellaVo.ProcesarPeticiones_LanteroMexico.AnularDocumentos(request);
                     facturador_electronico = facturador_electronico + "." + ConfigurationManager.AppSettings["LanteroMex_Facturador"];
                     break;
                 default:
@@ -278,9 +278,9 @@ namespace TellaVo._Code.Universal.FacturadorUniversal
             {
                 case "FACTURE COLOMBIA":
 
-                    string ldf = Colombia.Facture.ProcesarPeticiones_FactureColombia_Version2.GetLDF(request);
+                    string ldf = TellaVo.ProcesarPeticiones_FactureColombia_Version2.GetLDF(request);
                     request.Xml_peticion = "<Listar><code>" + ldf + "</code></Listar>";
-                    resultado = Colombia.Facture.ProcesarPeticiones_FactureColombia.ListarConsultarDocumentos(DESCARGAR, request);
+                    resultado = TellaVo.ProcesarPeticiones_FactureColombia.ListarConsultarDocumentos(DESCARGAR, request);
                     break;
             }
 

@@ -8,13 +8,11 @@ using System.Net.Http;
 using System.Net.Http.Formatting;
 
 using TellaVo._Code.Colombia.Nortetec;
-using TellaVo._Code.Tormevel;
 using TellaVo._Code.General;
 
 using TellaVo.Clases;
-using TellaVo.Clases.Validacionextra;
 using TellaVo.Utilities;
-using TellaVo.Clases.BO;
+using Helper = TellaVo._Code.General.Helper;
 
 
 namespace TellaVo._Code.Universal.FacturadorUniversal

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using TellaVo._Code.Colombia.MyMelneNo_CR;
 using TellaVo.Clases;
 using static TellaVo.Clases.Variables;
 using static TellaVo._Code.Universal.FacturadorUniversal.ProcesarPeticiones_FacturadorUniversal;

@@ -1,0 +1,6 @@
+namespace TellaVo.Clases
+{
+    public static class Variables
+    {
+    }
+}
