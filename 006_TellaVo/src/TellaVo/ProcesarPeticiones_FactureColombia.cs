@@ -13,7 +13,6 @@ using TellaVo.Clases;
 using RestSharp;
 using Newtonsoft.Json;
 using TellaVo._Code.Colombia.Facture;
-using Microsoft.Web.Services3.Addressing;
 using System.Net;
 using PLColab.Client.Api.Public;
 using System.Data.SqlClient;

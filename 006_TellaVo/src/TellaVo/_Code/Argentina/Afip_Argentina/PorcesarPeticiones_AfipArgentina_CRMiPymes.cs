@@ -1,6 +1,3 @@
-using Microsoft.Web.Services3;
-using Microsoft.Web.Services3.Design;
-using Microsoft.Web.Services3.Messaging;
 using RestSharp;
 using System;
 using System.Configuration;
