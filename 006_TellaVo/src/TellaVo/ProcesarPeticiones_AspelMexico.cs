@@ -4,6 +4,7 @@ using System.IO;
 using System.ServiceModel;
 using System.Xml;
 using TellaVo.Utilities;
+using TellaVo.Clases;
 using TellaVo.ServiceAspelMX_Sellado;
 using TellaVo.ServiceAspelMX_Sesion;
 
