@@ -1,4 +1,4 @@
-namespace TellaVo {
+namespace TellaVo.ServiceDataExpress {
     using System.Xml.Serialization;
     using System;
     
@@ -9,7 +9,7 @@ namespace TellaVo {
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://listener.ingface.com/")]
-    public class IdetalleDte : object, System.ComponentModel.INotifyPropertyChanged {
+    public class detalleDte : object, System.ComponentModel.INotifyPropertyChanged {
         
         private double cantidadField;
         
