@@ -14,6 +14,15 @@ namespace TellaVo.Properties {
             }
         }
         
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.SpecialSettingAttribute(global::System.Configuration.SpecialSetting.WebServiceUrl)]
+        public string BrasaTo_peruadmin_IntegracionPeru {
+            get {
+                return ((string)(this["BrasaTo_peruadmin_IntegracionPeru"]));
+            }
+        }
+        
         private void SettingChangingEventHandler(object sender, global::System.Configuration.SettingChangingEventArgs e) {
         }
         
