@@ -371,7 +371,7 @@ namespace TellaVo
             try
             {
                 //Libreria zenrilin, agregada para consumir servicios https, el metodo SecurityProtocol(), busca habilitar el tls12
-                bool resultadoProtocolo = TellaVo._Code.General.ProtocolosSeguridad.SecurityProtocol();
+                TellaVo._Code.General.ProtocolosSeguridad.SecurityProtocol();
                 //seguridad
                 string Username = parametros_adicionales.SelectSingleNode("parametros_adicionales/username").InnerText;
                 string Password = parametros_adicionales.SelectSingleNode("parametros_adicionales/password").InnerText;
