@@ -196,6 +196,14 @@ namespace SqlServer
                 cmd = new MySqlCommand(s.Proc, conexion) { CommandType = CommandType.StoredProcedure };
                 foreach (Argumento a in s.Argumentos)
                     cmd.Parameters.Add(new MySqlParameter(a.Nombre, Valor(a.Valor, parametros)) { Direction = a.Salida ? ParameterDirection.InputOutput : ParameterDirection.Input });
+                // SQL Server deja omitir los parámetros declarados con valor por defecto (= NULL); MariaDB no tiene
+                // valores por defecto: los de entrada que no se mandan van como NULL.
+                var omitidos = new MySqlCommand("SELECT PARAMETER_NAME FROM information_schema.PARAMETERS WHERE SPECIFIC_NAME = SUBSTRING_INDEX(@p, '.', -1)"
+                    + " AND SPECIFIC_SCHEMA = IF(LOCATE('.', @p) > 0, SUBSTRING_INDEX(@p, '.', 1), DATABASE()) AND PARAMETER_MODE = 'IN'", conexion);
+                omitidos.Parameters.AddWithValue("@p", s.Proc);
+                using (MySqlDataReader r = omitidos.ExecuteReader())
+                    while (r.Read())
+                        if (!cmd.Parameters.Contains(r.GetString(0))) cmd.Parameters.Add(new MySqlParameter(r.GetString(0), DBNull.Value));
             }
             else
                 cmd = Comando("CALL " + s.Proc + "(" + string.Join(", ", s.Argumentos.Select(a => a.Valor)) + ")", parametros);

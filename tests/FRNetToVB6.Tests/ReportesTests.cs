@@ -14,7 +14,7 @@ namespace FRNetToVB6.Tests
     {
         private readonly string dir = Path.Combine(Path.GetTempPath(), "frnet-" + Guid.NewGuid().ToString("N"));
 
-        private const string Frx = @"<?xml version=""1.0"" encoding=""utf-8""?>
+        internal const string Frx = @"<?xml version=""1.0"" encoding=""utf-8""?>
 <Report ScriptLanguage=""CSharp"">
   <Dictionary>
     <Parameter Name=""Cliente"" DataType=""System.String"" Expression=""&quot;Sin cliente&quot;""/>
