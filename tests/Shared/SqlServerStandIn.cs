@@ -36,10 +36,16 @@ namespace Tests.Shared
             }
         }
 
-        /// <summary>Runs stubs/SqlServer/NAME; null when it ends well in time, else what it printed.</summary>
         private string Script(string nombre, string argumentos, int milisegundos)
         {
-            var inicio = new ProcessStartInfo("bash", "\"" + Path.Combine(raiz, "stubs", "SqlServer", nombre) + "\" " + argumentos)
+            return Ejecutar(Path.Combine(raiz, "stubs", "SqlServer", nombre), argumentos, milisegundos);
+        }
+
+        /// <summary>Runs the bash script RUTA (with SQLSERVER_EXE naming the SqlServer.exe beside the tests); null when it
+        /// ends well in time, else what it printed.</summary>
+        public static string Ejecutar(string ruta, string argumentos, int milisegundos)
+        {
+            var inicio = new ProcessStartInfo("bash", "\"" + ruta + "\" " + argumentos)
             {
                 UseShellExecute = false, RedirectStandardOutput = true, RedirectStandardError = true
             };

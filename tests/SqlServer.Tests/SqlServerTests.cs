@@ -11,7 +11,7 @@ namespace SqlServer.Tests
     {
         public sealed class Servidor : IDisposable
         {
-            public readonly SqlServerStandIn Sql = new SqlServerStandIn("prueba", "tests/SqlServer.Tests/prueba.sql", "006_TellaVo/db/facturacion.sql");
+            public readonly SqlServerStandIn Sql = new SqlServerStandIn("prueba", "tests/SqlServer.Tests/prueba.sql");
             public void Dispose() { Sql.Dispose(); }
         }
 
@@ -80,31 +80,6 @@ namespace SqlServer.Tests
             }
             var login = Assert.Throws<SqlException>(() => new SqlConnection(cadena.Replace(SqlServerStandIn.Password, "otra")).Open());
             Assert.Contains("Login failed for user 'sa'", login.Message);
-        }
-
-        /// <summary>006 Clases/Procedimientos: its two statements with their parameters, as it sends them.</summary>
-        [Fact]
-        public void DocumentoEmisionIsStoredFromItsXmlAndItsStateQueried()
-        {
-            string xml = "<Facture><documento><encabezado><emisor numero_identificacion=\"900123\"/>" +
-                "<clasificacion tipo_documento_equivalente=\"01\"/><numero_documento numeracion_prefijo=\"SETP\" numeracion_erp=\"990001\"/>" +
-                "</encabezado></documento></Facture>";
-            var dt = new DataTable();
-            using (var cn = new SqlConnection(cadena))
-            {
-                cn.Open();
-                var cmd = new SqlCommand("Exec Dbo.Sp_DocumentoEmisionInsertar @vchXmlFactura=@vchXmlFactura,@vchXmlParametros =@vchXmlParametros", cn);
-                cmd.Parameters.AddRange(new[] { new SqlParameter("@vchXmlFactura", xml), new SqlParameter("@vchXmlParametros", "<parametros_adicionales/>") });
-                cmd.ExecuteNonQuery();
-                cmd = new SqlCommand("Exec Dbo.Sp_DocumentoConsultaEstado @nitEmisor=@nitEmisor,@tipoDoc=@tipoDoc,@numDoc=@numDoc", cn);
-                cmd.Parameters.AddRange(new[] { new SqlParameter("@nitEmisor", "900123"), new SqlParameter("@tipoDoc", "01"), new SqlParameter("@numDoc", "SETP990001") });
-                new SqlDataAdapter(cmd).Fill(dt);
-            }
-            Assert.Equal(1, dt.Rows.Count);
-            Assert.Equal("0", dt.Rows[0]["Emitido"]);
-            Assert.Equal("", dt.Rows[0]["ErrorMessage"]);
-            Assert.True((DateTime)dt.Rows[0]["FechaRegistro"] > DateTime.Now.AddHours(-1));
-            Assert.Equal(10, dt.Columns.Count);
         }
     }
 }
