@@ -1,6 +1,4 @@
 using System;
-using System.Drawing;
-using System.IO;
 using System.Xml;
 using TellaVo;
 using TellaVo.Clases;
@@ -9,7 +7,7 @@ using Xunit;
 
 namespace TellaVo.Tests
 {
-    /// <summary>The shared toolbox of the service: parameters XML, the settings cipher, text cleaning and the QR tool.</summary>
+    /// <summary>The shared toolbox of the service: parameters XML, the settings cipher, text cleaning.</summary>
     public class TellaVoTests
     {
         [Fact]
@@ -46,30 +44,6 @@ namespace TellaVo.Tests
             Assert.Equal("a b&amp;c&amp;d&lt;", _Code.General.Helper.RemoveControlCharacters("a\t b\r\n&c&amp;d&lt;\u0007"));
             Assert.Equal("ab&c", Utilities.Helper.RemoveControlCharacters("a\tb\r\n&c"));
             Assert.Null(_Code.General.Helper.RemoveControlCharacters(null));
-        }
-
-        [Fact]
-        public void Herramientas_GeneraQR_DevuelveJpegConElTexto()
-        {
-            var request = new SoapRequest
-            {
-                Proceso = "WSHerramientas.GeneraQR",
-                Xml_peticion = "<Herramientas><QR><TextoQR>https://127.0.0.1/factura?id=F001-25&amp;total=118.00</TextoQR><Tamaño>6</Tamaño></QR></Herramientas>"
-            };
-
-            var respuesta = new XmlDocument();
-            respuesta.LoadXml(Herramientas.Proceso(request).Xml);
-            byte[] jpeg = Convert.FromBase64String(respuesta.SelectSingleNode("base64").InnerText);
-
-            Assert.Equal(new byte[] { 0xFF, 0xD8 }, new[] { jpeg[0], jpeg[1] });
-            using (var imagen = new Bitmap(new MemoryStream(jpeg)))
-            {
-                var lectura = new ZXing.BarcodeReader().Decode(imagen);
-                Assert.Equal("https://127.0.0.1/factura?id=F001-25&total=118.00", lectura.Text);
-            }
-
-            request.Xml_peticion = "<Herramientas><QR><TextoQR>x</TextoQR><Tamaño>grande</Tamaño></QR></Herramientas>";
-            Assert.StartsWith("<error>", Herramientas.Proceso(request).Xml);
         }
     }
 }

@@ -15,7 +15,7 @@ using TellaVo._Code.Informe;
 
 namespace TellaVo
 {
-    [WebService(Namespace = "http://www.facturacion.example/")]
+    [WebService(Namespace = "http://facturacion.example/")]
     [WebServiceBinding(ConformsTo = WsiProfiles.BasicProfile1_1)]
     [System.ComponentModel.ToolboxItem(false)]
     public class ServiceWSFacture : System.Web.Services.WebService
