@@ -95,6 +95,7 @@ namespace TellaVo
 
                 ResulTransform = ResulTransform.Replace("<?xml version=\"1.0\" encoding=\"utf-16\"?>", "");
                 ResulTransform = ResulTransform.Replace(" xmlns:xsd=\"http://www.w3.org/2001/XMLSchema\" xmlns:xsi=\"http://www.w3.org/2001/XMLSchema-instance\"", "").Trim();
+                ResulTransform = ResulTransform.Replace("xsi:", "").Trim();
                 SoapResponse _Response = new SoapResponse();
 
                 if (_Request.Facturador.Contains("FACTURADOR UNIVERSAL"))
@@ -147,7 +148,7 @@ namespace TellaVo
                 string RespuestaXML;
                 XmlDocument xml_doc = new XmlDocument();
                 xml_doc.LoadXml(_Request.Xml_peticion);
-                ClsXMLFile requerimiento = new ClsXMLFile(_Request.Xml_parametros_adicionales);
+                ClsXMLFile requerimiento = new ClsXMLFile(_Request.Xml_peticion);
                 string idComprobanteS = requerimiento.GetValueNodo("Requerimiento/IdComprobante", "0");
                 decimal idComprobante = Convert.ToDecimal(idComprobanteS);
 

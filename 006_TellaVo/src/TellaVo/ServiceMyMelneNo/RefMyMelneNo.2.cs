@@ -798,6 +798,24 @@ namespace TellaVo.ServiceMyMelneNo {
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
     [System.Runtime.Serialization.DataContractAttribute(Name="EnumTipoDocumentoCR", Namespace="http://schemas.datacontract.org/2004/07/Melneno.Enumerados.Autorizador")]
     public enum EnumTipoDocumentoCR : int {
+        
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        FacturaElectronica = 1,
+        
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        NotaDebitoElectronica = 2,
+        
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        NotaCreditoElectronica = 3,
+        
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        TiqueteElectronico = 4,
+        
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        FacturaElectronicaCompra = 8,
+        
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        FacturaElectronicaExportacion = 9
     }
     
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]

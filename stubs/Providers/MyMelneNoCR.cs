@@ -1,0 +1,128 @@
+// Stand-in for the MyMelneNo Costa Rica bridge (WCF IBridge, SOAP 1.1): ProcesarComprobanteCR takes a Hacienda voucher
+// (FacturaElectronica, NotaCreditoElectronica, ...), checks its Clave against its NumeroConsecutivo and issuer, numbers it
+// (IdComprobanteSAT) and authorises it; ConsultaCRXmlAutorizadoByID answers the stored voucher by that number. Replies
+// follow the DtoResponseComprobanteCR data contract. Also holds SoapCentral, the SOAP 1.1 envelope helpers of the Central
+// America stand-ins (MyMelneNo CR, EBI Panama, DataExpress Guatemala).
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Net;
+using System.Security;
+using System.Xml;
+
+namespace Providers
+{
+    public class MyMelneNoCR : IProveedor
+    {
+        private static readonly string[] Tipos = { "FacturaElectronica", "NotaDebitoElectronica", "NotaCreditoElectronica", "TiqueteElectronico",
+                                                   "FacturaElectronicaCompra", "FacturaElectronicaExportacion" };
+        private readonly List<XmlDocument> autorizados = new List<XmlDocument>();
+
+        public void Registrar(Rutas rutas)
+        {
+            rutas.Agregar("POST", "/mymelneno-cr/*", Bridge);
+        }
+
+        private void Bridge(Peticion p, HttpListenerResponse r)
+        {
+            XmlElement operacion = SoapCentral.Operacion(p.Cuerpo);
+            string nombre = p.AccionSoap.Replace("http://tempuri.org/IBridge/", "");
+            string miembros;
+            if (nombre == "ProcesarComprobanteCR")
+                miembros = Procesar(SoapCentral.Parametro(operacion, "strRequerimiento"));
+            else if (nombre == "ConsultaCRXmlAutorizadoByID")
+                miembros = Consultar(SoapCentral.Parametro(operacion, "IdComprobante"));
+            else
+            {
+                SoapCentral.Falla(r, "The message with Action '" + p.AccionSoap + "' cannot be processed at the receiver.");
+                return;
+            }
+            SoapCentral.Responder(r, "<" + nombre + "Response xmlns=\"http://tempuri.org/\"><" + nombre + "Result xmlns:a=\"http://schemas.datacontract.org/2004/07/Melneno.Entidades\">" +
+                                     miembros + "</" + nombre + "Result></" + nombre + "Response>");
+        }
+
+        private string Procesar(string requerimiento)
+        {
+            var doc = new XmlDocument();
+            try { doc.LoadXml(requerimiento); }
+            catch (XmlException ex) { return Miembro("EstadoProceso", "ErrorEstructuraXML") + Miembro("MensajeError", SecurityElement.Escape(ex.Message)); }
+            if (!Tipos.Contains(doc.DocumentElement.LocalName))
+                return Miembro("EstadoProceso", "ErrorEstructuraXML") + Miembro("MensajeError", "Tipo de comprobante no soportado: " + doc.DocumentElement.LocalName);
+            string clave = Campo(doc, "Clave"), consecutivo = Campo(doc, "NumeroConsecutivo"), cedula = Campo(doc, "Emisor/*[local-name()='Identificacion']/*[local-name()='Numero']");
+            // Clave de Hacienda: 506, ddMMyy, cedula del emisor (12), consecutivo (20), situacion (1), codigo de seguridad (8).
+            string error = clave.Length != 50 || !clave.All(char.IsDigit) ? "La Clave debe tener 50 digitos"
+                         : consecutivo.Length != 20 || clave.Substring(21, 20) != consecutivo ? "El NumeroConsecutivo no corresponde a la Clave"
+                         : clave.Substring(9, 12) != cedula.PadLeft(12, '0') ? "La identificacion del emisor no corresponde a la Clave" : null;
+            if (error != null)
+                return Miembro("ClaveAcceso", clave) + Miembro("EstadoProceso", "Rechazado") + Miembro("MensajeError", error) + Miembro("numeroComprobante", consecutivo);
+            int previo = autorizados.FindIndex(d => Campo(d, "Clave") == clave);
+            if (previo >= 0)
+                return Miembro("ClaveAcceso", clave) + Miembro("EstadoProceso", "DuplicadoMelneno") + Miembro("IdComprobanteSAT", (previo + 1).ToString()) +
+                       Miembro("MensajeError", "Comprobante ya recibido") + Miembro("numeroComprobante", consecutivo);
+            autorizados.Add(doc);
+            return Respuesta(autorizados.Count);
+        }
+
+        private string Consultar(string id)
+        {
+            int numero;
+            if (!int.TryParse(id, out numero) || numero < 1 || numero > autorizados.Count)
+                return Miembro("EstadoProceso", "Error") + Miembro("MensajeError", "No existe el comprobante " + SecurityElement.Escape(id));
+            return Respuesta(numero);
+        }
+
+        private string Respuesta(int numero)
+        {
+            XmlDocument doc = autorizados[numero - 1];
+            return Miembro("ClaveAcceso", Campo(doc, "Clave")) + Miembro("EstadoProceso", "Autorizado") + Miembro("FechaAutorizacion", DateTime.Today.ToString("s")) +
+                   Miembro("IdComprobanteSAT", numero.ToString()) + Miembro("XmlAutorizado", SecurityElement.Escape(doc.OuterXml)) +
+                   Miembro("numeroComprobante", Campo(doc, "NumeroConsecutivo")) + Miembro("tipoComprobante", doc.DocumentElement.LocalName);
+        }
+
+        private static string Campo(XmlDocument doc, string ruta)
+        {
+            XmlNode nodo = doc.DocumentElement.SelectSingleNode("*[local-name()='" + ruta.Split('/')[0] + "']" + (ruta.Contains("/") ? ruta.Substring(ruta.IndexOf('/')) : ""));
+            return nodo == null ? "" : nodo.InnerText.Trim();
+        }
+
+        /// <summary>One member of DtoResponseComprobanteCR (members go in the contract's alphabetical order).</summary>
+        private static string Miembro(string nombre, string valor)
+        {
+            return "<a:" + nombre + ">" + valor + "</a:" + nombre + ">";
+        }
+    }
+
+    /// <summary>SOAP 1.1 envelopes of the Central America stand-ins.</summary>
+    public static class SoapCentral
+    {
+        private const string Soap = "http://schemas.xmlsoap.org/soap/envelope/";
+
+        /// <summary>The operation element: the first element of the Body.</summary>
+        public static XmlElement Operacion(string sobre)
+        {
+            var doc = new XmlDocument();
+            doc.LoadXml(sobre);
+            var ns = new XmlNamespaceManager(doc.NameTable);
+            ns.AddNamespace("s", Soap);
+            return (XmlElement)doc.SelectSingleNode("/s:Envelope/s:Body/*", ns);
+        }
+
+        /// <summary>The text of the first descendant of the operation with this local name, or "" when there is none.</summary>
+        public static string Parametro(XmlElement padre, string nombre)
+        {
+            XmlNode nodo = padre.SelectSingleNode(".//*[local-name()='" + nombre + "']");
+            return nodo == null ? "" : nodo.InnerText;
+        }
+
+        public static void Responder(HttpListenerResponse r, string cuerpo)
+        {
+            Rutas.Responder(r, 200, "text/xml", "<s:Envelope xmlns:s=\"" + Soap + "\"><s:Body>" + cuerpo + "</s:Body></s:Envelope>");
+        }
+
+        public static void Falla(HttpListenerResponse r, string mensaje)
+        {
+            Rutas.Responder(r, 500, "text/xml", "<s:Envelope xmlns:s=\"" + Soap + "\"><s:Body><s:Fault><faultcode>s:Client</faultcode><faultstring>" +
+                                                SecurityElement.Escape(mensaje) + "</faultstring></s:Fault></s:Body></s:Envelope>");
+        }
+    }
+}
