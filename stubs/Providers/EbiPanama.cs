@@ -48,12 +48,8 @@ namespace Providers
                                Resultado("procesado", "Descarga exitosa");
             }
             else
-            {
-                SoapCentral.Falla(r, "The message with Action '" + p.AccionSoap + "' cannot be processed at the receiver.");
-                return;
-            }
-            SoapCentral.Responder(r, "<" + nombre + "Response xmlns=\"http://tempuri.org/\"><" + nombre + "Result xmlns:a=\"http://schemas.datacontract.org/2004/07/Services.ObjComprobante.v1_0\">" +
-                                     miembros + "</" + nombre + "Result></" + nombre + "Response>");
+                miembros = null;
+            SoapCentral.ResponderWcf(r, p, nombre, "Services.ObjComprobante.v1_0", miembros);
         }
 
         private string Enviar(XmlElement operacion)

@@ -33,12 +33,8 @@ namespace Providers
             else if (nombre == "ConsultaCRXmlAutorizadoByID")
                 miembros = Consultar(SoapCentral.Parametro(operacion, "IdComprobante"));
             else
-            {
-                SoapCentral.Falla(r, "The message with Action '" + p.AccionSoap + "' cannot be processed at the receiver.");
-                return;
-            }
-            SoapCentral.Responder(r, "<" + nombre + "Response xmlns=\"http://tempuri.org/\"><" + nombre + "Result xmlns:a=\"http://schemas.datacontract.org/2004/07/Melneno.Entidades\">" +
-                                     miembros + "</" + nombre + "Result></" + nombre + "Response>");
+                miembros = null;
+            SoapCentral.ResponderWcf(r, p, nombre, "Melneno.Entidades", miembros);
         }
 
         private string Procesar(string requerimiento)
@@ -117,6 +113,17 @@ namespace Providers
         public static void Responder(HttpListenerResponse r, string cuerpo)
         {
             Rutas.Responder(r, 200, "text/xml", "<s:Envelope xmlns:s=\"" + Soap + "\"><s:Body>" + cuerpo + "</s:Body></s:Envelope>");
+        }
+
+        /// <summary>The answer of a WCF operation whose result holds MIEMBROS (prefix a:, data contract namespace CONTRATO);
+        /// null MIEMBROS: the fault of an unknown action.</summary>
+        public static void ResponderWcf(HttpListenerResponse r, Peticion p, string operacion, string contrato, string miembros)
+        {
+            if (miembros == null)
+                Falla(r, "The message with Action '" + p.AccionSoap + "' cannot be processed at the receiver.");
+            else
+                Responder(r, "<" + operacion + "Response xmlns=\"http://tempuri.org/\"><" + operacion + "Result xmlns:a=\"http://schemas.datacontract.org/2004/07/" + contrato + "\">" +
+                             miembros + "</" + operacion + "Result></" + operacion + "Response>");
         }
 
         public static void Falla(HttpListenerResponse r, string mensaje)

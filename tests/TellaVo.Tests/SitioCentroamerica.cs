@@ -14,7 +14,7 @@ namespace TellaVo.Tests
     public sealed class SitioCentroamerica : IDisposable
     {
         public readonly ProvidersStandIn Proveedores = new ProvidersStandIn("costarica.usuario=sap", "costarica.password=clave-sap", "ebi.token=empresa-pa",
-                                                                            "infile.usuario=emisor-gt", "infile.llave=llave-gt", "infile.alias=firma-gt",
+                                                                            "infile.usuario=emisor-gt", "infile.llave=llave-gt", "infile.firma=firma-gt",
                                                                             "ingface.usuario=demo-gt", "gdexpress.authkey=clave-cl");
         public readonly AspNetHost Host;
         public readonly string Caf = Path.Combine(Path.GetTempPath(), "caf-" + Guid.NewGuid().ToString("N")) + "/";
