@@ -333,7 +333,7 @@ namespace TellaVo
                 XmlDocument xmlDoc = new System.Xml.XmlDocument();
                 xmlDoc.LoadXml(_Request.Xml_peticion);
 
-                ClsXMLFile tagsXmlJSON = new ClsXMLFile(_Request.Xml_parametros_adicionales);
+                ClsXMLFile tagsXmlJSON = new ClsXMLFile(_Request.Xml_peticion);
                 string strRUTEmisor = tagsXmlJSON.GetValueNodo("GDExpress/RutEmisor", "");
                 int intFolio = int.Parse(tagsXmlJSON.GetValueNodo("GDExpress/Folio", ""));
                 string strTipoDTE = tagsXmlJSON.GetValueNodo("GDExpress/TpoDoc", "");
