@@ -51,13 +51,20 @@ namespace Tests.Shared
             return raiz;
         }
 
-        /// <summary>Copies the site (.asmx, Web.config with the given ports and settings) to a temp folder whose bin/ links to BIN.</summary>
+        /// <summary>Copies the site (.asmx, templates, Web.config with the given ports and settings) to a temp folder whose bin/ links to BIN.</summary>
         public static string CopiarSitio(string bin, int proveedores, int sql, IDictionary<string, string> ajustes)
         {
             string origen = Path.Combine(Raiz(), "006_TellaVo", "src", "TellaVo");
             string sitio = Path.Combine(Path.GetTempPath(), "sitio-" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(sitio);
-            File.Copy(Path.Combine(origen, "ZenrilinServicioWebFactura.asmx"), Path.Combine(sitio, "ZenrilinServicioWebFactura.asmx"));
+            // Every site file but the sources and the build output: the .asmx, templates, reports, schemas.
+            foreach (string archivo in Directory.GetFiles(origen, "*", SearchOption.AllDirectories))
+            {
+                string relativo = archivo.Substring(origen.Length + 1);
+                if (relativo.EndsWith(".cs") || relativo.StartsWith("bin/") || relativo.StartsWith("obj/") || relativo == "Web.config") continue;
+                Directory.CreateDirectory(Path.GetDirectoryName(Path.Combine(sitio, relativo)));
+                File.Copy(archivo, Path.Combine(sitio, relativo));
+            }
             var config = new XmlDocument();
             config.LoadXml(File.ReadAllText(Path.Combine(origen, "Web.config"))
                 .Replace("127.0.0.1:8090", "127.0.0.1:" + proveedores).Replace("127.0.0.1,14330", "127.0.0.1," + sql)

@@ -30,13 +30,6 @@ namespace TellaVo.Tests
                 {
                     { "LanteroMex_PathEmision", Path.Combine(Carpeta, "Emision") }, { "LanteroMex_PathRespuesta", Path.Combine(Carpeta, "Respuesta") }
                 });
-                string plantillas = Path.Combine(AspNetHost.Raiz(), "006_TellaVo", "src", "TellaVo", "Templates");
-                foreach (string archivo in Directory.GetFiles(plantillas, "*", SearchOption.AllDirectories))
-                {
-                    string destino = Sitio.Sitio + "/Templates" + archivo.Substring(plantillas.Length);
-                    Directory.CreateDirectory(Path.GetDirectoryName(destino));
-                    File.Copy(archivo, destino);
-                }
                 // The text the code hands to the outside program after the request; nothing here reads it.
                 File.WriteAllText(Path.Combine(Directory.CreateDirectory(Carpeta).FullName, "Licencia.xml"), "<LicenciaLantero />");
             }
