@@ -803,5 +803,20 @@ namespace TellaVo.ServiceMyMelneNo {
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
     [System.Runtime.Serialization.DataContractAttribute(Name="EnumTipoDocumentoSRI", Namespace="http://schemas.datacontract.org/2004/07/Melneno.Enumerados.Autorizador")]
     public enum EnumTipoDocumentoSRI : int {
+        
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        Factura = 1,
+        
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        NotaCredito = 4,
+        
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        NotaDebito = 5,
+        
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        GuiaRemision = 6,
+        
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        ComprobanteRetencion = 7
     }
 }
