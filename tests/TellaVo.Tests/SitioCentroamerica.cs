@@ -9,7 +9,7 @@ namespace TellaVo.Tests
 {
     /// <summary>
     /// The Central America, Panama, Chile and UBL providers (issue 25) behind the licence check: one Providers stand-in and
-    /// one ASP.NET domain over a copy of the site with its Templates for the whole collection.
+    /// one ASP.NET domain over a copy of the site for the whole collection (GDExpress CAF files in their own temp folder).
     /// </summary>
     public sealed class SitioCentroamerica : IDisposable
     {
@@ -22,13 +22,6 @@ namespace TellaVo.Tests
         public SitioCentroamerica()
         {
             Host = new AspNetHost(proveedores: Proveedores.Port, ajustes: new Dictionary<string, string> { { "GDEXPRESS_URL_CAF", Caf } });
-            string origen = Path.Combine(AspNetHost.Raiz(), "006_TellaVo", "src", "TellaVo", "Templates");
-            foreach (string archivo in Directory.GetFiles(origen, "*", SearchOption.AllDirectories))
-            {
-                string destino = Path.Combine(Host.Sitio, "Templates", archivo.Substring(origen.Length + 1));
-                Directory.CreateDirectory(Path.GetDirectoryName(destino));
-                File.Copy(archivo, destino);
-            }
         }
 
         public static SoapRequest Peticion(string facturador, string proceso, string xml, string parametros)
