@@ -30,17 +30,17 @@ namespace Providers
         {
             if (p.AccionSoap != "http://listener.ingface.com/ingface/registrarDteRequest")
             {
-                SoapCentral.Falla(r, "Cannot find dispatch method for " + p.AccionSoap);
+                Ecuador.Falla(r, "Client", "Cannot find dispatch method for " + p.AccionSoap);
                 return;
             }
-            XmlElement operacion = SoapCentral.Operacion(p.Cuerpo);
+            XmlElement operacion = Ecuador.Operacion(p.Cuerpo);
             XmlElement dte = (XmlElement)operacion.SelectSingleNode(".//*[local-name()='dte']");
-            Func<string, string> campo = n => dte == null ? "" : SoapCentral.Parametro(dte, n).Trim();
+            Func<string, string> campo = n => dte == null ? "" : (Ecuador.Parametro(dte, n) ?? "").Trim();
             Func<string, decimal> numero = n => { decimal d; return decimal.TryParse(campo(n), NumberStyles.Number, CultureInfo.InvariantCulture, out d) ? d : -1; };
             string documento = campo("serieAutorizada") + "-" + campo("numeroDocumento");
             decimal lineas = dte == null ? 0 : dte.SelectNodes("*[local-name()='detalleDte']/*[local-name()='importeTotalOperacion']").Cast<XmlNode>()
                                                     .Sum(n => decimal.Parse(n.InnerText, CultureInfo.InvariantCulture));
-            string error = SoapCentral.Parametro(operacion, "usuario") != usuario || SoapCentral.Parametro(operacion, "clave") != clave ? "Usuario o clave incorrectos"
+            string error = Ecuador.Parametro(operacion, "usuario") != usuario || Ecuador.Parametro(operacion, "clave") != clave ? "Usuario o clave incorrectos"
                          : dte == null || campo("nitVendedor") == "" ? "El DTE no tiene NIT del vendedor"
                          : numero("numeroDocumento") < numero("rangoInicialAutorizado") || numero("numeroDocumento") > numero("rangoFinalAutorizado")
                              ? "El numero " + campo("numeroDocumento") + " esta fuera del rango autorizado de la serie " + campo("serieAutorizada")
@@ -54,7 +54,7 @@ namespace Providers
                 using (var sha = SHA256.Create())
                     cae = string.Concat(sha.ComputeHash(Encoding.UTF8.GetBytes(campo("nitVendedor") + documento + campo("montoTotalOperacion"))).Select(b => b.ToString("X2")));
             }
-            SoapCentral.Responder(r, "<ns2:registrarDteResponse xmlns:ns2=\"http://listener.ingface.com/\"><return><cae>" + cae + "</cae><descripcion>" +
+            Ecuador.Responder(r, "<ns2:registrarDteResponse xmlns:ns2=\"http://listener.ingface.com/\"><return><cae>" + cae + "</cae><descripcion>" +
                                      SecurityElement.Escape(error ?? "DTE registrado") + "</descripcion><numeroDocumento>" + SecurityElement.Escape(campo("numeroDocumento")) +
                                      "</numeroDocumento><numeroDte>" + numeroDte + "</numeroDte><valido>" + (error == null ? "true" : "false") + "</valido></return></ns2:registrarDteResponse>");
         }

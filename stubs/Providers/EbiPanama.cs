@@ -28,18 +28,18 @@ namespace Providers
 
         private void Servicio(Peticion p, HttpListenerResponse r)
         {
-            XmlElement operacion = SoapCentral.Operacion(p.Cuerpo);
+            XmlElement operacion = Ecuador.Operacion(p.Cuerpo);
             string nombre = p.AccionSoap.Replace("http://tempuri.org/IService/", ""), miembros;
-            if (SoapCentral.Parametro(operacion, "tokenEmpresa") != token || SoapCentral.Parametro(operacion, "tokenPassword") != password)
+            if (Ecuador.Parametro(operacion, "tokenEmpresa") != token || Ecuador.Parametro(operacion, "tokenPassword") != password)
                 miembros = Resultado("error", "Token de empresa o clave invalidos");
             else if (nombre == "Enviar")
                 miembros = Enviar(operacion);
             else if (nombre == "ConsultarRucDV")
-                miembros = ConsultarRucDV(SoapCentral.Parametro(operacion, "tipoRuc"), SoapCentral.Parametro(operacion, "ruc"));
+                miembros = ConsultarRucDV(Ecuador.Parametro(operacion, "tipoRuc"), Ecuador.Parametro(operacion, "ruc"));
             else if (nombre == "EstadoDocumento" || nombre == "DescargaXML" || nombre == "DescargaPDF")
             {
                 Tuple<string, string> documento;
-                if (!documentos.TryGetValue(string.Join("|", Llave.Select(c => SoapCentral.Parametro(operacion, c))), out documento))
+                if (!documentos.TryGetValue(string.Join("|", Llave.Select(c => Ecuador.Parametro(operacion, c))), out documento))
                     miembros = Resultado("error", "Documento no encontrado");
                 else if (nombre == "EstadoDocumento")
                     miembros = Miembro("cufe", documento.Item1) + Miembro("estatusDocumento", "Autorizada") + Resultado("procesado", "Documento autorizado");
@@ -55,7 +55,7 @@ namespace Providers
         private string Enviar(XmlElement operacion)
         {
             XmlElement documento = (XmlElement)operacion.SelectSingleNode("*[local-name()='documento']");
-            Func<string, string> campo = n => SoapCentral.Parametro(documento, n);
+            Func<string, string> campo = n => Ecuador.Parametro(documento, n) ?? "";
             string llave = string.Join("|", Llave.Select(campo));
             string tipoCliente = campo("tipoClienteFE"), dv = Dv(campo("tipoContribuyente"), campo("numeroRUC"));
             decimal total, suma = documento.SelectNodes(".//*[local-name()='valorTotal']").Cast<XmlNode>().Sum(n => decimal.Parse(n.InnerText, CultureInfo.InvariantCulture));

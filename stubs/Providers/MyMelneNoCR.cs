@@ -1,8 +1,8 @@
 // Stand-in for the MyMelneNo Costa Rica bridge (WCF IBridge, SOAP 1.1): ProcesarComprobanteCR takes a Hacienda voucher
 // (FacturaElectronica, NotaCreditoElectronica, ...), checks its Clave against its NumeroConsecutivo and issuer, numbers it
 // (IdComprobanteSAT) and authorises it; ConsultaCRXmlAutorizadoByID answers the stored voucher by that number. Replies
-// follow the DtoResponseComprobanteCR data contract. Also holds SoapCentral, the SOAP 1.1 envelope helpers of the Central
-// America stand-ins (MyMelneNo CR, EBI Panama, DataExpress Guatemala).
+// follow the DtoResponseComprobanteCR data contract. Also holds SoapCentral, the WCF answer of the Central America WCF
+// stand-ins (MyMelneNo CR, EBI Panama); their envelopes go through the helpers in Ecuador.cs.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -25,13 +25,13 @@ namespace Providers
 
         private void Bridge(Peticion p, HttpListenerResponse r)
         {
-            XmlElement operacion = SoapCentral.Operacion(p.Cuerpo);
+            XmlElement operacion = Ecuador.Operacion(p.Cuerpo);
             string nombre = p.AccionSoap.Replace("http://tempuri.org/IBridge/", "");
             string miembros;
             if (nombre == "ProcesarComprobanteCR")
-                miembros = Procesar(SoapCentral.Parametro(operacion, "strRequerimiento"));
+                miembros = Procesar(Ecuador.Parametro(operacion, "strRequerimiento") ?? "");
             else if (nombre == "ConsultaCRXmlAutorizadoByID")
-                miembros = Consultar(SoapCentral.Parametro(operacion, "IdComprobante"));
+                miembros = Consultar(Ecuador.Parametro(operacion, "IdComprobante"));
             else
                 miembros = null;
             SoapCentral.ResponderWcf(r, p, nombre, "Melneno.Entidades", miembros);
@@ -88,48 +88,18 @@ namespace Providers
         }
     }
 
-    /// <summary>SOAP 1.1 envelopes of the Central America stand-ins.</summary>
+    /// <summary>The WCF answers of the Central America stand-ins (envelopes through Ecuador's helpers).</summary>
     public static class SoapCentral
     {
-        private const string Soap = "http://schemas.xmlsoap.org/soap/envelope/";
-
-        /// <summary>The operation element: the first element of the Body.</summary>
-        public static XmlElement Operacion(string sobre)
-        {
-            var doc = new XmlDocument();
-            doc.LoadXml(sobre);
-            var ns = new XmlNamespaceManager(doc.NameTable);
-            ns.AddNamespace("s", Soap);
-            return (XmlElement)doc.SelectSingleNode("/s:Envelope/s:Body/*", ns);
-        }
-
-        /// <summary>The text of the first descendant of the operation with this local name, or "" when there is none.</summary>
-        public static string Parametro(XmlElement padre, string nombre)
-        {
-            XmlNode nodo = padre.SelectSingleNode(".//*[local-name()='" + nombre + "']");
-            return nodo == null ? "" : nodo.InnerText;
-        }
-
-        public static void Responder(HttpListenerResponse r, string cuerpo)
-        {
-            Rutas.Responder(r, 200, "text/xml", "<s:Envelope xmlns:s=\"" + Soap + "\"><s:Body>" + cuerpo + "</s:Body></s:Envelope>");
-        }
-
         /// <summary>The answer of a WCF operation whose result holds MIEMBROS (prefix a:, data contract namespace CONTRATO);
         /// null MIEMBROS: the fault of an unknown action.</summary>
         public static void ResponderWcf(HttpListenerResponse r, Peticion p, string operacion, string contrato, string miembros)
         {
             if (miembros == null)
-                Falla(r, "The message with Action '" + p.AccionSoap + "' cannot be processed at the receiver.");
+                Ecuador.Falla(r, "Client", "The message with Action '" + p.AccionSoap + "' cannot be processed at the receiver.");
             else
-                Responder(r, "<" + operacion + "Response xmlns=\"http://tempuri.org/\"><" + operacion + "Result xmlns:a=\"http://schemas.datacontract.org/2004/07/" + contrato + "\">" +
-                             miembros + "</" + operacion + "Result></" + operacion + "Response>");
-        }
-
-        public static void Falla(HttpListenerResponse r, string mensaje)
-        {
-            Rutas.Responder(r, 500, "text/xml", "<s:Envelope xmlns:s=\"" + Soap + "\"><s:Body><s:Fault><faultcode>s:Client</faultcode><faultstring>" +
-                                                SecurityElement.Escape(mensaje) + "</faultstring></s:Fault></s:Body></s:Envelope>");
+                Ecuador.Responder(r, "<" + operacion + "Response xmlns=\"http://tempuri.org/\"><" + operacion + "Result xmlns:a=\"http://schemas.datacontract.org/2004/07/" + contrato + "\">" +
+                                     miembros + "</" + operacion + "Result></" + operacion + "Response>");
         }
     }
 }
