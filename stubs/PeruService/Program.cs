@@ -288,7 +288,7 @@ namespace PeruService
             return decimal.TryParse(s, NumberStyles.Number, CultureInfo.InvariantCulture, out v) ? v : 0;
         }
 
-        /// <summary>Respuesta en la forma del contrato: {Op}Response/{Op}Result con los campos a: de PeruService.Response.</summary>
+        /// <summary>Respuesta en la forma del contrato: {Op}Response/{Op}Result con los campos a: de PeruService.Response (los nulos como i:nil).</summary>
         static void Responder(HttpListenerContext ctx, string op, params object[] r)
         {
             StringBuilder sb = new StringBuilder("<s:Envelope xmlns:s=\"http://schemas.xmlsoap.org/soap/envelope/\"><s:Body>");
@@ -299,7 +299,8 @@ namespace PeruService
                 sb.Append("<" + op + "Result xmlns:a=\"http://schemas.datacontract.org/2004/07/PeruService.Response\" xmlns:i=\"http://www.w3.org/2001/XMLSchema-instance\">");
                 string[] nombres = { "codigo", "mensaje", "numeracion", "archivo", "crc", "estatus", "hora", "idtransaccion", "xml" };
                 for (int i = 0; i < r.Length; i++)
-                    if (r[i] != null) sb.Append("<a:" + nombres[i] + ">" + SecurityElement.Escape(r[i] is bool ? r[i].ToString().ToLower() : r[i].ToString()) + "</a:" + nombres[i] + ">");
+                    sb.Append(r[i] == null ? "<a:" + nombres[i] + " i:nil=\"true\"/>"
+                        : "<a:" + nombres[i] + ">" + SecurityElement.Escape(r[i] is bool ? r[i].ToString().ToLower() : r[i].ToString()) + "</a:" + nombres[i] + ">");
                 sb.Append("</" + op + "Result>");
             }
             sb.Append("</" + op + "Response></s:Body></s:Envelope>");
