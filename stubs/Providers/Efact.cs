@@ -4,7 +4,7 @@
 // answers in out/<type>/: <name>.xml (the document, signed), <name>CodBar.txt (the text of the printed code) and <name>CodBar.png
 // (its QR), or in err/<type>/: <name>.csv with <name>msj.txt (why it was refused).
 // REST under /efact/: POST oauth/token (password grant, Basic client:secret), POST api/v1/document (multipart "file": a signed .xml
-// of the agent is registered and gets a ticket; a .csv of "B" lines cancels registered documents), GET api/v1/cdr|xml/<ticket>.
+// of the agent is registered and gets a ticket; a .csv of "B" lines cancels registered documents), GET api/v1/cdr|xml|pdf/<ticket>.
 // Answers {"code","description"} (code "0": description is the ticket); in the CDR, ResponseCode and Description carry no prefix. Values: efact.carpeta, efact.ruc, efact.usuario, efact.clave.
 using System;
 using System.Collections.Generic;
@@ -220,14 +220,14 @@ namespace Providers
             return Respuesta("0", ticket);
         }
 
-        /// <summary>GET api/v1/cdr/TICKET or api/v1/xml/TICKET: the file as an attachment.</summary>
+        /// <summary>GET api/v1/cdr|xml|pdf/TICKET: the file as an attachment.</summary>
         void Descargar(Peticion p, HttpListenerResponse r)
         {
             string[] partes = p.Ruta.Substring("/efact/api/v1/".Length).Split('/');
             Documento d;
             lock (candado) tickets.TryGetValue(partes.Length == 2 ? partes[1] : "", out d);
             if (!Autorizado(p)) Json(r, 401, Respuesta("401", "Token no valido"));
-            else if (d == null || (partes[0] != "cdr" && partes[0] != "xml")) Json(r, 404, Respuesta("404", "No existe " + p.Ruta.Substring(14)));
+            else if (d == null || (partes[0] != "cdr" && partes[0] != "xml" && partes[0] != "pdf")) Json(r, 404, Respuesta("404", "No existe " + p.Ruta.Substring(14)));
             else
             {
                 r.AddHeader("X-Content-Type-Options", "nosniff");
@@ -235,8 +235,9 @@ namespace Providers
                 r.AddHeader("Cache-Control", "no-cache, no-store, max-age=0, must-revalidate");
                 r.AddHeader("Pragma", "no-cache");
                 r.AddHeader("Expires", "0");
-                r.AddHeader("Content-Disposition", "attachment;filename=" + (partes[0] == "cdr" ? "R-" : "") + d.Nombre + ".xml");
-                Rutas.Responder(r, 200, "application/xml", partes[0] == "cdr" ? d.Cdr : d.Xml);
+                r.AddHeader("Content-Disposition", "attachment;filename=" + (partes[0] == "cdr" ? "R-" : "") + d.Nombre + (partes[0] == "pdf" ? ".pdf" : ".xml"));
+                if (partes[0] == "pdf") Rutas.Responder(r, 200, "application/pdf", Encoding.ASCII.GetString(LanleRel.Pdf(d.Clave + " " + d.Estado)));
+                else Rutas.Responder(r, 200, "application/xml", partes[0] == "cdr" ? d.Cdr : d.Xml);
             }
         }
 

@@ -194,8 +194,8 @@ namespace Providers
             return ms.ToArray();
         }
 
-        /// <summary>A one-page PDF showing the text.</summary>
-        static byte[] Pdf(string texto)
+        /// <summary>A one-page PDF showing the text (Efact.cs serves it too).</summary>
+        internal static byte[] Pdf(string texto)
         {
             string contenido = "BT /F1 14 Tf 72 720 Td (" + texto.Replace("(", "").Replace(")", "") + ") Tj ET";
             string[] objetos = { "<</Type/Catalog/Pages 2 0 R>>", "<</Type/Pages/Kids[3 0 R]/Count 1>>",
