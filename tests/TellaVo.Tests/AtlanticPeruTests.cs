@@ -13,7 +13,7 @@ namespace TellaVo.Tests
         {
             public readonly ProvidersStandIn Proveedores = new ProvidersStandIn("atlantic.usuario=usuario", "atlantic.clave=clave");
             public readonly AspNetHost Sitio;
-            public Entorno() { Sitio = SitioPeru.Crear(Proveedores.Port); }
+            public Entorno() { Sitio = new AspNetHost(proveedores: Proveedores.Port); }
             public void Dispose() { Sitio.Dispose(); Proveedores.Dispose(); }
         }
 

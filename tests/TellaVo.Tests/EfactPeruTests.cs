@@ -8,23 +8,9 @@ using Xunit;
 
 namespace TellaVo.Tests
 {
-    /// <summary>The site copy of AspNetHost, plus the templates and dictionaries the Peru paths read from the site root.</summary>
+    /// <summary>The answers of the Peru tests, as XML.</summary>
     internal static class SitioPeru
     {
-        public static AspNetHost Crear(int proveedores, IDictionary<string, string> ajustes = null)
-        {
-            var sitio = new AspNetHost(proveedores: proveedores, ajustes: ajustes);
-            string origen = Path.Combine(AspNetHost.Raiz(), "006_TellaVo", "src", "TellaVo");
-            foreach (string carpeta in new[] { "Templates", "Diccionarios" })
-                foreach (string archivo in Directory.GetFiles(Path.Combine(origen, carpeta), "*", SearchOption.AllDirectories))
-                {
-                    string destino = sitio.Sitio + archivo.Substring(origen.Length);
-                    Directory.CreateDirectory(Path.GetDirectoryName(destino));
-                    File.Copy(archivo, destino, true);
-                }
-            return sitio;
-        }
-
         public static XmlDocument Xml(string texto)
         {
             var x = new XmlDocument();
@@ -48,7 +34,7 @@ namespace TellaVo.Tests
                 var ajustes = new Dictionary<string, string>();
                 foreach (string c in new[] { "In", "Out", "Error", "Baja" })
                     ajustes["EfactPeru_Path" + c] = Carpeta + "\\" + (c == "Error" ? "err" : c.ToLower()) + "\\";
-                Sitio = SitioPeru.Crear(Proveedores.Port, ajustes);
+                Sitio = new AspNetHost(proveedores: Proveedores.Port, ajustes: ajustes);
             }
 
             public void Dispose()

@@ -18,7 +18,7 @@ namespace TellaVo.Tests
             public readonly ProvidersStandIn Proveedores = new ProvidersStandIn("lanlerel.ruc=20100000001", "lanlerel.usuario=usuario", "lanlerel.clave=clave", "lanlerel.timbres=10");
             public readonly StandIn PeruService = new StandIn("PeruService.exe", p => p + " 20100000001 usuario clave 10");
             public readonly AspNetHost Sitio;
-            public Entorno() { Sitio = SitioPeru.Crear(Proveedores.Port, new Dictionary<string, string> { { "LanleRel21_Test", "http://127.0.0.1:" + PeruService.Port + "/" } }); }
+            public Entorno() { Sitio = new AspNetHost(proveedores: Proveedores.Port, ajustes: new Dictionary<string, string> { { "LanleRel21_Test", "http://127.0.0.1:" + PeruService.Port + "/" } }); }
             public void Dispose() { Sitio.Dispose(); PeruService.Dispose(); Proveedores.Dispose(); if (Directory.Exists(Pdf)) Directory.Delete(Pdf, true); }
         }
 
