@@ -69,7 +69,7 @@ namespace draroVel
         /// <summary>
         /// Mètodo estatico que prepara la ejecución del procedimiento almacenado indicado con sus parámetros.
         /// </summary>
-        public static SqlProcedure ZeusFW_Global_Method(string storedProcedure, object[] parameters)
+        public static SqlProcedure ZeusFW_Global_Method(string storedProcedure, params object[] parameters)
         {
             dtUltimaEjecucion = DateTime.Now;
             // Each call builds a new wrapper over the connection last saved through

@@ -21,7 +21,10 @@ namespace draroVel
         Numerico = 4,
         SoloLetras = 5,
         Url = 6,
-        CrearExpRegular = 7
+        CrearExpRegular = 7,
+        Default = 8,
+        Ninguno = 9,
+        Texto = 10
     }
 
     /// <summary>    

@@ -454,7 +454,7 @@ namespace draroVel
             this.Objform.Buscador = this.Buscador;
             this.Objform.busquedaAutomatica = this.BusquedaAutomatica;
             this.Objform.filtroAdicional = this.FiltroAdicional;
-            this.Objform.confirmarAlSalir = this.confirmarAlSalir;
+            this.Objform.ConfirmarAlSalir = this.confirmarAlSalir;
             this.Objform.spAlterno_CargarParametros = this.spAlterno_CargarParametros;
             this.Objform.spAlterno_EjecutarBusqueda = this.spAlterno_EjecutarBusqueda;
             // Modal. A null or empty varAuxiliar counts as no selection, which leaves the text

@@ -267,7 +267,7 @@ namespace draroVel
         /// Nombre". A result that is blank after Trim leaves the label empty. Only tipo "error"
         /// paints red; any other value uses the normal dark blue.
         /// </summary>
-        public void mostrarMensaje(string mensaje, bool traducir, string tipo, string textoAdicional)
+        public void mostrarMensaje(string mensaje, bool traducir, string tipo, string textoAdicional = null)
         {
             BarraMensajeVisible(true);
             if (traducir)

@@ -232,6 +232,9 @@ namespace draroVel
             switch (tipovalidacion.ToString())
             {
                 case "None":
+                case "Default":
+                case "Ninguno":
+                case "Texto":
                     return true;
                 case "Alfanumerico":
                     // \w includes the underscore and non-ASCII letters and digits, so "a_b" and

@@ -96,7 +96,7 @@ namespace draroVel
                 {
                     foreach (Clases.GruposZBoton.GrupoZBoton itemLocal in this.ListaGruposZBoton)
                     {
-                        foreach (var item in ctl.GetListaGrupos())
+                        foreach (grupozForm item in ctl.GetListaGrupos())
                         {
                             // With no specific group, every group that both this button and the
                             // container list is marked. Otherwise only that group is marked. Names
@@ -135,7 +135,7 @@ namespace draroVel
                 {
                     foreach (Clases.GruposZBoton.GrupoZBoton itemLocal in this.ListaGruposZBoton)
                     {
-                        foreach (var item in ctl.GetListaGrupos())
+                        foreach (grupozForm item in ctl.GetListaGrupos())
                         {
                             if (string.IsNullOrEmpty(EjecutarGrupoEspecifico))
                             {

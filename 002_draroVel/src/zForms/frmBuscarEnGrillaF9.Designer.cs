@@ -142,7 +142,7 @@ namespace draroVel.zForms
             this.txtTexto.TabIndex = 1003;
             this.txtTexto.TieneValidacion = false;
             this.txtTexto.TipoDatoSQL = System.Data.SqlDbType.BigInt;
-            this.txtTexto.TipoValidacion = ValidacionCampo.tipo.None;
+            this.txtTexto.TipoValidacion = draroVel.tipo.None;
             this.txtTexto.ValidacionInmediata = true;
             // 
             // btnEjecutar

@@ -6,7 +6,7 @@ namespace draroVel.zForms.AdmonDelSistema
     {
         public string ValorSeleccionado;
 
-        public FrmComboBox(FrmQuerysEspeciales frmQuery, object[] items)
+        public FrmComboBox(zForm frmQuery, object[] items)
         {
             InitializeComponent();
             zComboBox1.Items.AddRange(items);

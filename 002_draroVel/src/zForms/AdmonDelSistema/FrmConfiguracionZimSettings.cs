@@ -18,22 +18,22 @@ namespace draroVel.zForms.AdmonDelSistema {
 
         private void FrmConfiguracionZimSettings_Load(object sender, EventArgs e) {
             try {
-                zTxtCliente.Text = ZenrilinZIM.ZIM.strAplicacionZim;
+                zTxtCliente.Text = ZeusZIM.ZIM.strAplicacionZim;
                 // This sets Checked, which raises CheckedChanged when the stored flag is "1", so
                 // loading such a company rewrites its connection entry with the flag "1" and the
                 // current strAplicacionConexion.
                 cargar_ModoZim();
                 //clase que estableces la variable cliente
-                ZenrilinZIM.ZIM.getInformacionZIM();
-                zTxtCliente.Text = ZenrilinZIM.ZIM.Client;
-                zTxtRealm.Text = ZenrilinZIM.ZIM.Realm;
-                zTxtUrlZim.Text = ZenrilinZIM.ZIM.URL;
-                zTxtUrlVault.Text = ZenrilinZIM.ZIM.URL_Vault;
-                zTxtSecreto.Text = ZenrilinZIM.ZIM.Code;
+                ZeusZIM.ZIM.getInformacionZIM();
+                zTxtCliente.Text = ZeusZIM.ZIM.Client;
+                zTxtRealm.Text = ZeusZIM.ZIM.Realm;
+                zTxtUrlZim.Text = ZeusZIM.ZIM.URL;
+                zTxtUrlVault.Text = ZeusZIM.ZIM.URL_Vault;
+                zTxtSecreto.Text = ZeusZIM.ZIM.Code;
 
                 // The client made here is left unconfigured; Configure is only called from the
                 // save handler.
-                ZenrilinZIM.ZIM.ZenrilinIdentityManager = new Zenrilin.IdentityManager.ZenrilinOidcClient();
+                ZeusZIM.ZIM.ZeusIdentityManager = new Zeus.IdentityManager.Api.ZeusOidcClient();
             } catch (Exception ex) {
 
                 MessageBox.Show(ex.Message, "Compañía Ejemplo", MessageBoxButtons.OK, MessageBoxIcon.Information);
@@ -42,15 +42,15 @@ namespace draroVel.zForms.AdmonDelSistema {
 
         private void zbGuardar1_Click(object sender, EventArgs e) {
             try {
-                ZenrilinZIM.ZIM.Client = zTxtCliente.Text;
-                ZenrilinZIM.ZIM.strAplicacionZim = zTxtCliente.Text;
-                ZenrilinZIM.ZIM.Realm = zTxtRealm.Text;
-                ZenrilinZIM.ZIM.URL = zTxtUrlZim.Text;
-                ZenrilinZIM.ZIM.URL_Vault = zTxtUrlVault.Text;
-                ZenrilinZIM.ZIM.Code = zTxtSecreto.Text;
-                ZenrilinZIM.ZIM.ZenrilinIdentityManager = new Zenrilin.IdentityManager.ZenrilinOidcClient();
+                ZeusZIM.ZIM.Client = zTxtCliente.Text;
+                ZeusZIM.ZIM.strAplicacionZim = zTxtCliente.Text;
+                ZeusZIM.ZIM.Realm = zTxtRealm.Text;
+                ZeusZIM.ZIM.URL = zTxtUrlZim.Text;
+                ZeusZIM.ZIM.URL_Vault = zTxtUrlVault.Text;
+                ZeusZIM.ZIM.Code = zTxtSecreto.Text;
+                ZeusZIM.ZIM.ZeusIdentityManager = new Zeus.IdentityManager.Api.ZeusOidcClient();
                 try {
-                    ZenrilinZIM.ZIM.ZenrilinIdentityManager.Configure(ZenrilinZIM.ZIM.URL, ZenrilinZIM.ZIM.Realm, ZenrilinZIM.ZIM.Client, ZenrilinZIM.ZIM.Code);
+                    ZeusZIM.ZIM.ZeusIdentityManager.Configure(ZeusZIM.ZIM.URL, ZeusZIM.ZIM.Realm, ZeusZIM.ZIM.Client, ZeusZIM.ZIM.Code);
                 } catch (Exception ex) {
 
                     // Rethrowing sends a Configure failure to the outer catch. That catch switches
@@ -62,10 +62,10 @@ namespace draroVel.zForms.AdmonDelSistema {
 
                 // A false result only shows a message. The settings are still stored and success
                 // is still reported.
-                if (!ZenrilinZIM.ZIM.Reconectar(false)) {
+                if (!ZeusZIM.ZIM.Reconectar(false)) {
                     MessageBox.Show("Usted no se encuentra autorizado.", "Compañía Ejemplo", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 }
-                ZenrilinZIM.ZIM.setInformacionZIM();
+                ZeusZIM.ZIM.setInformacionZIM();
                 mostrarMensaje("Proceso realizado con éxito", false, "exito", null);
             } catch (Exception ex) {
 
@@ -95,7 +95,7 @@ namespace draroVel.zForms.AdmonDelSistema {
             String AaMmDD;
 
             draroVel.Clases.ZArchivoConfiguracion.mostrarConexion(
-                          ZenrilinZIM.ZIM.strEmpresaConexion,
+                          ZeusZIM.ZIM.strEmpresaConexion,
                           out URLServidor, out DB, out User, out Password, out TipoConexion, out URLConexion,
                           out DBConexion, out USERRSA, out AaMmDD
                       );
@@ -106,13 +106,13 @@ namespace draroVel.zForms.AdmonDelSistema {
             AaMmDD = bitActivar ? "1" : "0";
 
             draroVel.Clases.ZArchivoConfiguracion.actualizarConexion(
-                ZenrilinZIM.ZIM.strEmpresaConexion,
+                ZeusZIM.ZIM.strEmpresaConexion,
 
             URLServidor,
                       DB,
                       User,
                       Password,
-                      ZenrilinZIM.ZIM.strAplicacionConexion,
+                      ZeusZIM.ZIM.strAplicacionConexion,
                       TipoConexion,
                       URLConexion,
                       DBConexion,
@@ -135,7 +135,7 @@ namespace draroVel.zForms.AdmonDelSistema {
             String AaMmDD;
 
             draroVel.Clases.ZArchivoConfiguracion.mostrarConexion(
-                          ZenrilinZIM.ZIM.strEmpresaConexion,
+                          ZeusZIM.ZIM.strEmpresaConexion,
                           out URLServidor, out DB, out User, out Password, out TipoConexion, out URLConexion,
                           out DBConexion, out USERRSA, out AaMmDD
                       );

@@ -99,7 +99,7 @@ namespace draroVel.zForms.AdmonDelSistema
             draroVel.Clases.GruposDraroVel.GrupoZControl grupoZControl2 = new draroVel.Clases.GruposDraroVel.GrupoZControl();
             draroVel.Clases.GruposDraroVel.GrupoZControl grupoZControl3 = new draroVel.Clases.GruposDraroVel.GrupoZControl();
             draroVel.Clases.GruposDraroVel.GrupoZControl grupoZControl4 = new draroVel.Clases.GruposDraroVel.GrupoZControl();
-            draroVel.Clases.GruposZForms.grupozForm grupozForm1 = new draroVel.Clases.GruposZForms.grupozForm();
+            draroVel.grupozForm grupozForm1 = new draroVel.grupozForm();
             this.zbAgregar1 = new draroVel.zbAgregar();
             this.zbEliminar1 = new draroVel.zbEliminar();
             this.zbGuardar1 = new draroVel.zbGuardar();
@@ -472,7 +472,7 @@ namespace draroVel.zForms.AdmonDelSistema
             grupoZControl1.ParametroSP = "in_activo";
             grupoZControl1.Requerido = false;
             grupoZControl1.Tabla = "1";
-            grupoZControl1.TipoGrupo = draroVel.Clases.GruposDraroVel.TipoGrupo.ZControl;
+            grupoZControl1.TipoGrupo = draroVel.TipoGrupo.ZControl;
             this.zCheckBox1.ListaGruposDraroVel.Add(grupoZControl1);
             this.zCheckBox1.Location = new System.Drawing.Point(424, 21);
             this.zCheckBox1.MensajeError = null;
@@ -500,7 +500,7 @@ namespace draroVel.zForms.AdmonDelSistema
             grupoZControl2.ParametroSP = "ds_descripcion";
             grupoZControl2.Requerido = false;
             grupoZControl2.Tabla = "1";
-            grupoZControl2.TipoGrupo = draroVel.Clases.GruposDraroVel.TipoGrupo.ZControl;
+            grupoZControl2.TipoGrupo = draroVel.TipoGrupo.ZControl;
             this.zRichTextBox1.ListaGruposDraroVel.Add(grupoZControl2);
             this.zRichTextBox1.Location = new System.Drawing.Point(86, 45);
             this.zRichTextBox1.MaxLength = 255;
@@ -541,7 +541,7 @@ namespace draroVel.zForms.AdmonDelSistema
             grupoZControl3.ParametroSP = "nm_nombre";
             grupoZControl3.Requerido = true;
             grupoZControl3.Tabla = "1";
-            grupoZControl3.TipoGrupo = draroVel.Clases.GruposDraroVel.TipoGrupo.ZControl;
+            grupoZControl3.TipoGrupo = draroVel.TipoGrupo.ZControl;
             this.zText1.ListaGruposDraroVel.Add(grupoZControl3);
             this.zText1.Location = new System.Drawing.Point(198, 19);
             this.zText1.MaxLength = 50;
@@ -577,7 +577,7 @@ namespace draroVel.zForms.AdmonDelSistema
             grupoZControl4.ParametroSP = "ds_codigo";
             grupoZControl4.Requerido = false;
             grupoZControl4.Tabla = "1";
-            grupoZControl4.TipoGrupo = draroVel.Clases.GruposDraroVel.TipoGrupo.ZControl;
+            grupoZControl4.TipoGrupo = draroVel.TipoGrupo.ZControl;
             this.zBuscador1.ListaGruposDraroVel.Add(grupoZControl4);
             this.zBuscador1.Location = new System.Drawing.Point(86, 19);
             this.zBuscador1.ManejarConsecutivo = false;
@@ -631,7 +631,7 @@ namespace draroVel.zForms.AdmonDelSistema
             grupozForm1.CodigoReporte = "";
             grupozForm1.NombreGrupo = "perfiles";
             grupozForm1.StoredProcedure = "ZeusFW_spPerfiles";
-            grupozForm1.TipoGrupo = draroVel.Clases.GruposZForms.TipoGrupo.ZControl;
+            grupozForm1.TipoGrupo = draroVel.TipoGrupo.ZControl;
             this.ListaGrupos.Add(grupozForm1);
             this.MaximizeBox = false;
             this.MaximumSize = new System.Drawing.Size(542, 295);

@@ -145,7 +145,7 @@ namespace draroVel.zForms.AdmonDelSistema
             grupoZControl1.ParametroSP = "in_activo";
             grupoZControl1.Requerido = false;
             grupoZControl1.Tabla = "1";
-            grupoZControl1.TipoGrupo = draroVel.Clases.GruposDraroVel.TipoGrupo.ZControl;
+            grupoZControl1.TipoGrupo = draroVel.TipoGrupo.ZControl;
             this.zCheckBox1.ListaGruposDraroVel.Add(grupoZControl1);
             this.zCheckBox1.Location = new System.Drawing.Point(21, 42);
             this.zCheckBox1.MensajeError = null;
@@ -183,7 +183,7 @@ namespace draroVel.zForms.AdmonDelSistema
             grupoZControl2.ParametroSP = "ds_codigo";
             grupoZControl2.Requerido = true;
             grupoZControl2.Tabla = "1";
-            grupoZControl2.TipoGrupo = draroVel.Clases.GruposDraroVel.TipoGrupo.ZControl;
+            grupoZControl2.TipoGrupo = draroVel.TipoGrupo.ZControl;
             this.zBuscador1.ListaGruposDraroVel.Add(grupoZControl2);
             this.zBuscador1.Location = new System.Drawing.Point(69, 19);
             this.zBuscador1.ManejarConsecutivo = false;
@@ -217,7 +217,7 @@ namespace draroVel.zForms.AdmonDelSistema
             grupoZControl3.ParametroSP = "ds_role";
             grupoZControl3.Requerido = true;
             grupoZControl3.Tabla = "1";
-            grupoZControl3.TipoGrupo = draroVel.Clases.GruposDraroVel.TipoGrupo.ZControl;
+            grupoZControl3.TipoGrupo = draroVel.TipoGrupo.ZControl;
             this.zText1.ListaGruposDraroVel.Add(grupoZControl3);
             this.zText1.Location = new System.Drawing.Point(170, 19);
             this.zText1.MaxLength = 200;
@@ -262,7 +262,7 @@ namespace draroVel.zForms.AdmonDelSistema
             grupoZControl4.ParametroSP = "xml_acciones_de_rol";
             grupoZControl4.Requerido = false;
             grupoZControl4.Tabla = "2";
-            grupoZControl4.TipoGrupo = draroVel.Clases.GruposDraroVel.TipoGrupo.ZControl;
+            grupoZControl4.TipoGrupo = draroVel.TipoGrupo.ZControl;
             this.zCheckedList1.ListaGruposDraroVel.Add(grupoZControl4);
             this.zCheckedList1.Location = new System.Drawing.Point(20, 17);
             this.zCheckedList1.Name = "zCheckedList1";
@@ -626,7 +626,7 @@ namespace draroVel.zForms.AdmonDelSistema
             grupoZForm1.CodigoReporte = "";
             grupoZForm1.NombreGrupo = "roles";
             grupoZForm1.StoredProcedure = "ZeusFW_spRoles";
-            grupoZForm1.TipoGrupo = draroVel.Clases.GruposZForm.TipoGrupo.ZControl;
+            grupoZForm1.TipoGrupo = draroVel.TipoGrupo.ZControl;
             this.ListaGrupos.Add(grupoZForm1);
             this.MaximizeBox = false;
             this.MaximumSize = new System.Drawing.Size(542, 342);
