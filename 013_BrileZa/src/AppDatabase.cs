@@ -1,5 +1,7 @@
-using ZenrilinFrameworkDAL.Data;
+using Arquitectura.Framework.Data;
 
+namespace BrileZa
+{
 public class AppDatabase: ISqlDatabase
 {
     public SqlProcedure ZenrilinFW_Notify_Email(object ds_to_name, object ds_to_email, object ds_cc_email, object ds_bcc_email, object cd_email_body, object cd_email_to, object in_html_body, object in_attachament, object ds_path_server, object ds_name, object id_email_config, object filebyte, object in_template_xslt)
@@ -34,7 +36,7 @@ public class AppDatabase: ISqlDatabase
          "@ds_name:varchar:200", ds_name, 
          "@filebytes:varbinary", filebyte, 
          "@id_email_config:int", id_email_config,
-         "@ds_body:varchar-1", ds_body,
+         "@ds_body:varchar:-1", ds_body,
          "@ds_subject:varchar:1000", ds_subject
         );
     }
@@ -63,7 +65,7 @@ public class AppDatabase: ISqlDatabase
          "@ds_bcc_email:varchar:200", ds_bcc_email, 
          "@in_html_body:int", in_html_body, 
          "@id_email_config:int", id_email_config,
-         "@ds_body:varchar-1", ds_body,
+         "@ds_body:varchar:-1", ds_body,
          "@ds_subject:varchar:1000", ds_subject
         );
     }
@@ -263,4 +265,5 @@ public class AppDatabase: ISqlDatabase
         );
     }
 
+}
 }

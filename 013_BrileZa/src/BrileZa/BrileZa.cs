@@ -8,8 +8,7 @@ using System.Text;
 using System.Web;
 using System.Security.Cryptography;
 using Microsoft.SqlServer.Server;
-using ZenrilinFrameworkDAL.Data;
-using ZenrilinFrameworkDAL.Data.Connections;
+using Arquitectura.Framework.Data;
 using BrileZa;
 using System.Runtime.InteropServices;
 

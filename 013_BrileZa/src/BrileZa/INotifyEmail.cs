@@ -1,5 +1,3 @@
-using ZenrilinFramework.FWDataAccess;
-
 namespace BrileZa
 {
     /// <summary>
