@@ -1,0 +1,26 @@
+using System;
+using System.Windows.Forms;
+using draroVel;
+
+namespace draroVelEjemplo
+{
+    /// <summary>
+    /// Ejemplo: la ventana de ingreso con la ventana principal que abre al ingresar.
+    /// </summary>
+    static class Program
+    {
+        [STAThread]
+        static void Main()
+        {
+            Application.EnableVisualStyles();
+            Application.SetCompatibleTextRenderingDefault(false);
+            Application.Run(new zFrmIngreso
+            {
+                _form_inicio = new zFormInicio { Text = "draroVel" },
+                NombreAppZeus = "draroVel",
+                NombreApp_Version = "draroVel Ejemplo. Versión 1.0.0",
+                ValidacionIngreso = ValidacionIngreso.Framework
+            });
+        }
+    }
+}

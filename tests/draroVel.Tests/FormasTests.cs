@@ -1,0 +1,99 @@
+using System;
+using System.Data;
+using System.Drawing;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using draroVel.Clases;
+using draroVel.Clases.GruposDraroVel;
+using draroVel.zForms;
+using draroVel.zForms.AdmonDelSistema;
+using Xunit;
+
+namespace draroVel.Tests
+{
+    public class FormasTests
+    {
+        [Fact]
+        public void EveryFormConstructs()
+        {
+            Ui.Run(() =>
+            {
+                Form[] formas =
+                {
+                    new zFrmIngreso(), new zFormInicio(), new FrmConexion(), new FrmPerfiles(), new FrmRole(),
+                    new FrmAddMenus_Perfil(), new FrmConfiguracionZimSettings(), new frmBuscarEnGrillaF9(),
+                    new FrmComboBox(null, new object[] { "uno", "dos" }),
+                };
+                foreach (Form f in formas)
+                {
+                    Assert.NotEmpty(f.Controls.Cast<Control>());
+                    f.Dispose();
+                }
+            });
+        }
+
+        [Fact]
+        public void CompanyCreatedForFrmConexion_IsListedByTheLogin()
+        {
+            Ui.Run(() =>
+            {
+                File.Delete(Ui.AppConfig);
+                zFrmIngreso ingreso = new zFrmIngreso();
+                Assert.Equal(new object[] { "Crear Nueva..." }, ingreso.zComboBox1.Items.Cast<object>());
+
+                // What FrmConexion's save stores once its connection test passes.
+                FrmConexion conexion = new FrmConexion(string.Empty, "draroVel");
+                conexion.txtempresa.Text = "Norte";
+                conexion.txtservidor.Text = "127.0.0.1,14330";
+                conexion.txtBaseDatos.Text = "Ventas";
+                conexion.txtusuario.Text = "app";
+                conexion.txtpass.Text = "pw";
+                Assert.True(ZArchivoConfiguracion.crearConexion(conexion.txtempresa.Text, conexion.txtservidor.Text, conexion.txtBaseDatos.Text,
+                    conexion.txtusuario.Text, conexion.txtpass.Text, "draroVel", "", "", "", "", "0"));
+                Assert.DoesNotContain("Ventas", File.ReadAllText(Ui.AppConfig));
+
+                ingreso = new zFrmIngreso();
+                Assert.Equal(new object[] { "Norte", "Crear Nueva..." }, ingreso.zComboBox1.Items.Cast<object>());
+                conexion = new FrmConexion("Norte", "draroVel");
+                Assert.Equal("127.0.0.1,14330", conexion.txtservidor.Text);
+                Assert.Equal("Ventas", conexion.txtBaseDatos.Text);
+            });
+        }
+
+        [Fact]
+        public void F9Search_FindsTheNextMatchingRow()
+        {
+            Ui.Run(() =>
+            {
+                zForm forma = new zForm();
+                zGrid grid = new zGrid { Dock = DockStyle.Fill };
+                forma.Controls.Add(grid);
+                DataTable t = new DataTable();
+                t.Columns.Add("nombre");
+                foreach (string n in new[] { "ana", "luis", "mariana", "pedro", "juliana" }) t.Rows.Add(n);
+                grid.setValor(t);
+                forma.Show();
+                frmBuscarEnGrillaF9 f9 = new frmBuscarEnGrillaF9 { mGrid = grid };
+                Ui.Campo<zText>(f9, "txtTexto").Text = "ANA";
+                Ui.Campo<zCheckBox>(f9, "chkMayMin").Checked = true;
+                Ui.Click(f9, "btnEjecutar_Click");
+                Assert.Equal(2, grid.CurrentCell.RowIndex);
+                Ui.Click(f9, "btnEjecutar_Click");
+                Assert.Equal(4, grid.CurrentCell.RowIndex);
+                Ui.Click(f9, "btnEjecutar_Click");
+                Assert.Equal(0, grid.CurrentCell.RowIndex);
+                forma.Dispose();
+            });
+        }
+
+        [Fact]
+        public void ClassMD5_HashesThePassword()
+        {
+            ClassMD5 md5 = new ClassMD5();
+            Assert.Equal("e201994dca9320fc94336603b1cfc970", md5.getMd5("secreto"));
+            Assert.True(md5.verifyMd5("secreto", "E201994DCA9320FC94336603B1CFC970"));
+            Assert.False(md5.verifyMd5("Secreto", "e201994dca9320fc94336603b1cfc970"));
+        }
+    }
+}
