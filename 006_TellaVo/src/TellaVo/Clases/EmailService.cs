@@ -130,8 +130,7 @@ namespace TellaVo.Clases
                 }
 
 
-                // email_Port must parse as a 16-bit signed number, so a value above 32767 throws.
-                smtp.Port = Convert.ToInt16(ConfigurationManager.AppSettings[PORT]);
+                smtp.Port = Convert.ToInt32(ConfigurationManager.AppSettings[PORT]);
                 smtp.Credentials = new NetworkCredential(email, password);
                 smtp.DeliveryMethod = SmtpDeliveryMethod.Network;
                 // Only the exact value "1" turns SSL on. A missing key throws
