@@ -72,7 +72,7 @@ namespace TellaVo.Tests
 
         private static readonly string P12 = Path.Combine(AspNetHost.Raiz(), "tests", "ZeusXadesNetClases.Tests", "firma.p12");
 
-        private static string Factura(string secuencial, string clave)
+        internal static string Factura(string secuencial, string clave)
         {
             return "<factura id=\"comprobante\" version=\"1.1.0\"><infoTributaria><ambiente>1</ambiente><tipoEmision>1</tipoEmision>" +
                    "<razonSocial>Comercial Andina S.A.</razonSocial><ruc>1790011223001</ruc><claveAcceso>" + clave + "</claveAcceso><codDoc>01</codDoc>" +
@@ -204,6 +204,27 @@ namespace TellaVo.Tests
 
             XmlDocument falta = Procesar("DESCARGAR_DOCUMENTO", "<Requerimiento><IdComprobante>" + clave + "</IdComprobante></Requerimiento>");
             Assert.Equal("Falta el nodo archivo_Autorizacion", falta.SelectSingleNode("//descripcion").InnerText);
+        }
+    }
+
+    /// <summary>The service over SOAP (006_TellaVo/start): the Ecuador providers stay behind the licence check.</summary>
+    public class EcuadorServicioTests
+    {
+        [Fact]
+        public void Exec_SriYFreeRisk_SeRechazanPorLicencia()
+        {
+            using (var servicio = new TellaVoService())
+            {
+                var ws = new RenriTo.FactureCommunication.ServiceWSFacture { Url = servicio.Url };
+                foreach (string facturador in new[] { "SRI Ecuador", "FREERISK" })
+                {
+                    string r = ws.ExecFacturacionElectronica(new RenriTo.FactureCommunication.SoapRequest
+                    {
+                        Facturador = facturador, Proceso = "ENVIAR_DOCUMENTO", Xml_peticion = SRITests.Factura("000000130", "0"), Xml_parametros_adicionales = "<parametros_adicionales/>"
+                    }).Xml;
+                    Assert.StartsWith("<respuesta><zenrilin><error><![CDATA[El facturador " + facturador.Split(' ')[0] + " se encuentra en estado: DISCO DURO INVALID", r);
+                }
+            }
         }
     }
 }

@@ -818,15 +818,13 @@ namespace TellaVo
                     //Se convierte el archivo...
                     byte[] pdfFinalToByte = UnZip(fileData.FileData);
                     // The file name used is the one the provider sent, with no extension change.
-                    // An entry named "ABC.zip" is written as c:\temp\ABC.zip holding the decoded
-                    // PDF bytes. FileMode.Create overwrites any existing file. FileStream does not
-                    // create folders, so c:\temp must already exist or DirectoryNotFoundException
-                    // is thrown.
+                    // An entry named "ABC.zip" is written as ABC.zip in the system temp folder, holding
+                    // the decoded PDF bytes. FileMode.Create overwrites any existing file.
                     using (Stream stream = new FileStream(RutaArchivoTemporal(fileData.FileName), FileMode.Create, FileAccess.Write))
                     {
                         stream.Write(pdfFinalToByte, 0, pdfFinalToByte.Length);
                     }
-                    // The PDF is both saved under c:\temp and embedded in the reply. A failure
+                    // The PDF is both saved in the temp folder and embedded in the reply. A failure
                     // writing the temporary file aborts the listing before the embed happens.
                     string base64Pdf = Convert.ToBase64String(pdfFinalToByte);
 
@@ -1221,14 +1219,14 @@ namespace TellaVo
 
         private static string RutaArchivoTemporal(string nombreArchivo)
         {
-            // Every temporary file is resolved under c:\temp\. GetFullPath folds any ".." segments
-            // before the prefix check. For example, "a.pdf" becomes c:\temp\a.pdf and passes,
-            // while "..\a.pdf" becomes c:\a.pdf and throws.
-            string carpetaBase = Path.GetFullPath(@"c:\temp\");
+            // Every temporary file is resolved under the system temp folder (GetTempPath, e.g.
+            // /tmp/). GetFullPath folds any ".." segments before the prefix check. For example,
+            // "a.pdf" becomes /tmp/a.pdf and passes, while "../a.pdf" becomes /a.pdf and throws.
+            string carpetaBase = Path.GetFullPath(Path.GetTempPath());
             string ruta = Path.GetFullPath(Path.Combine(carpetaBase, nombreArchivo));
-            // The trailing backslash on carpetaBase makes the check require the folder itself. A
-            // path like c:\tempX\a.pdf does not pass. Path.Combine returns a rooted name
-            // unchanged, so "d:\a.pdf" fails the prefix test and throws too.
+            // The trailing separator on carpetaBase makes the check require the folder itself. A
+            // path like /tmpX/a.pdf does not pass. Path.Combine returns a rooted name
+            // unchanged, so "/a.pdf" fails the prefix test and throws too.
             if (!ruta.StartsWith(carpetaBase, StringComparison.OrdinalIgnoreCase))
                 throw new Exception("Nombre de archivo no valido: " + nombreArchivo);
             return ruta;
