@@ -1,5 +1,5 @@
 // Stand-in helpers shared by the Ecuador provider stand-ins (DataExpress Ecuador, MyMelneNo EC, Sinergiass, Telefonica,
-// FendaDor): reading an SRI voucher and its access key (clave de acceso, modulo 11 as the SRI computes it), the store of
+// FendaDor, SRI, FreeRisk): reading an SRI voucher and its access key (clave de acceso, modulo 11 as the SRI computes it), the store of
 // received vouchers, and the SOAP 1.1 envelope these servers answer with.
 using System;
 using System.Collections.Generic;

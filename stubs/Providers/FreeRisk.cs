@@ -2,10 +2,10 @@
 // (ProcesarPeticiones_FreeRiskEcuador): LoadsDocuments/publishDocument, DocumentsState/getDocumentsState and
 // DownloadsDocuments/getDownloads, under /freerisk/pruebas/ and /freerisk/produccion/ (one store per environment).
 // Every request must carry the WS-Security UsernameToken (PasswordText) of freerisk.usuario / freerisk.clave (defaults
-// usuario / clave), else a SOAP fault. publishDocument opens the zip: an SRI voucher issued by the company is stored and
-// authorised (its access key is the authorisation number), a customer line (pipe-delimited, 17 fields) is registered;
-// duplicates and other issuers are refused with ResultCode 0. States and downloads (authorised XML, a one-page PDF, each
-// zipped) are answered from what was stored.
+// usuario / clave), else a SOAP fault. publishDocument opens the zip: an SRI voucher (read, access key checked by
+// Ecuador.cs) issued by the company is stored and authorised (its access key is the authorisation number), a customer
+// line (pipe-delimited, 17 fields) is registered; duplicates, bad keys and other issuers are refused with ResultCode 0.
+// States and downloads (authorised XML, a one-page PDF, each zipped) are answered from what was stored.
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -13,7 +13,6 @@ using System.IO;
 using System.IO.Compression;
 using System.Linq;
 using System.Net;
-using System.Security;
 using System.Text;
 using System.Xml;
 using System.Xml.Linq;
@@ -59,8 +58,7 @@ namespace Providers
             XmlElement password = cabecera == null ? null : (XmlElement)cabecera.SelectSingleNode("*[local-name()='UsernameToken']/*[local-name()='Password']");
             if (password == null || Texto(cabecera, "Username") != usuario || password.InnerText != clave || !password.GetAttribute("Type").EndsWith("#PasswordText"))
             {
-                Rutas.Responder(r, 500, "text/xml", Sobre("<s:Fault><faultcode xmlns:wsse=\"" + WSSE + "\">wsse:FailedAuthentication</faultcode>" +
-                                                           "<faultstring>The security token could not be authenticated or authorized</faultstring></s:Fault>"));
+                Ecuador.Falla(r, "Client", "The security token could not be authenticated or authorized");
                 return;
             }
             List<Documento> lista;
@@ -71,28 +69,28 @@ namespace Providers
             switch (cuerpo == null ? "" : cuerpo.LocalName)
             {
                 case "LoadsDocument":
-                    Rutas.Responder(r, 200, "text/xml", Sobre(Resultado("GeneralResult", "LoadsDocuments", Publicar(cuerpo, empresa, ambiente, lista))));
+                    Ecuador.Responder(r, Resultado("GeneralResult", "LoadsDocuments", Publicar(cuerpo, empresa, ambiente, lista)));
                     break;
                 case "DocumentsState":
                     Documento d = lista.FirstOrDefault(x => x.Empresa == empresa && (x.Numero == Texto(cuerpo, "DocId") || x.Clave == Texto(cuerpo, "DocId")) &&
                                                             (Texto(cuerpo, "DocType") == "" || x.CodDoc == Texto(cuerpo, "DocType")));
-                    string estado = d == null ? "<ResultMessage>NO_ENC</ResultMessage><Observations>Documento " + SecurityElement.Escape(Texto(cuerpo, "DocId")) + " no encontrado</Observations>"
+                    string estado = d == null ? "<ResultMessage>NO_ENC</ResultMessage><Observations>Documento " + Ecuador.Escapar(Texto(cuerpo, "DocId")) + " no encontrado</Observations>"
                         : "<ResultMessage>AUTOR</ResultMessage><Observations/><AuthorizationNumber>" + d.Clave + "</AuthorizationNumber><AccessCode>" + d.Clave +
                           "</AccessCode><Url>" + url + "documento/" + d.Numero + "</Url>";
-                    Rutas.Responder(r, 200, "text/xml", Sobre(Resultado("getDocumentsStateResponse", "DocumentsState", estado)));
+                    Ecuador.Responder(r, Resultado("getDocumentsStateResponse", "DocumentsState", estado));
                     break;
                 case "GetDocument":
-                    Rutas.Responder(r, 200, "text/xml", Sobre(Resultado("GeneralResult", "DownloadsDocuments", Descargas(cuerpo, empresa, lista))));
+                    Ecuador.Responder(r, Resultado("GeneralResult", "DownloadsDocuments", Descargas(cuerpo, empresa, lista)));
                     break;
                 default:
-                    Rutas.Responder(r, 500, "text/xml", Sobre("<s:Fault><faultcode>s:Client</faultcode><faultstring>Operacion desconocida</faultstring></s:Fault>"));
+                    Ecuador.Falla(r, "Client", "Operacion desconocida");
                     break;
             }
         }
 
         private static string General(int codigo, string mensaje, string observaciones)
         {
-            return "<ResultCode>" + codigo + "</ResultCode><ResultMessage>" + SecurityElement.Escape(mensaje) + "</ResultMessage><Observations>" + SecurityElement.Escape(observaciones) + "</Observations>";
+            return "<ResultCode>" + codigo + "</ResultCode><ResultMessage>" + Ecuador.Escapar(mensaje) + "</ResultMessage><Observations>" + Ecuador.Escapar(observaciones) + "</Observations>";
         }
 
         private static string Publicar(XmlNode cuerpo, string empresa, string ambiente, List<Documento> lista)
@@ -116,17 +114,18 @@ namespace Providers
                             respuestas.Add("Cliente " + campos[5] + " registrado");
                             continue;
                         }
+                        Comprobante c;
+                        try { c = Ecuador.Leer(contenido); }
+                        catch (ArgumentException ex) { return General(0, "Fichero no valido", entrada.Name + ": " + ex.Message); }
                         var xml = new XmlDocument();
-                        try { xml.LoadXml(contenido); }
-                        catch (XmlException ex) { return General(0, "Fichero no valido", entrada.Name + ": " + ex.Message); }
+                        xml.LoadXml(contenido);
                         var d = new Documento
                         {
-                            Empresa = empresa, Clave = Texto(xml, "claveAcceso"), CodDoc = Texto(xml, "codDoc"), Comprobante = contenido, Autorizacion = DateTime.Now,
-                            Numero = Texto(xml, "estab") + "-" + Texto(xml, "ptoEmi") + "-" + Texto(xml, "secuencial"), Ambiente = ambiente.ToUpperInvariant(),
-                            Receptor = Texto(xml, "identificacionComprador")
+                            Empresa = empresa, Clave = c.Clave, CodDoc = Texto(xml, "codDoc"), Comprobante = contenido, Autorizacion = DateTime.Now,
+                            Numero = c.Numero, Ambiente = ambiente.ToUpperInvariant(), Receptor = Texto(xml, "identificacionComprador")
                         };
                         DateTime.TryParseExact(Texto(xml, "fechaEmision"), "dd/MM/yyyy", CultureInfo.InvariantCulture, DateTimeStyles.None, out d.Emision);
-                        if (Texto(xml, "ruc") != empresa) return General(0, "El emisor " + Texto(xml, "ruc") + " no corresponde a la empresa " + empresa, entrada.Name);
+                        if (c.Ruc != empresa) return General(0, "El emisor " + c.Ruc + " no corresponde a la empresa " + empresa, entrada.Name);
                         if (lista.Any(x => x.Empresa == empresa && x.Numero == d.Numero && x.CodDoc == d.CodDoc)) return General(0, "Documento duplicado", d.Numero);
                         lista.Add(d);
                         respuestas.Add("Documento " + d.Numero + " autorizado");
@@ -155,7 +154,7 @@ namespace Providers
                     var zip = new MemoryStream();
                     using (var z = new ZipArchive(zip, ZipArchiveMode.Create, true))
                     using (Stream s = z.CreateEntry(nombre).Open()) s.Write(datos, 0, datos.Length);
-                    archivos.Append("<ResultantFileList><Type>" + SecurityElement.Escape(t.InnerText) + "</Type><FileName>" + d.Numero + ".zip</FileName><FileMimeType>application/zip</FileMimeType><FileData>" +
+                    archivos.Append("<ResultantFileList><Type>" + Ecuador.Escapar(t.InnerText) + "</Type><FileName>" + d.Numero + ".zip</FileName><FileMimeType>application/zip</FileMimeType><FileData>" +
                                     Convert.ToBase64String(zip.ToArray()) + "</FileData></ResultantFileList>");
                 }
             return elegidos.Count == 0 ? General(0, "No se encontraron documentos", "") : General(1, elegidos.Count + " documento(s)", "") + archivos;
@@ -192,11 +191,6 @@ namespace Providers
             XNamespace ns = SERES + servicio + "/";
             foreach (XElement e in r.Descendants()) e.Name = ns + e.Name.LocalName;
             return r.ToString(SaveOptions.DisableFormatting);
-        }
-
-        private static string Sobre(string cuerpo)
-        {
-            return "<s:Envelope xmlns:s=\"http://schemas.xmlsoap.org/soap/envelope/\"><s:Body>" + cuerpo + "</s:Body></s:Envelope>";
         }
     }
 }

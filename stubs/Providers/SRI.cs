@@ -1,7 +1,7 @@
 // Stand-in for the Ecuador tax authority's (SRI) offline web services that 006's SRI provider calls (_Code/Ecuador/SRI):
 // reception (validarComprobante: the voucher in base64, signed) and authorisation (autorizacionComprobante by access key).
 // Reception checks the XAdES signature (SignedXml, certificate of its KeyInfo) and the access key (49 digits, modulo-11
-// check digit, fields equal to the voucher's) and answers RECIBIDA or DEVUELTA with messages; an access key already
+// check digit of Ecuador.cs, fields equal to the voucher's) and answers RECIBIDA or DEVUELTA with messages; an access key already
 // received is DEVUELTA. Authorisation answers AUTORIZADO (number, date, the voucher) for a received key, else no voucher.
 using System;
 using System.Collections.Generic;
@@ -10,7 +10,6 @@ using System.Linq;
 using System.Net;
 using System.Security.Cryptography.X509Certificates;
 using System.Security.Cryptography.Xml;
-using System.Security;
 using System.Text;
 using System.Xml;
 
@@ -36,19 +35,6 @@ namespace Providers
         {
             XmlNode n = xml.GetElementsByTagName(nombre).Cast<XmlNode>().FirstOrDefault();
             return n == null ? "" : n.InnerText.Trim();
-        }
-
-        /// <summary>Modulo 11 with weights 2..7 from the right; 11 gives 0 and 10 gives 1.</summary>
-        private static int DigitoVerificador(string digitos)
-        {
-            int suma = 0, peso = 2;
-            for (int i = digitos.Length - 1; i >= 0; i--)
-            {
-                suma += (digitos[i] - '0') * peso;
-                peso = peso == 7 ? 2 : peso + 1;
-            }
-            int d = 11 - suma % 11;
-            return d == 11 ? 0 : d == 10 ? 1 : d;
         }
 
         private static void Recepcion(Peticion p, HttpListenerResponse r)
@@ -88,7 +74,7 @@ namespace Providers
                 string esperada = fecha.ToString("ddMMyyyy") + Nodo(comprobante, "codDoc") + Nodo(comprobante, "ruc") + Nodo(comprobante, "ambiente") +
                                   Nodo(comprobante, "estab") + Nodo(comprobante, "ptoEmi") + Nodo(comprobante, "secuencial");
                 if (clave.Length != 49 || !clave.All(char.IsDigit) || !clave.StartsWith(esperada) ||
-                    clave.Substring(47, 1) != Nodo(comprobante, "tipoEmision") || DigitoVerificador(clave.Substring(0, 48)) != clave[48] - '0')
+                    clave.Substring(47, 1) != Nodo(comprobante, "tipoEmision") || Ecuador.Digito(clave.Substring(0, 48)) != clave.Substring(48))
                     mensajes.Add(new[] { "35", "ARCHIVO NO CUMPLE ESTRUCTURA XML", "Clave de acceso no valida: " + clave });
                 else if (recibidos.ContainsKey(clave))
                     mensajes.Add(new[] { "43", "CLAVE ACCESO REGISTRADA", clave });
@@ -99,9 +85,9 @@ namespace Providers
 
             string cuerpo = "<ns2:validarComprobanteResponse xmlns:ns2=\"http://ec.gob.sri.ws.recepcion\"><RespuestaRecepcionComprobante><estado>" +
                             (mensajes.Count == 0 ? "RECIBIDA" : "DEVUELTA") + "</estado><comprobantes>" +
-                            (mensajes.Count == 0 ? "" : "<comprobante><claveAcceso>" + SecurityElement.Escape(clave) + "</claveAcceso><mensajes>" + Mensajes(mensajes) + "</mensajes></comprobante>") +
+                            (mensajes.Count == 0 ? "" : "<comprobante><claveAcceso>" + Ecuador.Escapar(clave) + "</claveAcceso><mensajes>" + Mensajes(mensajes) + "</mensajes></comprobante>") +
                             "</comprobantes></RespuestaRecepcionComprobante></ns2:validarComprobanteResponse>";
-            Rutas.Responder(r, 200, "text/xml", Sobre(cuerpo));
+            Ecuador.Responder(r, cuerpo);
         }
 
         private static void Autorizacion(Peticion p, HttpListenerResponse r)
@@ -119,20 +105,15 @@ namespace Providers
                                  "</ambiente><comprobante><![CDATA[" + recibido.Comprobante + "]]></comprobante><mensajes/></autorizacion>";
             }
             string cuerpo = "<ns2:autorizacionComprobanteResponse xmlns:ns2=\"http://ec.gob.sri.ws.autorizacion\"><RespuestaAutorizacionComprobante><claveAccesoConsultada>" +
-                            SecurityElement.Escape(clave) + "</claveAccesoConsultada><numeroComprobantes>" + (autorizaciones == "" ? 0 : 1) +
+                            Ecuador.Escapar(clave) + "</claveAccesoConsultada><numeroComprobantes>" + (autorizaciones == "" ? 0 : 1) +
                             "</numeroComprobantes><autorizaciones>" + autorizaciones + "</autorizaciones></RespuestaAutorizacionComprobante></ns2:autorizacionComprobanteResponse>";
-            Rutas.Responder(r, 200, "text/xml", Sobre(cuerpo));
+            Ecuador.Responder(r, cuerpo);
         }
 
         private static string Mensajes(IEnumerable<string[]> mensajes)
         {
             return string.Concat(mensajes.Select(m => "<mensaje><identificador>" + m[0] + "</identificador><mensaje>" + m[1] + "</mensaje><informacionAdicional>" +
-                                                      SecurityElement.Escape(m[2]) + "</informacionAdicional><tipo>ERROR</tipo></mensaje>"));
-        }
-
-        private static string Sobre(string cuerpo)
-        {
-            return "<soap:Envelope xmlns:soap=\"http://schemas.xmlsoap.org/soap/envelope/\"><soap:Body>" + cuerpo + "</soap:Body></soap:Envelope>";
+                                                      Ecuador.Escapar(m[2]) + "</informacionAdicional><tipo>ERROR</tipo></mensaje>"));
         }
     }
 }

@@ -24,9 +24,6 @@ namespace TellaVo.Tests
             public Entorno()
             {
                 Sitio = new AspNetHost(proveedores: Proveedores.Port);
-                string xsds = Path.Combine(AspNetHost.Raiz(), "006_TellaVo", "src", "TellaVo", "XSDs");
-                Directory.CreateDirectory(Sitio.Sitio + "/XSDs");
-                foreach (string xsd in Directory.GetFiles(xsds)) File.Copy(xsd, Sitio.Sitio + "/XSDs/" + Path.GetFileName(xsd));
                 string p12 = Path.Combine(AspNetHost.Raiz(), "tests", "ZeusXadesNetClases.Tests", "firma.p12");
                 File.WriteAllBytes(Certificado, new X509Certificate2(p12, "clave").Export(X509ContentType.Cert));
             }
@@ -42,7 +39,9 @@ namespace TellaVo.Tests
         private readonly Entorno entorno;
         public FreeRiskTests(Entorno entorno) { this.entorno = entorno; }
 
-        private static string Factura(string secuencial) { return SRITests.Factura(secuencial, "150320240117900112230011001001" + secuencial + "1234567810"); }
+        /// <summary>The access key of invoice 001-001-SECUENCIAL (201 to 206, their modulo-11 check digits in the string).</summary>
+        private static string Clave(string secuencial) { return "150320240117900112230011001001" + secuencial + "123456781" + "941506"[int.Parse(secuencial) - 201]; }
+        private static string Factura(string secuencial) { return SRITests.Factura(secuencial, Clave(secuencial)); }
 
         private string Parametros(string ambiente, string extra, string clave = "secreto")
         {
@@ -103,7 +102,7 @@ namespace TellaVo.Tests
             XmlDocument r = Procesar("FREERISK", "ESTADO_DOCUMENTO", "<x/>", Parametros("PRODUCCION", "<filtros><documment_type>01</documment_type><documment_id>001-001-000000203</documment_id></filtros>"));
             Assert.Equal("AUTOR", Valor(r, "result_code"));
             Assert.Equal("AUTORIZADO POR SRI", Valor(r, "result_message"));
-            Assert.Equal("1503202401179001122300110010010000002031234567810", Valor(r, "result_access_code"));
+            Assert.Equal(Clave("000000203"), Valor(r, "result_access_code"));
 
             XmlDocument pruebas = Procesar("FREERISK", "ESTADO_DOCUMENTO", "<x/>", Parametros("PRUEBAS", "<filtros><documment_id>001-001-000000203</documment_id></filtros>"));
             Assert.Equal("NO ENCONTRADO EN LA PLATAFORMA", Valor(pruebas, "result_message"));
@@ -122,7 +121,7 @@ namespace TellaVo.Tests
             Assert.Contains("<secuencial>000000204</secuencial>", Valor(r, "xml_data/autorizacion/comprobante"));
             string pdf = Encoding.ASCII.GetString(Convert.FromBase64String(Valor(r, "pdf_data")));
             Assert.StartsWith("%PDF-", pdf);
-            Assert.Contains("(FACTURA 001-001-000000204 - AUTORIZACION 1503202401179001122300110010010000002041234567810) Tj", pdf);
+            Assert.Contains("(FACTURA 001-001-000000204 - AUTORIZACION " + Clave("000000204") + ") Tj", pdf);
             File.Delete(Path.Combine(Path.GetTempPath(), "001-001-000000204.zip"));
         }
 
@@ -149,7 +148,7 @@ namespace TellaVo.Tests
         [Fact]
         public void FreeRisk2_EnviarYEstadoPorRest()
         {
-            const string clave = "1503202401179001122300110010010000002051234567810";
+            string clave = Clave("000000205");
             XmlDocument r = Procesar("FREERISK_2", "ENVIAR_DOCUMENTO", Factura("000000205"), Parametros2("<token>tk-2024</token>"));
             Assert.Equal("AUTORIZADO", Valor(r, "freerisk2/EstadoAutorizado"));
             Assert.Equal(clave, Valor(r, "freerisk2/NumeroAutorizacion"));

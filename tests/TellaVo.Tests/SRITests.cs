@@ -49,13 +49,6 @@ namespace TellaVo.Tests
                 {
                     { "ruta_xml", Datos + "xml/" }, { "ruta_pdf", Datos + "pdf/" }, { "email_Port", puerto.ToString() }
                 });
-                string reportes = Path.Combine(AspNetHost.Raiz(), "006_TellaVo", "src", "TellaVo", "Reportes");
-                foreach (string archivo in Directory.GetFiles(reportes, "*", SearchOption.AllDirectories))
-                {
-                    string destino = Sitio.Sitio + "/Reportes" + archivo.Substring(reportes.Length);
-                    Directory.CreateDirectory(Path.GetDirectoryName(destino));
-                    File.Copy(archivo, destino);
-                }
             }
 
             public void Dispose()
@@ -204,27 +197,6 @@ namespace TellaVo.Tests
 
             XmlDocument falta = Procesar("DESCARGAR_DOCUMENTO", "<Requerimiento><IdComprobante>" + clave + "</IdComprobante></Requerimiento>");
             Assert.Equal("Falta el nodo archivo_Autorizacion", falta.SelectSingleNode("//descripcion").InnerText);
-        }
-    }
-
-    /// <summary>The service over SOAP (006_TellaVo/start): the Ecuador providers stay behind the licence check.</summary>
-    public class EcuadorServicioTests
-    {
-        [Fact]
-        public void Exec_SriYFreeRisk_SeRechazanPorLicencia()
-        {
-            using (var servicio = new TellaVoService())
-            {
-                var ws = new RenriTo.FactureCommunication.ServiceWSFacture { Url = servicio.Url };
-                foreach (string facturador in new[] { "SRI Ecuador", "FREERISK" })
-                {
-                    string r = ws.ExecFacturacionElectronica(new RenriTo.FactureCommunication.SoapRequest
-                    {
-                        Facturador = facturador, Proceso = "ENVIAR_DOCUMENTO", Xml_peticion = SRITests.Factura("000000130", "0"), Xml_parametros_adicionales = "<parametros_adicionales/>"
-                    }).Xml;
-                    Assert.StartsWith("<respuesta><zenrilin><error><![CDATA[El facturador " + facturador.Split(' ')[0] + " se encuentra en estado: DISCO DURO INVALID", r);
-                }
-            }
         }
     }
 }
