@@ -62,9 +62,9 @@ namespace Providers
             {
                 for (int i = 0; i < Carpetas.Length; i++)
                     foreach (string csv in Directory.GetFiles(Path.Combine(carpeta, "in", Carpetas[i]), "*.csv"))
-                        if (File.GetLastWriteTimeUtc(csv) < DateTime.UtcNow.AddMilliseconds(-300))
+                        if (File.GetLastWriteTimeUtc(csv) < DateTime.UtcNow.AddMilliseconds(-50))
                             try { Procesar(csv, Carpetas[i], Tipos[i]); } catch (IOException) { }
-                Thread.Sleep(150);
+                Thread.Sleep(50);
             }
         }
 
