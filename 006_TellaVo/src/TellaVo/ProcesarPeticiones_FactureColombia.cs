@@ -847,6 +847,7 @@ namespace TellaVo
                 string authorizationValue = "";
                 string url_a_pasar = "";
 
+                InicializarParametros(_Request);
                 authorizationValue = GetToken(_Request);
 
                 if (tipo.Equals("Listar"))

@@ -64,9 +64,9 @@ namespace TellaVo
                 IRestResponse response = client.Execute(request);
 
                 var Respuesta = response.Content;
-                // Parse throws when the transformed document is not a JSON object. The catch below
+                // Parse throws when the reply is not a JSON object. The catch below
                 // then wraps that failure.
-                JObject json = JObject.Parse(documment);
+                JObject json = JObject.Parse(Respuesta);
 
                 dynamic jsonResponse = null;
                 // The cast assumes the reply body deserializes to a JSON object. Any other body
