@@ -21,11 +21,11 @@ namespace TellaVo.Tests
 
             public Entorno()
             {
-                Carvajal = Colombia.ConPlantillas(new AspNetHost(proveedores: Proveedores.Port));
-                Nortetec = Colombia.ConPlantillas(new AspNetHost(ajustes: new Dictionary<string, string>
+                Carvajal = new AspNetHost(proveedores: Proveedores.Port);
+                Nortetec = new AspNetHost(ajustes: new Dictionary<string, string>
                 {
                     { "Carvajal_Enable", "0" }, { "Carvajal_Test", Proveedores.Url + "nortetec/invoiceService" }
-                }));
+                });
             }
 
             public void Dispose() { Carvajal.Dispose(); Nortetec.Dispose(); Proveedores.Dispose(); }

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Data.SqlClient;
-using System.IO;
 using System.Linq;
 using System.Net;
 using System.Text;
@@ -44,16 +43,6 @@ namespace TellaVo.Tests
                 web.UploadString(url + "/api/security", "{\"tenantId\":\"" + tenant + "\",\"token\":\"" + software + "\"}");
             }
         }
-
-        /// <summary>The request templates of the site (Templates/Requests), which AspNetHost does not copy.</summary>
-        public static AspNetHost ConPlantillas(AspNetHost sitio)
-        {
-            string origen = Path.Combine(AspNetHost.Raiz(), "006_TellaVo", "src", "TellaVo", "Templates", "Requests");
-            Directory.CreateDirectory(Path.Combine(sitio.Sitio, "Templates", "Requests"));
-            foreach (string plantilla in Directory.GetFiles(origen))
-                File.Copy(plantilla, Path.Combine(sitio.Sitio, "Templates", "Requests", Path.GetFileName(plantilla)));
-            return sitio;
-        }
     }
 
     /// <summary>
@@ -70,7 +59,7 @@ namespace TellaVo.Tests
 
             public Entorno()
             {
-                Sitio = Colombia.ConPlantillas(new AspNetHost(proveedores: Proveedores.Port, sql: Sql.Port));
+                Sitio = new AspNetHost(proveedores: Proveedores.Port, sql: Sql.Port);
                 Colombia.RegistrarSoftware(Proveedores.Url + "facture", "C900", "SW-900");
             }
 
