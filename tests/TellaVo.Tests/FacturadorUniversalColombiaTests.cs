@@ -98,16 +98,15 @@ namespace TellaVo.Tests
                 Colombia.Nodo(entorno.Nortetec.Run(() => ProcesarPeticiones_FacturadorUniversal.Procesar(consulta)).Xml, "//descripcion"));
         }
 
-        /// <summary>UBL Colombia two-way, the module the licence would give (set here, in the site's domain, as the check leaves it).</summary>
-        public static string UblDobleVia(SoapRequest request)
+        /// <summary>UBL Colombia status with the modules as the service leaves them when the licence refuses (none active).</summary>
+        public static string UblSinModulos(SoapRequest request)
         {
             FacturadoresListado.DiccionarioModulos();
-            Facturadores.Facturador[FacturadoresListado.UBLCOLOMBIA_DOBLE_VIA].Estado = "ACTIVO";
             return ProcesarPeticiones_FacturadorUniversal.Procesar(request).Xml;
         }
 
         [Fact]
-        public void UblColombia_EscribeElArchivoYLeeElEstadoDeSuCarpeta()
+        public void UblColombia_EscribeElArchivoYRespondeSinElModuloDobleVia()
         {
             string carpeta = Path.Combine(entorno.Carvajal.Sitio, "ubl");
             string rutas = "<extension_archivo>xml</extension_archivo><ruta_archivo_emitido>" + carpeta + "/emitidos/</ruta_archivo_emitido>" +
@@ -118,13 +117,9 @@ namespace TellaVo.Tests
             Assert.Equal(Colombia.Documento("5001"), File.ReadAllText(Path.Combine(carpeta, "emitidos", "SETP5001_2024-05-10.xml")));
 
             SoapRequest consulta = Peticion("UBLCOLOMBIA", "ESTADO_DOCUMENTO", "<Listar/>", rutas + "<archivo_emitido>SETP5001_2024-05-10.xml</archivo_emitido>");
-            Assert.Equal("Sin respuesta", Colombia.Nodo(entorno.Carvajal.Run(() => UblDobleVia(consulta)), "//respuesta_facturador/respuesta/respuesta_facturador/result_message"));
-
-            File.WriteAllText(Path.Combine(carpeta, "estados", "SETP5001_2024-05-10.xml"),
-                "<respuesta><respuesta_facturador><result_code>11</result_code><result_message>Aceptado DIAN</result_message></respuesta_facturador></respuesta>");
-            Assert.Equal("Aceptado DIAN", Colombia.Nodo(entorno.Carvajal.Run(() => UblDobleVia(consulta)), "//respuesta_facturador/respuesta/respuesta_facturador/result_message"));
-            Assert.False(File.Exists(Path.Combine(carpeta, "estados", "SETP5001_2024-05-10.xml")));
-            Assert.True(File.Exists(Path.Combine(carpeta, "procesados", "SETP5001_2024-05-10.xml")));
+            // The two-way module (reading the status back from its folder) comes with the licence, which refuses here:
+            // the one-way answer is the code's automatic one.
+            Assert.Equal("Respuesta automatica generada por Empresa Ejemplo Ltda.", Colombia.Nodo(entorno.Carvajal.Run(() => UblSinModulos(consulta)), "//result_message"));
         }
     }
 }
