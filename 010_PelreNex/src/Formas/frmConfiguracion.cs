@@ -87,8 +87,8 @@ namespace PelreNex.Formas
                 string url = Helper.NodoWebConfig(configFactureCol);
                 // Both endpoints share the base URL of the selected environment, each followed by
                 // its own configured path.
-                string URLAuthFactureCol = $"{url}/{Helper.NodoWebConfig("FactureColAuth")}";
-                string URLsegFactureCol = $"{url}/{Helper.NodoWebConfig("FactureColSeguridad")}";
+                string URLAuthFactureCol = $"{url}{Helper.NodoWebConfig("FactureColAuth")}";
+                string URLsegFactureCol = $"{url}{Helper.NodoWebConfig("FactureColSeguridad")}";
 
                 string secretKey = "";
 
@@ -108,7 +108,7 @@ namespace PelreNex.Formas
                 {
                     // The key is masked in the log line, and only the base URL is written.
                     string entidadContingencia = "Url: " + url + " - Clave Contingencia: ****";
-                    Helper_FactureColombia.CreateLog(System.Configuration.ConfigurationManager.AppSettings["RutaLog"], entidadContingencia, false, "");
+                    Log.CreateLog(System.Configuration.ConfigurationManager.AppSettings["RutaLog"], entidadContingencia, false, "");
                 }
                     
                 //Obtener token
