@@ -82,10 +82,10 @@ namespace PelviFen.Tests
             {
                 using (var f = new frmConfiguracionWS())
                 {
-                    Campo(f, "zTxtSmtp").Text = " ";
+                    Campo(f, "zTxtPass").Text = " ";
                     var textos = Mensajes.Responder(() => Ui.Click(f, "zbGuardar1_Click"));
-                    Assert.Equal(new[] { "¿Seguro que desea guardar los datos?", "El campo 'Servidor SMTP' se encuentra vacio" }, textos);
-                    Campo(f, "zTxtSmtp").Text = "127.0.0.1";
+                    Assert.Equal(new[] { "¿Seguro que desea guardar los datos?", "El campo 'Contraseña de Usuario' se encuentra vacio" }, textos);
+                    Campo(f, "zTxtPass").Text = "clave";
                     Campo(f, "zTxtCc").Text = "a@example.com,";
                     textos = Mensajes.Responder(() => Ui.Click(f, "zbGuardar1_Click"));
                     Assert.StartsWith("El campo 'Reenviar Copia (CC)' posee un formato invalido", textos[1]);
