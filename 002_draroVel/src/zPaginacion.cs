@@ -161,6 +161,8 @@ namespace draroVel
             // This must be set first, because getParametro matches groups against
             // nombreGrupoActivo; it decides which group's parameters go into the request.
             f.nombreGrupoActivo = grupoPaginacion;
+            // The group object too: cargar reads its ActivarOper before any other group has run.
+            f.getGrupoActivo(grupoPaginacion);
             // These keys are removed before being added so that each request carries only the
             // current page and size, with one entry per key.
             f.ParametrosAdicionales.Remove("OP");

@@ -62,6 +62,26 @@ namespace draroVel.Tests
         }
 
         [Fact]
+        public void FrmConexionDelete_AnsweredNo_KeepsTheCompany()
+        {
+            Ui.Run(() =>
+            {
+                File.Delete(Ui.AppConfig);
+                ZArchivoConfiguracion.crearXMLBlanco();
+                ZArchivoConfiguracion.crearConexion("Norte", "127.0.0.1,14330", "Ventas", "app", "pw", "draroVel");
+                Aplicacion.setUsuarioActual(new System.Collections.Generic.Dictionary<string, object> { { "id_usuario", 1 } });
+                Aplicacion.setAccionesUsuarioActual(new System.Collections.Generic.List<string> { "BORRAR" });
+                FrmConexion conexion = new FrmConexion("Norte", "draroVel") { ConfirmarAlSalir = false };
+                conexion.Show();
+                Assert.Single(Ui.ConDialogos(() => conexion.zbEliminar1.PerformClick(), DialogResult.No));
+                Assert.True(ZArchivoConfiguracion.existenConexiones("Norte"));
+                Assert.Equal(2, Ui.ConDialogos(() => conexion.zbEliminar1.PerformClick(), DialogResult.Yes).Count);
+                Assert.False(ZArchivoConfiguracion.existenConexiones("Norte"));
+                conexion.Dispose();
+            });
+        }
+
+        [Fact]
         public void F9Search_FindsTheNextMatchingRow()
         {
             Ui.Run(() =>

@@ -1,6 +1,8 @@
 using System;
 using System.Collections.Concurrent;
+using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
@@ -54,6 +56,33 @@ namespace draroVel.Tests
                 texto += "]";
             }
             return texto;
+        }
+
+        /// <summary>
+        /// Runs accion (on the UI thread) while a timer tends each window it opens: a MessageBox is answered with
+        /// respuesta, any other window is handed once to atender. Gives the message texts and window types, in order.
+        /// </summary>
+        public static List<string> ConDialogos(Action accion, DialogResult respuesta, Action<Form> atender = null)
+        {
+            List<string> vistas = new List<string>();
+            HashSet<Form> vistos = new HashSet<Form>(Application.OpenForms.Cast<Form>());
+            using (System.Windows.Forms.Timer reloj = new System.Windows.Forms.Timer { Interval = 150 })
+            {
+                reloj.Tick += (s, e) =>
+                {
+                    foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Visible && vistos.Add(f)).ToList())
+                    {
+                        FieldInfo mensaje = f.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
+                        vistas.Add(mensaje != null ? (string)mensaje.GetValue(f) : f.GetType().Name);
+                        if (mensaje != null) f.DialogResult = respuesta;
+                        else if (atender != null) f.BeginInvoke(atender, f);
+                    }
+                };
+                reloj.Start();
+                accion();
+                reloj.Stop();
+            }
+            return vistas;
         }
 
         /// <summary>Calls a form's or control's private event handler, as a click would.</summary>

@@ -293,10 +293,14 @@ namespace draroVel.zForms
         }
 
         /// <summary>
-        /// Only a company name is needed. The entry is removed without a confirmation prompt.
+        /// Only a company name is needed. When the button asks for confirmation (it is enabled), an
+        /// answer of No keeps the entry.
         /// </summary>
         private void zbEliminar1_Click(object sender, EventArgs e)
         {
+            if (zbEliminar1.habilitado && !zbEliminar1.confirmado)
+                return;
+
             if (string.IsNullOrEmpty(txtempresa.Text))
             {
                 txtempresa.getMensajeError();

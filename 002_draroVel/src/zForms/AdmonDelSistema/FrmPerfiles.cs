@@ -26,13 +26,13 @@ namespace draroVel.zForms.AdmonDelSistema
 
         private void zbGuardar1_Click(object sender, System.EventArgs e)
         {
-            // The role name joins the ZIM application name and the profile code, both upper-cased.
-            // For example, application "nomina" and code "adm" give "ZEUS.NOMINA.PERFIL.ADM".
-            string rolZIM = string.Format("ZEUS.{0}.PERFIL.{1}", (ZeusZIM.ZIM.strAplicacionZim.ToUpper()), zBuscador1.Text.ToUpper());
-
             // When ZIM.isZIM is false, this handler does nothing and shows no message.
             if (ZIM.isZIM)
             {
+                // The role name joins the ZIM application name and the profile code, both upper-cased.
+                // For example, application "nomina" and code "adm" give "ZEUS.NOMINA.PERFIL.ADM".
+                string rolZIM = string.Format("ZEUS.{0}.PERFIL.{1}", (ZeusZIM.ZIM.strAplicacionZim.ToUpper()), zBuscador1.Text.ToUpper());
+
                 // Any false result gets the same generic error, without the role name.
                 if (ZIM.setCreateRol(rolZIM))
                 {

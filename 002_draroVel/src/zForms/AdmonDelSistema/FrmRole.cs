@@ -661,15 +661,15 @@ namespace draroVel.zForms.AdmonDelSistema
         /// <param name="e"></param>
         private void zbGuardar1_Click(object sender, EventArgs e)
         {
-            // Builds the role name sent to ZIM from the application name and the typed code, both
-            // upper-cased. For application "ventas" and code "admin" it yields
-            // "ZEUS.VENTAS.ROL.ADMIN".
-            string nombreRol = string.Format("ZEUS.{0}.ROL.{1}", ZeusZIM.ZIM.strAplicacionZim.ToUpper(), 
-                                            zBuscador1.Text.ToUpper());
             // The role is registered, and a message shown, only when ZIM is enabled. Otherwise the
             // handler just clears the code.
             if (ZeusZIM.ZIM.isZIM)
             {
+                // Builds the role name sent to ZIM from the application name and the typed code, both
+                // upper-cased. For application "ventas" and code "admin" it yields
+                // "ZEUS.VENTAS.ROL.ADMIN".
+                string nombreRol = string.Format("ZEUS.{0}.ROL.{1}", ZeusZIM.ZIM.strAplicacionZim.ToUpper(), 
+                                                zBuscador1.Text.ToUpper());
                 if (ZeusZIM.ZIM.setCreateRol(nombreRol))
                 {
                     mostrarMensaje("Rol creado con exito en ZIM.", false, "exito", "");
