@@ -1,7 +1,9 @@
 // Stand-in for the Zeus.IdentityManager(.Api) sign-in client: the interfaces, events and client
-// class draroVel's ZIM code uses. Configure keeps the server settings; signing in against a
-// sign-in server is not part of this stand-in yet, so those calls say so.
+// class draroVel's ZIM code uses. The sign-in server is the realm file named by the server URL
+// given to Configure (see Reino.cs): Login opens the sign-in window, checks the password there and
+// raises the login events on another thread; tokens are issued and checked against that file.
 using System;
+using System.Threading;
 
 namespace Zeus.IdentityManager.Api
 {
@@ -72,16 +74,90 @@ namespace Zeus.IdentityManager.Api
             OnLogoutCompleted += events.OnLogoutCompleted;
         }
 
-        private static NotSupportedException sinServidor()
+        // Tokens of the signed-in user; Token is null before the sign-in or once it is no longer valid.
+        private IAccessToken sesion = new AccessToken(null, null);
+
+        private Reino Reino() { return Api.Reino.Cargar(ServerUrl, Realm); }
+
+        /// <summary>Opens the sign-in window; the outcome comes through OnLoginCompleted and OnAccountWindowClosed.</summary>
+        public void Login()
         {
-            return new NotSupportedException("Zeus.IdentityManager stand-in: no sign-in server is joined yet.");
+            Reino().ValidarCliente(ClientId, ClientSecret);
+            new VentanaIngreso(this).Show();
         }
 
-        public void Login() { throw sinServidor(); }
-        public IAccessToken LoginToken(string refreshToken) { throw sinServidor(); }
-        public IAccessToken GetTokenAccess() { throw sinServidor(); }
-        public void ValidateToken() { throw sinServidor(); }
-        public IUserInfo UserInfoToken(IAccessToken accessToken) { throw sinServidor(); }
-        public bool CreateRole(string role) { throw sinServidor(); }
+        /// <summary>Checks the password typed in the sign-in window: null when it signs in, else the error shown there.</summary>
+        internal IUserInfo Ingresar(string usuario, string clave, out string error)
+        {
+            Reino reino = Reino();
+            error = reino.ValidarClave(usuario, clave);
+            if (error != null)
+                return null;
+            sesion = new AccessToken(reino.Emitir(ClientId, ClientSecret, usuario, "access"), reino.Emitir(ClientId, ClientSecret, usuario, "refresh"));
+            IUserInfo info = reino.Informacion(usuario);
+            ThreadPool.QueueUserWorkItem(_ => { if (OnLoginCompleted != null) OnLoginCompleted(info); });
+            return info;
+        }
+
+        internal void VentanaCerrada(IUserInfo info)
+        {
+            ThreadPool.QueueUserWorkItem(_ => { if (OnAccountWindowClosed != null) OnAccountWindowClosed(info); });
+        }
+
+        /// <summary>Signs in again with a refresh token; an access token that is still valid is handed back as it is.
+        /// A refresh token that is not valid gives an empty token.</summary>
+        public IAccessToken LoginToken(string refreshToken)
+        {
+            Reino reino = Reino();
+            string usuario = reino.Validar(ClientId, ClientSecret, refreshToken, "refresh");
+            if (usuario == null)
+                return new AccessToken(null, null);
+            string acceso = sesion.Token != null && reino.Validar(ClientId, ClientSecret, sesion.Token, "access") == usuario
+                ? sesion.Token : reino.Emitir(ClientId, ClientSecret, usuario, "access");
+            sesion = new AccessToken(acceso, refreshToken);
+            return sesion;
+        }
+
+        public IAccessToken GetTokenAccess() { return sesion; }
+
+        /// <summary>Drops the access token when it is no longer valid (expired, or signed for another client).</summary>
+        public void ValidateToken()
+        {
+            if (sesion.Token != null && Reino().Validar(ClientId, ClientSecret, sesion.Token, "access") == null)
+                sesion = new AccessToken(null, sesion.RefreshToken);
+        }
+
+        public IUserInfo UserInfoToken(IAccessToken accessToken)
+        {
+            Reino reino = Reino();
+            string usuario = reino.Validar(ClientId, ClientSecret, accessToken.Token, "access");
+            if (usuario == null)
+                throw new ArgumentException("invalid_token: el token no es válido o ha vencido.");
+            return reino.Informacion(usuario);
+        }
+
+        /// <summary>Creates a realm role with the client's credentials; false when the role already exists.</summary>
+        public bool CreateRole(string role)
+        {
+            Reino reino = Reino();
+            reino.ValidarCliente(ClientId, ClientSecret);
+            return reino.CrearRol(role);
+        }
+    }
+
+    internal class AccessToken : IAccessToken
+    {
+        public AccessToken(string token, string refreshToken) { Token = token; RefreshToken = refreshToken; }
+        public string Token { get; private set; }
+        public string RefreshToken { get; private set; }
+    }
+
+    internal class UserInfo : IUserInfo
+    {
+        public string Username { get; set; }
+        public string Email { get; set; }
+        public string GivenName { get; set; }
+        public string[] Roles { get; set; }
+        public string[] Aplications { get; set; }
     }
 }
