@@ -83,6 +83,38 @@ namespace draroVel.Tests
         }
 
         [Fact]
+        public void ZimLogin_RefusesAUserWithoutTheApplicationThenLandsInZFormInicio()
+        {
+            using (var db = new SqlServerStandIn("draroVel", "002_draroVel/db/draroVel.sql", "002_draroVel/db/zim.sql"))
+                Ui.Run(() =>
+                {
+                    File.Delete(Ui.AppConfig);
+                    ZArchivoConfiguracion.crearXMLBlanco();
+                    ZArchivoConfiguracion.crearConexion("Demo", "127.0.0.1," + db.Port, db.Database, SqlServerStandIn.User,
+                        SqlServerStandIn.Password, "draroVel", "", "", "", "", "1");
+                    new AppDatabase(db.ConnectionString).SaveConnection();
+                    Configurar("");
+                    ZIM.setInformacionZIM();
+                    ZIM.URL = ZIM.Realm = ZIM.Client = ZIM.Code = ZIM.strAplicacionZim = null;
+
+                    var ingreso = new zFrmIngreso { _form_inicio = new zFormInicio(), NombreAppZeus = "draroVel", strAplicacionZim = "draroVel" };
+                    typeof(zFrmIngreso).GetField("rutaAppConfig", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(ingreso, Ui.AppConfig);
+                    ingreso.Show();
+                    Assert.True(ingreso.bitEstadoZim);
+                    using (var asistente = new Asistente(new[] { "luis", "clave-luis" }, new[] { "ana", "clave-ana" }))
+                    {
+                        ingreso.cmdEntrar_Click(null, EventArgs.Empty);
+                        Assert.Equal(new[] { "Usted no se encuentra autorizado.", "Usted no se encuentra autorizado." }, asistente.Mensajes);
+                    }
+                    Assert.True(ingreso._form_inicio.Visible);
+                    Assert.Equal("ana", Aplicacion.getUsuarioActual()["ds_login"]);
+                    Assert.Contains("CREAR", Aplicacion.getAccionesUsuarioActual());
+                    ingreso._form_inicio.Dispose();
+                    ingreso.Dispose();
+                });
+        }
+
+        [Fact]
         public void SaveOnPerfilesAndRole_CreatesTheRolesInZim()
         {
             Ui.Run(() =>

@@ -23,6 +23,9 @@ namespace Arquitectura.Framework.Data
             {
                 SqlParameter parametro = crearParametro(nameValuePairs[index].ToString());
                 parametro.Value = nameValuePairs[index + 1] ?? DBNull.Value;
+                // Un bit también llega como texto ("1"/"0", "True"/"False"), que SqlClient no convierte solo.
+                if (parametro.SqlDbType == SqlDbType.Bit && parametro.Value is string)
+                    parametro.Value = parametro.Value.Equals("1") || ((string)parametro.Value).Equals("True", StringComparison.OrdinalIgnoreCase);
                 Parametros.Add(parametro);
             }
         }
