@@ -42,17 +42,23 @@ namespace draroVel.Tests
             ZIM.ZeusIdentityManager.Configure(ZIM.URL, ZIM.Realm, ZIM.Client, ZIM.Code);
         }
 
+        /// <summary>A fresh app.config with one company on the SQL Server stand-in (ZIM flag as given), and its connection in use.</summary>
+        private static void Empresa(SqlServerStandIn db, string empresa, string zim)
+        {
+            File.Delete(Ui.AppConfig);
+            ZArchivoConfiguracion.crearXMLBlanco();
+            ZArchivoConfiguracion.crearConexion(empresa, "127.0.0.1," + db.Port, db.Database, SqlServerStandIn.User,
+                SqlServerStandIn.Password, "draroVel", "", "", "", "", zim);
+            new AppDatabase(db.ConnectionString).SaveConnection();
+        }
+
         [Fact]
         public void Settings_SaveReloadAndSwitchZimOn()
         {
             using (var db = new SqlServerStandIn("zim", "002_draroVel/db/zim.sql"))
                 Ui.Run(() =>
                 {
-                    File.Delete(Ui.AppConfig);
-                    ZArchivoConfiguracion.crearXMLBlanco();
-                    ZArchivoConfiguracion.crearConexion("Norte", "127.0.0.1," + db.Port, db.Database, SqlServerStandIn.User,
-                        SqlServerStandIn.Password, "draroVel", "", "", "", "", "0");
-                    new AppDatabase(db.ConnectionString).SaveConnection();
+                    Empresa(db, "Norte", "0");
                     ZIM.strEmpresaConexion = "Norte";
                     ZIM.strAplicacionConexion = ZIM.strAplicacionZim = "draroVel";
                     using (var asistente = new Asistente(new[] { "ana", "clave-ana" }))
@@ -88,11 +94,7 @@ namespace draroVel.Tests
             using (var db = new SqlServerStandIn("draroVel", "002_draroVel/db/draroVel.sql", "002_draroVel/db/zim.sql"))
                 Ui.Run(() =>
                 {
-                    File.Delete(Ui.AppConfig);
-                    ZArchivoConfiguracion.crearXMLBlanco();
-                    ZArchivoConfiguracion.crearConexion("Demo", "127.0.0.1," + db.Port, db.Database, SqlServerStandIn.User,
-                        SqlServerStandIn.Password, "draroVel", "", "", "", "", "1");
-                    new AppDatabase(db.ConnectionString).SaveConnection();
+                    Empresa(db, "Demo", "1");
                     Configurar("");
                     ZIM.setInformacionZIM();
                     ZIM.URL = ZIM.Realm = ZIM.Client = ZIM.Code = ZIM.strAplicacionZim = null;
