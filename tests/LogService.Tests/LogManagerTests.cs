@@ -25,6 +25,7 @@ namespace LogService.Tests
             Assert.Contains(lineas, l => l.EndsWith("[Pedidos.Guardar] - linea escrita"));
             Assert.DoesNotContain(lineas, l => l.Contains("no pasa el nivel"));
             Assert.Equal("##LOG_EOF##", lineas[lineas.Length - 1]);
+            Directory.Delete(dir, true);
         }
     }
 }

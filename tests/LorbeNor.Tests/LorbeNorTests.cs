@@ -22,7 +22,7 @@ namespace LorbeNor.Tests
             StandIn.WaitForPort(puerto);
         }
 
-        public void Dispose() { servidor.Kill(); servidor.Dispose(); }
+        public void Dispose() { servidor.Kill(); servidor.Dispose(); Directory.Delete(raiz, true); Directory.Delete(local, true); }
 
         private global::LorbeNor.LorbeNor Ftp(string ruta) => new global::LorbeNor.LorbeNor("127.0.0.1", puerto, "usr", "pwd", true, ruta);
 
