@@ -27,7 +27,13 @@ namespace draroVel.Tests
             File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "zim.xml"), reino);
         }
 
-        public void Dispose() => File.Delete(reino);
+        public void Dispose()
+        {
+            File.Delete(reino);
+            // ZIM mode is process-wide: the other test classes of this assembly run with it off.
+            ZIM.isZIM = false;
+            Aplicacion.isZim = false;
+        }
 
         /// <summary>The ZIM settings of the application draroVel, as getInformacionZIM leaves them.</summary>
         private void Configurar(string urlVault)
