@@ -29,16 +29,7 @@ namespace BrileZa.Tests
 
         public void Dispose() { Directory.Delete(dir, true); }
 
-        private object Sql(string sql, params object[] valores)
-        {
-            using (var cn = new SqlConnection(cadena))
-            using (var cmd = new SqlCommand(sql, cn))
-            {
-                for (int i = 0; i < valores.Length; i++) cmd.Parameters.AddWithValue("@p" + i, valores[i]);
-                cn.Open();
-                return cmd.ExecuteScalar();
-            }
-        }
+        private object Sql(string sql, params object[] valores) => SqlServerStandIn.Scalar(cadena, sql, valores);
 
         private string Archivo(string nombre, string texto)
         {

@@ -26,16 +26,7 @@ namespace FRNetToVB6.Tests
             PublicFunctions.setConnection(cadena);
         }
 
-        private object Sql(string sql, params object[] valores)
-        {
-            using (var cn = new SqlConnection(cadena))
-            using (var cmd = new SqlCommand(sql, cn))
-            {
-                for (int i = 0; i < valores.Length; i++) cmd.Parameters.AddWithValue("@p" + i, valores[i]);
-                cn.Open();
-                return cmd.ExecuteScalar();
-            }
-        }
+        private object Sql(string sql, params object[] valores) => SqlServerStandIn.Scalar(cadena, sql, valores);
 
         [Fact]
         public void CatalogueReport_OpensWithItsTitleXmlAndButtons()

@@ -1,4 +1,5 @@
 using System;
+using System.Data.SqlClient;
 using System.Diagnostics;
 using System.IO;
 
@@ -39,6 +40,18 @@ namespace Tests.Shared
         private string Script(string nombre, string argumentos, int milisegundos)
         {
             return Ejecutar(Path.Combine(raiz, "stubs", "SqlServer", nombre), argumentos, milisegundos);
+        }
+
+        /// <summary>The first value of SQL (values as @p0, @p1, ...) on the database of CADENA: what a test reads back.</summary>
+        public static object Scalar(string cadena, string sql, params object[] valores)
+        {
+            using (var cn = new SqlConnection(cadena))
+            using (var cmd = new SqlCommand(sql, cn))
+            {
+                for (int i = 0; i < valores.Length; i++) cmd.Parameters.AddWithValue("@p" + i, valores[i]);
+                cn.Open();
+                return cmd.ExecuteScalar();
+            }
         }
 
         /// <summary>Runs the bash script RUTA (with SQLSERVER_EXE naming the SqlServer.exe beside the tests); null when it

@@ -34,16 +34,7 @@ namespace draroVel.Tests
             AppDatabase.SaveConnection(sql.ConnectionString);
         }
 
-        private object Sql(string texto, params object[] valores)
-        {
-            using (var cn = new SqlConnection(sql.ConnectionString))
-            using (var cmd = new SqlCommand(texto, cn))
-            {
-                for (int i = 0; i < valores.Length; i++) cmd.Parameters.AddWithValue("@p" + i, valores[i]);
-                cn.Open();
-                return cmd.ExecuteScalar();
-            }
-        }
+        private object Sql(string texto, params object[] valores) => SqlServerStandIn.Scalar(sql.ConnectionString, texto, valores);
 
         /// <summary>Shows the form with the seed user signed in, as zFrmIngreso leaves it.</summary>
         private static T Abrir<T>(T forma) where T : zForm
