@@ -108,11 +108,17 @@ namespace draroVel
             List<DataGridViewColumn> columnas = new List<DataGridViewColumn>();
             foreach (DataGridViewColumn columna in grid.Columns)
                 if (columna.Visible) columnas.Add(columna);
-            csv.AppendLine(string.Join(separador, columnas.ConvertAll(c => campoCSV(c.HeaderText, separador))));
+            List<string> campos = new List<string>();
+            foreach (DataGridViewColumn columna in columnas)
+                campos.Add(campoCSV(columna.HeaderText, separador));
+            csv.AppendLine(string.Join(separador, campos));
             foreach (DataGridViewRow fila in grid.Rows)
             {
                 if (fila.IsNewRow) continue;
-                csv.AppendLine(string.Join(separador, columnas.ConvertAll(c => campoCSV(Convert.ToString(fila.Cells[c.Index].Value), separador))));
+                campos.Clear();
+                foreach (DataGridViewColumn columna in columnas)
+                    campos.Add(campoCSV(Convert.ToString(fila.Cells[columna.Index].Value), separador));
+                csv.AppendLine(string.Join(separador, campos));
             }
             File.WriteAllText(nombreArchivo, csv.ToString(), Encoding.UTF8);
         }

@@ -51,13 +51,28 @@ namespace draroVel
             this.Controls.Add(panel);
             panel.BringToFront();
             this.Text = "Búsqueda";
-            btnBuscar.Click += (s, e) => buscar();
-            btnAceptar.Click += (s, e) => aceptar();
-            grdResultado.CellDoubleClick += (s, e) => aceptar();
+            btnBuscar.Click += btnBuscar_Click;
+            btnAceptar.Click += btnAceptar_Click;
+            grdResultado.CellDoubleClick += grdResultado_CellDoubleClick;
             this.Load += FrmBusqueda_Load;
         }
 
         #region Metodos
+        private void btnBuscar_Click(object sender, EventArgs e)
+        {
+            buscar();
+        }
+
+        private void btnAceptar_Click(object sender, EventArgs e)
+        {
+            aceptar();
+        }
+
+        private void grdResultado_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
+        {
+            aceptar();
+        }
+
         private void FrmBusqueda_Load(object sender, EventArgs e)
         {
             grdResultado.MultiSelect = MultipleSelection;

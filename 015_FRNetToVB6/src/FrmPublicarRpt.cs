@@ -48,11 +48,11 @@ namespace FRNetToVB6
             dgvLog.AllowUserToAddRows = false;
             this.Controls.Add(dgvLog);
 
-            txtCodigo.Leave += (s, e) => listarLog();
+            txtCodigo.Leave += txtCodigo_Leave;
             btnExaminar.Click += btnExaminar_Click;
             btnPublicar.Click += btnPublicar_Click;
-            btnAnterior.Click += (s, e) => { ZReporte.getPreviousUpdate(txtCodigo.Text); listarLog(); };
-            btnSiguiente.Click += (s, e) => { ZReporte.getNextUpdate(txtCodigo.Text); listarLog(); };
+            btnAnterior.Click += btnAnterior_Click;
+            btnSiguiente.Click += btnSiguiente_Click;
         }
 
         private void agregar(Control control, string texto, int x, int y, int ancho)
@@ -63,6 +63,23 @@ namespace FRNetToVB6
         }
 
         #region "Eventos"
+
+        private void txtCodigo_Leave(object sender, EventArgs e)
+        {
+            listarLog();
+        }
+
+        private void btnAnterior_Click(object sender, EventArgs e)
+        {
+            ZReporte.getPreviousUpdate(txtCodigo.Text);
+            listarLog();
+        }
+
+        private void btnSiguiente_Click(object sender, EventArgs e)
+        {
+            ZReporte.getNextUpdate(txtCodigo.Text);
+            listarLog();
+        }
 
         private void btnExaminar_Click(object sender, EventArgs e)
         {

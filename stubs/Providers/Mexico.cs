@@ -1,4 +1,4 @@
-// Stand-in helpers shared by the Mexican stamping services' stand-ins (SFMexico.cs, AspelMexico.cs) and stubs/Lantero:
+// Stand-in helpers shared by the Mexican stamping services' stand-ins (SFMexico.cs, AspelMexico.cs):
 // the SOAP 1.1 envelope (the operation element sent, the answer) and the stamp (timbre fiscal digital) of a CFDI.
 using System;
 using System.Linq;

@@ -2,7 +2,6 @@ using TellaVo._Code.Costa_Rica;
 using Tests.Shared;
 using Xunit;
 using static TellaVo.Tests.SitioCentroamerica;
-using Cliente012 = RenriTo.FactureCommunication;
 
 namespace TellaVo.Tests
 {
@@ -44,22 +43,6 @@ namespace TellaVo.Tests
 
             Assert.Equal("Error", Nodo(respuesta, Dto + "EstadoProceso"));
             Assert.EndsWith("usuario: sap, password: ********. Error Servicio: Unauthorized", Nodo(respuesta, Dto + "MensajeError"));
-        }
-
-        [Fact]
-        public void Servicio_RechazaSapSinLicencia()
-        {
-            using (var servicio = new TellaVoService())
-            {
-                var ws = new Cliente012.ServiceWSFacture { Url = servicio.Url };
-                string respuesta = ws.ExecFacturacionElectronica(new Cliente012.SoapRequest
-                {
-                    Facturador = "FACTCOSTARICA", Proceso = "ENVIAR_DOCUMENTO", Xml_peticion = "<Documentos />",
-                    Xml_parametros_adicionales = "<parametros_adicionales><facturador_electronico>SAP</facturador_electronico></parametros_adicionales>"
-                }).Xml;
-
-                Assert.StartsWith("<respuesta><zenrilin><error><![CDATA[El facturador SAP se encuentra en estado: DISCO DURO INVALID", respuesta);
-            }
         }
     }
 }

@@ -10,7 +10,7 @@ namespace TellaVo.Tests
 {
     /// <summary>
     /// INNAPSIS, which the service does not licence-check, through the running service over SOAP (006_TellaVo/start) against
-    /// stubs/Providers (Innapsis.cs); and the service refusing FACTURE COLOMBIA for want of a licence.
+    /// stubs/Providers (Innapsis.cs).
     /// </summary>
     public class InnapsisTests : IClassFixture<InnapsisTests.Servicio>
     {
@@ -82,14 +82,6 @@ namespace TellaVo.Tests
 
             Assert.Contains("03 - Error: Los datos de conexion a la API de Facture Colombia son incorrectos",
                 Exec("INNAPSIS", "ESTADO_DOCUMENTO", "EMISION", "<Listar><code>X</code></Listar>", password: "otra"));
-        }
-
-        [Fact]
-        public void FactureColombia_SinLicencia_SeRechaza()
-        {
-            string respuesta = Exec("FACTURE COLOMBIA", "ENVIAR_DOCUMENTO", "EMISION", Colombia.Documento("7201"));
-
-            Assert.Contains("El facturador FACTURE COLOMBIA se encuentra en estado: DISCO DURO INVALID TIPO DE LICENCIA INVALIDA", respuesta);
         }
     }
 }

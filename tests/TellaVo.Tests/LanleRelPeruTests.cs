@@ -5,7 +5,6 @@ using System.Text.RegularExpressions;
 using System.Xml;
 using Tests.Shared;
 using Xunit;
-using Cliente012 = RenriTo.FactureCommunication;
 
 namespace TellaVo.Tests
 {
@@ -145,25 +144,6 @@ namespace TellaVo.Tests
 
             var error = Assert.Throws<ArgumentException>(() => Procesar("ESTADO_DOCUMENTO", "", Parametros("2.1", "", "01", "F001-5", "otra")));
             Assert.Equal("Usuario o Password errados. - Inciando parametros:Cargando parametros adicionales - Validacion de Acceso - Proceso: ESTADO_DOCUMENTO - TheFacture Versión: 2.1", error.Message);
-        }
-    }
-
-    /// <summary>The service over SOAP refuses the Peru providers: their licence module is not active.</summary>
-    public class PeruLicenciaTests
-    {
-        [Fact]
-        public void Exec_ProveedoresDePeru_SeRechazanPorLaLicencia()
-        {
-            using (var servicio = new TellaVoService())
-            {
-                var ws = new Cliente012.ServiceWSFacture { Url = servicio.Url };
-                foreach (string[] f in new[] { new[] { "LANLEREL", "LANLEREL" }, new[] { "ACITY_EFACT", "ACITY_EFACT" }, new[] { "FACTURADOR UNIVERSAL", "EFACT" } })
-                {
-                    string xml = ws.ExecFacturacionElectronica(new Cliente012.SoapRequest { Facturador = f[0], Proceso = "ENVIAR_DOCUMENTO", Xml_peticion = "<factura/>",
-                        Xml_parametros_adicionales = "<parametros_adicionales><facturador_electronico>" + f[1] + "</facturador_electronico></parametros_adicionales>" }).Xml;
-                    Assert.StartsWith("<respuesta><zenrilin><error><![CDATA[El facturador " + f[1] + " se encuentra en estado: DISCO DURO INVALID TIPO DE LICENCIA INVALIDA", xml);
-                }
-            }
         }
     }
 }

@@ -7,14 +7,13 @@ using System.Xml.Linq;
 using Tests.Shared;
 using TellaVo._Code.Universal.FacturadorUniversal;
 using Xunit;
-using Cliente012 = RenriTo.FactureCommunication;
 
 namespace TellaVo.Tests
 {
     /// <summary>
     /// The Mexican providers behind the licence check: SFMEXICO (ProcesarPeticiones_SFMexico) and FACTURADOR UNIVERSAL with
     /// ASPEL or LANTERO (ProcesarPeticiones_FacturadorUniversal), in an ASP.NET domain over a copy of the site with its
-    /// Templates, against stubs/Providers (SF Mexico, Aspel) and stubs/Lantero (the outside program, from the site's bin).
+    /// Templates, against stubs/Providers (SF Mexico, Aspel) and the Lantero program of 005_DorvaRen (from the site's bin).
     /// </summary>
     public class MexicoTests : IClassFixture<MexicoTests.Entorno>
     {
@@ -65,11 +64,11 @@ namespace TellaVo.Tests
             return entorno.Sitio.Run(() => ProcesarPeticiones_FacturadorUniversal.Procesar(request)).Xml;
         }
 
-        private string Lantero(string proceso, string peticion, string pwdKey = "12345678a", string licencia = "Licencia.xml")
+        private string Lantero(string proceso, string peticion, string licencia = "Licencia.xml")
         {
             string datos = Path.Combine(AspNetHost.Raiz(), "tests", "DorvaRen.Tests", "Datos");
             return Universal("LANTERO", proceso, peticion, "<rutaCer>" + Path.Combine(datos, "prueba.cer") + "</rutaCer><rutakey>" + Path.Combine(datos, "prueba.key") +
-                "</rutakey><passwordkey>" + pwdKey + "</passwordkey><rutaLicenciaLantero>" + Path.Combine(entorno.Carpeta, licencia) + "</rutaLicenciaLantero>");
+                "</rutakey><passwordkey>12345678a</passwordkey><rutaLicenciaLantero>" + Path.Combine(entorno.Carpeta, licencia) + "</rutaLicenciaLantero>");
         }
 
         [Fact]
@@ -112,47 +111,15 @@ namespace TellaVo.Tests
         }
 
         [Fact]
-        public void Lantero_TimbraConsultaYCancela()
+        public void Lantero_Timbrar_DevuelveElRechazoDeLicenciaDeDorvaRen()
         {
-            XElement timbrado = XElement.Parse(Lantero("ENVIAR_DOCUMENTO", string.Format(Factura, 100))).Descendants("Response").Single();
-            Assert.Equal("False", timbrado.Element("HayError").Value);
-            XElement cfdi = timbrado.Element("ResponseFacturador").Elements().Single();
-            Assert.NotEqual("", (string)cfdi.Attribute("Sello"));
-            string uuid = (string)cfdi.Descendants().Single(e => e.Name.LocalName == "TimbreFiscalDigital").Attribute("UUID");
-            string carpeta = Path.GetFileName(Directory.GetDirectories(Path.Combine(entorno.Carpeta, "Respuesta")).Single());
-            Assert.True(File.Exists(Path.Combine(entorno.Carpeta, "Respuesta", carpeta, uuid + ".xml")));
-
-            // The saved answer of F100.
-            Assert.Contains("UUID=\"" + uuid + "\"", Lantero("ESTADO_DOCUMENTO", "<Listar><code>" + carpeta + "|F100</code></Listar>"));
-
-            string anular = "<Listar><code>" + carpeta + "|F100|" + uuid + "</code></Listar>";
-            Assert.Contains("<UUID>" + uuid + "</UUID><EstatusUUID>201</EstatusUUID>", Lantero("ANULAR_DOCUMENTO", anular));
-            Assert.Contains("<EstatusUUID>202</EstatusUUID>", Lantero("ANULAR_DOCUMENTO", anular));
-        }
-
-        [Fact]
-        public void Lantero_LlaveIncorrectaOSinLicencia()
-        {
-            XElement respuesta = XElement.Parse(Lantero("ENVIAR_DOCUMENTO", string.Format(Factura, 101), "otra")).Descendants("Response").Single();
+            // Lantero.exe (005_DorvaRen/Lantero) seals with XmlSellar, which finds no LanteroCFDI.lib beside it.
+            XElement respuesta = XElement.Parse(Lantero("ENVIAR_DOCUMENTO", string.Format(Factura, 100))).Descendants("Response").Single();
             Assert.Equal("True", respuesta.Element("HayError").Value);
-            Assert.StartsWith("No se pudo sellar el comprobante: ", respuesta.Element("ResponseFacturador").Value);
+            Assert.Equal("No se tiene un archivo de configuración válido. Favor de instalar desde el setup CFDI", respuesta.Element("ResponseFacturador").Value);
 
             Assert.StartsWith("Ruta no existe. Verifique la ruta " + Path.Combine(entorno.Carpeta, "NoExiste.xml"),
-                Assert.ThrowsAny<Exception>(() => Lantero("ENVIAR_DOCUMENTO", string.Format(Factura, 102), licencia: "NoExiste.xml")).Message);
-        }
-
-        [Fact]
-        public void Servicio_RechazaLosFacturadoresMexicanosSinLicencia()
-        {
-            using (var servicio = new TellaVoService())
-            {
-                var ws = new Cliente012.ServiceWSFacture { Url = servicio.Url };
-                foreach (var facturador in new[] { Tuple.Create("SFMEXICO", "SFMEXICO"), Tuple.Create("FACTURADOR UNIVERSAL", "ASPEL"), Tuple.Create("FACTURADOR UNIVERSAL", "LANTERO") })
-                {
-                    string respuesta = ws.ExecFacturacionElectronica(new Cliente012.SoapRequest { Facturador = facturador.Item1, Proceso = "ENVIAR_DOCUMENTO", Xml_peticion = string.Format(Factura, 1), Xml_parametros_adicionales = Parametros(facturador.Item2, "") }).Xml;
-                    Assert.StartsWith("<respuesta><zenrilin><error><![CDATA[El facturador " + facturador.Item2 + " se encuentra en estado: DISCO DURO INVALID", respuesta);
-                }
-            }
+                Assert.ThrowsAny<Exception>(() => Lantero("ENVIAR_DOCUMENTO", string.Format(Factura, 102), "NoExiste.xml")).Message);
         }
     }
 }

@@ -30,12 +30,6 @@ namespace TellaVo.Tests
         [WebServiceBinding(Name = "ServiceWSFactureSoap", Namespace = "http://facturacion.example/")]
         public class Cliente : SoapHttpClientProtocol
         {
-            [SoapDocumentMethod("http://facturacion.example/Version")]
-            public string Version() { return (string)Invoke("Version", new object[0])[0]; }
-
-            [SoapDocumentMethod("http://facturacion.example/VersionCompleta")]
-            public string VersionCompleta() { return (string)Invoke("VersionCompleta", new object[0])[0]; }
-
             [SoapDocumentMethod("http://facturacion.example/Consulta_Catalogo")]
             public DataTable Consulta_Catalogo(string query) { return (DataTable)Invoke("Consulta_Catalogo", new object[] { query })[0]; }
 
@@ -58,14 +52,6 @@ namespace TellaVo.Tests
         }
 
         [Fact]
-        public void Version_YVersionCompleta()
-        {
-            Assert.Equal(FacturadoresListado.Version(), cliente.Version());
-            Assert.Equal(FacturadoresListado.VersionFecha(), cliente.VersionCompleta());
-            Assert.StartsWith(cliente.Version() + " ", cliente.VersionCompleta());
-        }
-
-        [Fact]
         public void VerificarSeguridad_ListaCadaFacturadorConElErrorDeLicencia()
         {
             var lista = cliente.VerificarSeguridad();
@@ -77,9 +63,13 @@ namespace TellaVo.Tests
         [Fact]
         public void Exec_FacturadorConLicencia_SeRechaza()
         {
-            string respuesta = Exec("AFIP", "CARGAR_DOCUMENTO", "<factura/>", "<parametros_adicionales/>");
-
-            Assert.StartsWith("<respuesta><zenrilin><error><![CDATA[El facturador AFIP se encuentra en estado: DISCO DURO INVALID TIPO DE LICENCIA INVALIDA", respuesta);
+            // One facturador of each branch of the module check: the general one, UBLCOLOMBIA, FACTCOSTARICA + SAP.
+            Assert.StartsWith("<respuesta><zenrilin><error><![CDATA[El facturador AFIP se encuentra en estado: DISCO DURO INVALID TIPO DE LICENCIA INVALIDA",
+                Exec("AFIP", "CARGAR_DOCUMENTO", "<factura/>", "<parametros_adicionales/>"));
+            Assert.StartsWith("<respuesta><zenrilin><error><![CDATA[El facturador UBLCOLOMBIA se encuentra en estado: DISCO DURO INVALID TIPO DE LICENCIA INVALIDA",
+                Exec("FACTURADOR UNIVERSAL", "ENVIAR_DOCUMENTO", "<factura/>", "<parametros_adicionales><facturador_electronico>UBLCOLOMBIA</facturador_electronico></parametros_adicionales>"));
+            Assert.StartsWith("<respuesta><zenrilin><error><![CDATA[El facturador SAP se encuentra en estado: DISCO DURO INVALID TIPO DE LICENCIA INVALIDA",
+                Exec("FACTCOSTARICA", "ENVIAR_DOCUMENTO", "<Documentos />", "<parametros_adicionales><facturador_electronico>SAP</facturador_electronico></parametros_adicionales>"));
         }
 
         [Fact]

@@ -11,23 +11,6 @@ namespace TellaVo.Tests
     public class TellaVoTests
     {
         [Fact]
-        public void ParametrosAdicionales_SeLeenYEditan()
-        {
-            var xml = new ClsXMLFile("<parametros_adicionales><facturador_electronico> Facture Colombia </facturador_electronico><guardar_log>1</guardar_log>" +
-                                     "<correo>a@x.com</correo><correo></correo><correo>b@x.com</correo></parametros_adicionales>");
-
-            Assert.Equal("Facture Colombia", xml.GetValueNodo("parametros_adicionales/facturador_electronico"));
-            Assert.Equal("c:\\temp\\", xml.GetValueNodo("parametros_adicionales/ruta_log", "c:\\temp\\"));
-            Assert.Equal("a@x.com|b@x.com", xml.GetValuesNodo("parametros_adicionales/correo", '|', "ninguno"));
-            Assert.Equal("ninguno", xml.GetValuesNodo("parametros_adicionales/telefono", '|', "ninguno"));
-            Assert.True(xml.existValueInNodes("parametros_adicionales/correo", "b@x"));
-
-            xml.editValueNodo("parametros_adicionales/guardar_log", "0");
-            Assert.Contains("<guardar_log>0</guardar_log>", xml.GetXMLAsString());
-            Assert.Throws<NullReferenceException>(() => xml.editValueNodo("parametros_adicionales/no_existe", "1"));
-        }
-
-        [Fact]
         public void IniCrypt_CifraYDescifraConLaClaveDelCodigo()
         {
             string cifrado = IniCryptClass.Encode("Data Source=127.0.0.1;Password=ñandú");

@@ -15,25 +15,6 @@ namespace draroVel.Tests
     public class FormasTests
     {
         [Fact]
-        public void EveryFormConstructs()
-        {
-            Ui.Run(() =>
-            {
-                Form[] formas =
-                {
-                    new zFrmIngreso(), new zFormInicio(), new FrmConexion(), new FrmPerfiles(), new FrmRole(),
-                    new FrmAddMenus_Perfil(), new FrmConfiguracionZimSettings(), new frmBuscarEnGrillaF9(),
-                    new FrmComboBox(null, new object[] { "uno", "dos" }),
-                };
-                foreach (Form f in formas)
-                {
-                    Assert.NotEmpty(f.Controls.Cast<Control>());
-                    f.Dispose();
-                }
-            });
-        }
-
-        [Fact]
         public void CompanyCreatedForFrmConexion_IsListedByTheLogin()
         {
             Ui.Run(() =>

@@ -49,12 +49,14 @@ namespace Arquitectura.Framework.Data
         /// </summary>
         public DataSet GetToData()
         {
-            return database.DB_Procedure_Execute(this, comando =>
-            {
-                DataSet ds = new DataSet();
-                new SqlDataAdapter(comando).Fill(ds);
-                return ds;
-            });
+            return database.DB_Procedure_Execute<DataSet>(this, llenarDataSet);
+        }
+
+        private static DataSet llenarDataSet(SqlCommand comando)
+        {
+            DataSet ds = new DataSet();
+            new SqlDataAdapter(comando).Fill(ds);
+            return ds;
         }
 
         /// <summary>
@@ -74,7 +76,12 @@ namespace Arquitectura.Framework.Data
 
         public object GetScalar()
         {
-            return database.DB_Procedure_Execute(this, comando => comando.ExecuteScalar());
+            return database.DB_Procedure_Execute<object>(this, ejecutarEscalar);
+        }
+
+        private static object ejecutarEscalar(SqlCommand comando)
+        {
+            return comando.ExecuteScalar();
         }
 
         /// <summary>
@@ -105,7 +112,12 @@ namespace Arquitectura.Framework.Data
 
         public int Run()
         {
-            return database.DB_Procedure_Execute(this, comando => comando.ExecuteNonQuery());
+            return database.DB_Procedure_Execute<int>(this, ejecutarSinResultado);
+        }
+
+        private static int ejecutarSinResultado(SqlCommand comando)
+        {
+            return comando.ExecuteNonQuery();
         }
 
         #endregion

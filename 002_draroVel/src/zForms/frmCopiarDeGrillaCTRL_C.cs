@@ -28,9 +28,24 @@ namespace draroVel.zForms
             this.Controls.Add(panel);
             panel.BringToFront();
             this.Text = "Copiar";
-            btnCelda.Click += (s, e) => copiar(Convert.ToString(grid.CurrentCell.Value));
-            btnFila.Click += (s, e) => copiar(textoFila(grid.CurrentRow));
-            btnGrilla.Click += (s, e) => copiar(textoGrilla());
+            btnCelda.Click += btnCelda_Click;
+            btnFila.Click += btnFila_Click;
+            btnGrilla.Click += btnGrilla_Click;
+        }
+
+        private void btnCelda_Click(object sender, EventArgs e)
+        {
+            copiar(Convert.ToString(grid.CurrentCell.Value));
+        }
+
+        private void btnFila_Click(object sender, EventArgs e)
+        {
+            copiar(textoFila(grid.CurrentRow));
+        }
+
+        private void btnGrilla_Click(object sender, EventArgs e)
+        {
+            copiar(textoGrilla());
         }
 
         private string textoFila(DataGridViewRow fila)

@@ -1,5 +1,3 @@
-using System.Linq;
-
 namespace TellaVo
 {
     /// <summary>
@@ -53,7 +51,8 @@ namespace TellaVo
             isSuccess = estado;
             resultCode = result_code;
             orderReference = transactionId;
-            documentNumber = (transactionId ?? "").Split('|').Last();
+            string[] partes = (transactionId ?? "").Split('|');
+            documentNumber = partes[partes.Length - 1];
             return GetXmlResponseEmision(estado, result_code, transactionId, descripcion, archivo_emitido, resultDocument, json_message, uuid, url, urlPdf, codigoRequest);
         }
 
