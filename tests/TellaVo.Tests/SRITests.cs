@@ -186,6 +186,23 @@ namespace TellaVo.Tests
         }
 
         [Fact]
+        public void ReenvioYDescargaEnZip_ElZipNoSeEmpaquetaASiMismo()
+        {
+            // A key of issuer 0992345678001 whose working folder lists the zip before the RIDE and the XML.
+            const string clave = "2307202401099234567800110010010000000061234567718";
+            Procesar("REENVIO_EMAIL", Requerimiento(clave, "1", "<Email>ana@example.com</Email>"));
+            string correo;
+            byte[] reenviado = Correo(out correo)[clave + ".zip"];
+            byte[] descargado = Convert.FromBase64String(Valor(Procesar("DESCARGAR_DOCUMENTO", Requerimiento(clave, "1", "")), "resultDocument"));
+
+            foreach (byte[] zip in new[] { reenviado, descargado })
+            {
+                Assert.Contains("(NUMERO DE AUTORIZACION: " + clave + ") Tj", TellaVo._Code.FreeRisk.Helper_FreeRiskEcuador.UnZip(zip, clave + ".pdf"));
+                Assert.Contains("<secuencial>000000125</secuencial>", TellaVo._Code.FreeRisk.Helper_FreeRiskEcuador.UnZip(zip, clave + ".xml"));
+            }
+        }
+
+        [Fact]
         public void DescargarDocumento_DevuelveElPdfOFaltaUnNodo()
         {
             const string clave = "1503202401179001122300110010010000001251234567816";

@@ -201,14 +201,13 @@ namespace TellaVo._Code.Ecuador.SRI
                 string reporte = SelectReport(documentType, pdfFileForPDF);
                 Helper_Reporte.CreateReport(strPDFFinal, vurl, System.Web.HttpContext.Current.Server.MapPath("Reportes\\SRI\\" + reporte), "default");
                 string ziprpta3 = strPDFFinal.Replace(".pdf", ".zip");
-                string zipFilePath = strDirectorioXMLFirmado + "\\" + strIdComprobante + ".zip";
+                string zipFilePath = strDirectorioPdf + strIdComprobante + ".zip";
                 if (File.Exists(zipFilePath))
                 {
                     File.Delete(zipFilePath);
                 }
                 try
                 {
-                    // The zip is created inside the same folder it packs.
                     ZipFile.CreateFromDirectory(strDirectorioXMLFirmado, zipFilePath);
                 }
                 catch (Exception ex)
@@ -222,8 +221,6 @@ namespace TellaVo._Code.Ecuador.SRI
                 pdfFile64 = Convert.ToBase64String(File.ReadAllBytes(zipFilePath));
                 rpta2.Add(pdfFile64 + "|.zip");
                 Clases.EmailService.Send("Notificación documento electrónico", email, rpta2, strIdComprobante, Facturador, xml_peticion, documentType);
-                // The zip must be gone before the folder is deleted, because Directory.Delete
-                // requires an empty folder.
                 File.Delete(zipFilePath);
 
                 Directory.Delete(ConfigurationManager.AppSettings["ruta_pdf"] + strIdComprobante);
@@ -404,7 +401,7 @@ namespace TellaVo._Code.Ecuador.SRI
                 string reporte = SelectReport(documentType, xmlAutorizado);
                 Helper_Reporte.CreateReport(strPDFFinal, decodedxmlAutorizado, System.Web.HttpContext.Current.Server.MapPath("Reportes\\SRI\\" + reporte), proceso);
                 string ziprpta3 = strPDFFinal.Replace(".pdf", ".zip");
-                string zipFilePath = strDirectorioXMLFirmado + "\\" + strIdComprobante + ".zip";
+                string zipFilePath = strDirectorioPdf + strIdComprobante + ".zip";
                 if (File.Exists(zipFilePath))
                 {
                     File.Delete(zipFilePath);
@@ -489,7 +486,7 @@ namespace TellaVo._Code.Ecuador.SRI
                 Universal.FacturadorUniversal.Helper_FacturadorUniversal.Escribir_archivoUTF(strPDFFinal, strIdComprobante + ".xml", decodedxmlFirmado);
 
                 Helper_Reporte.CreateReportSRI(strXMLFinal, decodedxmlAutorizado, zipFilePath);
-                strZIPFinal = strPDFFinal + "\\" + strIdComprobante + ".zip";
+                strZIPFinal = strDirectorioPdf + strIdComprobante + ".zip";
                 if (File.Exists(strZIPFinal))
                 {
                     File.Delete(strZIPFinal);
