@@ -160,5 +160,12 @@ namespace TellaVo.Tests
             var ajeno = new SoapRequest { Facturador = "FREERISK_2", Proceso = "ENVIAR_DOCUMENTO", Xml_peticion = Factura("000000206"), Xml_parametros_adicionales = Parametros2("<token>otro</token>") };
             Assert.Equal("Error - Unauthorized", entorno.Sitio.Run(() => ProcesarPeticiones_FreeRiskEcuador_2.Procesar(ajeno)).Xml);
         }
+
+        [Fact]
+        public void FreeRisk2_SinToken_DevuelveElMensaje()
+        {
+            var error = Assert.ThrowsAny<Exception>(() => Procesar("FREERISK_2", "ENVIAR_DOCUMENTO", Factura("000000206"), Parametros2("")));
+            Assert.Equal("La variable 'Token' no puede ser vacía o nula.", error.Message);
+        }
     }
 }

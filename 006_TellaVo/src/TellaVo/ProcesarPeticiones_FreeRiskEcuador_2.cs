@@ -116,7 +116,6 @@ namespace TellaVo
 
         public static SoapResponse CargarDocumento(SoapRequest _Request)
         {
-            string _ErrorMessage = string.Empty;
             string stringresult = "";
 
             try
@@ -176,9 +175,8 @@ namespace TellaVo
             }
             catch (Exception ex)
             {
-                _ErrorMessage = ex.ToString();
+                throw new ArgumentException(ex.Message);
             }
-            return null;
         }
 
         private static SoapResponse CargarDocumento2(SoapRequest _Request)
