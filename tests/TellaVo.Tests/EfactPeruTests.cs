@@ -32,7 +32,7 @@ namespace TellaVo.Tests
             {
                 Proveedores = new ProvidersStandIn("efact.carpeta=" + Carpeta, "efact.ruc=20100000001", "efact.usuario=usuario", "efact.clave=clave");
                 var ajustes = new Dictionary<string, string>();
-                foreach (string c in new[] { "In", "Out", "Error", "Baja" })
+                foreach (string c in new[] { "In", "Out", "Error", "Baja", "Respuesta" })
                     ajustes["EfactPeru_Path" + c] = Carpeta + "\\" + (c == "Error" ? "err" : c.ToLower()) + "\\";
                 Sitio = new AspNetHost(proveedores: Proveedores.Port, ajustes: ajustes);
             }
@@ -96,6 +96,19 @@ namespace TellaVo.Tests
             XmlNode otraBaja = Procesar("ANULAR_DOCUMENTO", Factura("45", "BAJA"));
             Assert.Equal("false|99", otraBaja["estado"].InnerText + "|" + otraBaja["result_code"].InnerText);
             Assert.Equal("El comprobante 20100000001-01-F001-45 ya fue dado de baja", otraBaja["descripcion"].InnerText);
+        }
+
+        [Fact]
+        public void ConsultarXmlYPdf_GuardaElArchivoDelTicket()
+        {
+            string[] transaccion = Procesar("ENVIAR_DOCUMENTO", Factura("49"))["transactionId"].InnerText.Split('|');
+            foreach (string tipo in new[] { "Xml", "Pdf" })
+            {
+                XmlNode r = Procesar("ESTADO_DOCUMENTO", "<Listar><code>" + tipo + "|" + transaccion[1] + "|" + transaccion[2] + "|01</code></Listar>");
+                string nombre = "20100000001-01-F001-49." + tipo.ToLower();
+                Assert.Equal("true|11|" + nombre, r["estado"].InnerText + "|" + r["result_code"].InnerText + "|" + r["archivo_emitido"].InnerText);
+                Assert.Contains(tipo == "Xml" ? "serie=\"F001\" numero=\"49\"" : "(20100000001-01-F001-49 ACEPTADO) Tj", File.ReadAllText(Path.Combine(e.Carpeta, "respuesta", nombre)));
+            }
         }
 
         [Fact]

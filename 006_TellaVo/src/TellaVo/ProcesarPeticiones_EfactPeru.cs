@@ -374,10 +374,17 @@ namespace TellaVo
                 string Status = "";
                 string Respuesta = "";
                 XmlDocument xmlcont = new XmlDocument();
-                // OK replies are XML. If a tag repeats, the last ResponseCode and Description win,
+                // An OK reply to Xml or Pdf is the file itself: written into PathFilePdf, reported as "11".
+                // Other OK replies are XML. If a tag repeats, the last ResponseCode and Description win,
                 // and code "0" is reported as "11", anything else as "00". Non-OK replies are
                 // parsed as JSON and always reported as "99".
-                if (respuesta.StatusCode == HttpStatusCode.OK)
+                if (respuesta.StatusCode == HttpStatusCode.OK && (tipo == "Xml" || tipo == "Pdf"))
+                {
+                    createPdf(PathFilePdf, contDispArchivo, respuesta.RawBytes);
+                    Status = "true";
+                    CodRespuesta = "11";
+                }
+                else if (respuesta.StatusCode == HttpStatusCode.OK)
                 {
                     xmlcont.LoadXml(respuesta.Content);
                     XmlNodeList x = xmlcont.GetElementsByTagName("ResponseCode");
