@@ -16,7 +16,7 @@ namespace RenriTo
         [Microsoft.SqlServer.Server.SqlProcedure]
         public static string Encode(string Text)
         {
-            string synckey = "SYNC_KEY_PLACEHOLDER";
+            string synckey = "<CLAVE_CIFRADO>";
             StringBuilder Result = new StringBuilder("");
             Result.Length=0;
             MD5CryptoServiceProvider MD5Service= new MD5CryptoServiceProvider();
@@ -38,7 +38,7 @@ namespace RenriTo
 
         public static string Decode(string CryptedText)
         {
-            string synckey="SYNC_KEY_PLACEHOLDER";
+            string synckey="<CLAVE_CIFRADO>";
             StringBuilder Result=new StringBuilder("");
             Result.Length=0;
             MD5CryptoServiceProvider MD5Service= new MD5CryptoServiceProvider();

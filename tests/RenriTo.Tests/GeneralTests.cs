@@ -13,5 +13,13 @@ namespace RenriTo.Tests
             Assert.NotEqual("clave secreta", encriptado);
             Assert.Equal("clave secreta", IniCryptClass.Decode(encriptado));
         }
+
+        [Fact]
+        public void Encode_GivesTheTextThatTheServiceDecodes()
+        {
+            string encriptado;
+            General.Encode("clave secreta", out encriptado);
+            Assert.Equal("clave secreta", TellaVo.IniCryptClass.Decode(encriptado));
+        }
     }
 }
