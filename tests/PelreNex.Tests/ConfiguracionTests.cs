@@ -1,4 +1,5 @@
 using System;
+using System.Configuration;
 using System.Data.SqlClient;
 using System.IO;
 using System.Net;
@@ -99,6 +100,16 @@ namespace PelreNex.Tests
                 }
             });
             Assert.Contains("Clave Contingencia: ****", string.Concat(Array.ConvertAll(Directory.GetFiles(servidores.RutaLog), File.ReadAllText)));
+        }
+
+        [Fact]
+        public void GuardarLog_WritesIntoTheProgramsLogFolder()
+        {
+            // RutaLog of the program's own configuration (PelreNex.exe.config), as frmConfiguracion logs with "Guardar log".
+            string ruta = ConfigurationManager.OpenExeConfiguration(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "PelreNex.exe")).AppSettings.Settings["RutaLog"].Value;
+            string linea = "Clave Contingencia: **** " + Guid.NewGuid().ToString("N");
+            TellaVo.Log.CreateLog(ruta, linea, false, "");
+            Assert.Contains(linea, string.Concat(Array.ConvertAll(Directory.GetFiles(ruta), File.ReadAllText)));
         }
 
         [Fact]
