@@ -86,6 +86,7 @@ namespace TellaVo
 
         private static SoapResponse CargarDocumento(SoapRequest _Request)
         {
+            isNotaBoleta = false;
             try
             {
                 ClsXMLFile tagsXml = new ClsXMLFile(_Request.Xml_parametros_adicionales);
