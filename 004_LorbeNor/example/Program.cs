@@ -8,17 +8,21 @@ namespace LorbeNor.Example
 {
     class Program
     {
+        // Una instancia por operación: cargarArchivoFtp cambia la ruta remota de la suya.
+        static LorbeNor Ftp(string[] args, string ruta)
+        {
+            return new LorbeNor(args[0], int.Parse(args[1]), args[2], args[3], true, ruta);
+        }
+
         static void Main(string[] args)
         {
-            // Una instancia por operación: cargarArchivoFtp cambia la ruta remota de la suya.
-            Func<string, LorbeNor> ftp = ruta => new LorbeNor(args[0], int.Parse(args[1]), args[2], args[3], true, ruta);
             string nombre = Path.GetFileName(args[5]);
-            ftp(args[4]).crearDirectorios();
+            Ftp(args, args[4]).crearDirectorios();
             Console.WriteLine("crearDirectorios: " + args[4]);
-            ftp(args[4]).cargarArchivoFtp(Path.GetDirectoryName(Path.GetFullPath(args[5])), nombre, false);
+            Ftp(args, args[4]).cargarArchivoFtp(Path.GetDirectoryName(Path.GetFullPath(args[5])), nombre, false);
             Console.WriteLine("cargarArchivoFtp: " + nombre);
-            Console.WriteLine("existeArchivoFtp: " + ftp(args[4]).existeArchivoFtp(nombre));
-            ftp(args[4] + "/" + nombre).descargar(args[6]);
+            Console.WriteLine("existeArchivoFtp: " + Ftp(args, args[4]).existeArchivoFtp(nombre));
+            Ftp(args, args[4] + "/" + nombre).descargar(args[6]);
             Console.WriteLine("descargar: " + args[6] + " (" + new FileInfo(args[6]).Length + " bytes)");
         }
     }

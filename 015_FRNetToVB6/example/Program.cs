@@ -3,7 +3,6 @@
 // Uso: mono FRNetToVB6.Example.exe <archivo .frx> <archivo .pdf> [nombre=valor ...]
 using System;
 using System.IO;
-using System.Linq;
 
 namespace FRNetToVB6.Example
 {
@@ -12,9 +11,15 @@ namespace FRNetToVB6.Example
         static void Main(string[] args)
         {
             string frx = Path.GetFullPath(args[0]), pdf = Path.GetFullPath(args[1]);
-            string[][] parametros = args.Skip(2).Select(a => a.Split(new[] { '=' }, 2)).ToArray();
+            object[] nombres = new object[args.Length - 2], valores = new object[args.Length - 2];
+            for (int i = 2; i < args.Length; i++)
+            {
+                string[] par = args[i].Split(new[] { '=' }, 2);
+                nombres[i - 2] = par[0];
+                valores[i - 2] = par[1];
+            }
             new General().ExportFromFileParamsToPDF(Path.GetFileNameWithoutExtension(frx), Path.GetFileName(frx), Path.GetDirectoryName(frx), false,
-                parametros.Select(p => (object)p[0]).ToArray(), parametros.Select(p => (object)p[1]).ToArray(), pdf);
+                nombres, valores, pdf);
             Console.WriteLine(pdf);
         }
     }
