@@ -151,16 +151,16 @@ public class AppDatabase : ISqlDatabase
                 }
             }
 
-            var result = new SqlProcedure(appDb, storedProcedure, oParameter).GetScalar(ref oDic);
-            // The table is built from oDic after the call, so it holds whatever the call leaves in
-            // the dictionary.
-            return getDs(oDic);
+            parameters = oParameter;
         }
         catch
         {
-            var result = new SqlProcedure(appDb, storedProcedure, parameters).GetScalar(ref oDic);
-            return getDs(oDic);
         }
+
+        var result = new SqlProcedure(appDb, storedProcedure, parameters).GetScalar(ref oDic);
+        // The table is built from oDic after the call, so it holds whatever the call leaves in
+        // the dictionary.
+        return getDs(oDic);
     }
 
     /// <summary>
