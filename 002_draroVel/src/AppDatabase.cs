@@ -115,6 +115,7 @@ namespace draroVel
             parametersout = FormatParametros(parametersout);
             object[] dataParams = new object[parameters.Length * 2];
             Dictionary<string, object> Dic = new Dictionary<string, object>();
+            bool ajustados = false;
 
             // parametersout is also flat name/value pairs; an odd length or a repeated name throws
             // before the procedure runs. Names have already gained ":varchar", so keys and column
@@ -136,12 +137,14 @@ namespace draroVel
                         index += 2;
                     }
                 }
+                ajustados = true;
                 // GetScalar fills Dic through ref; its scalar result is discarded.
                 object X = new SqlProcedure(objByteDb, storedProcedure, dataParams).GetScalar(ref Dic);
                 return getDs(Dic);
             }
             catch
             {
+                if (ajustados) throw;
                 Object X = new SqlProcedure(objByteDb, storedProcedure, parameters).GetScalar(ref Dic);
                 return getDs(Dic);
             }
