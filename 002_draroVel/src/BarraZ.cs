@@ -78,6 +78,7 @@ namespace draroVel
                 else
                     imagen = Resources.ZEUS1;
                 this.zPictureBox1.Image = imagen;
+                hilo = null;
             }
             catch { }
         }
@@ -88,12 +89,16 @@ namespace draroVel
         public void cambiarImagen()
         {
             Image imagen;
-            // The thread ends as soon as this image is assigned; this method does not loop.
+            // The thread ends as soon as this image is handed to the UI thread; this method does not loop.
             if (Configuracion.ModoOperacion == nmModoOperacion.BRIDEVIK)
                 imagen = Resources.SIESAGIF_BLANCO;
             else
                 imagen = Resources.Zeus_01;
-            this.zPictureBox1.Image = imagen;
+            MethodInvoker asignar = delegate { if (hilo != null) this.zPictureBox1.Image = imagen; };
+            if (this.InvokeRequired)
+                this.BeginInvoke(asignar);
+            else
+                asignar();
         }
 
         /// <summary>
