@@ -51,6 +51,9 @@ namespace draroVel.Clases
                             MessageBox.Show(ex.Message, Aplicacion.obtenerTraduccion("TituloError"),MessageBoxButtons.OK,MessageBoxIcon.Exclamation);
                             MessageBox.Show(Aplicacion.obtenerTraduccion("MensajeErrorApp"), Aplicacion.obtenerTraduccion("TituloError"), MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                             break;
+                        default:
+                            form.mostrarMensaje(ex.Message, false, "error");
+                            break;
                     }
 
                 }
