@@ -380,8 +380,9 @@ namespace draroVel.Clases
                 XmlDocument doc = new XmlDocument();
                 doc.LoadXml(IniCryptClass.Decode(strXML));
                 XmlNode nodosDatos = doc.SelectSingleNode("configuration/appSettings");
-                foreach (XmlNode nodo in nodosDatos.ChildNodes)
+                for (int i = nodosDatos.ChildNodes.Count - 1; i >= 0; i--)
                 {
+                    XmlNode nodo = nodosDatos.ChildNodes[i];
                     if (nodo.Attributes["key"].Value.ToString().ToUpper().Equals(empresa.ToUpper()))
                     {
                         nodosDatos.RemoveChild(nodo);
