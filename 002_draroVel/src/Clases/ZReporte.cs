@@ -40,6 +40,9 @@ namespace draroVel.Clases
         private Dictionary<string, object> dataRpt;
         private DataSet dsDatosRpt;
 
+        //REPORTE CUYO MANEJADOR DE LOGIN ESTA REGISTRADO
+        private static ZReporte loginActivo;
+
         public ZReporte(string rCodigo, bool fromXML) {
             try {
                 this.dataRpt = AppDatabase.ZeusFW_Global_Method("ZeusFW_spReportes", new object[]{"@ds_codigo:varchar", rCodigo, "@op:varchar", "S"}).GetRow();
@@ -122,7 +125,7 @@ namespace draroVel.Clases
             try
             {
                 
-                    Config.ReportSettings.DatabaseLogin += this.ReportSettings_DatabaseLogin;
+                    this.activarLogin();
                     this.frmRep = new FrmReportes();
                     this.rep = new Report();
                     this.rutaRpt += "\\" + this.archivoRpt;
@@ -145,7 +148,7 @@ namespace draroVel.Clases
             }
 
             try {
-                Config.ReportSettings.DatabaseLogin += this.ReportSettings_DatabaseLogin;
+                this.activarLogin();
                 this.frmRep = new FrmReportes();
                 this.rep = new Report();
                 this.rep.LoadFromString(this.xmlRpt);
@@ -163,7 +166,7 @@ namespace draroVel.Clases
             }
 
             try {
-                Config.ReportSettings.DatabaseLogin += this.ReportSettings_DatabaseLogin;
+                this.activarLogin();
                 this.frmRep = new FrmReportes();
                 this.rep = new Report();
                 this.rutaRpt += "\\" + this.archivoRpt;
@@ -183,7 +186,7 @@ namespace draroVel.Clases
             }
 
             try {
-                Config.ReportSettings.DatabaseLogin += this.ReportSettings_DatabaseLogin;
+                this.activarLogin();
                 this.frmRep = new FrmReportes();
                 this.rep = new Report();
                 this.rep.LoadBaseReport += this.repFromXML_LoadBaseReport;
@@ -204,6 +207,7 @@ namespace draroVel.Clases
                     return;
                 }
                 if (this.tieneErrores == false) {
+                    this.activarLogin();
                     this.rep.Show(this.frmRep);
                     this.frmRep.Show();
                 }
@@ -297,6 +301,14 @@ namespace draroVel.Clases
                 MessageBox.Show(ex.Message, "Zeus Framework", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 return false;
             }
+        }
+
+        private void activarLogin()
+        {
+            if (loginActivo != null)
+                Config.ReportSettings.DatabaseLogin -= loginActivo.ReportSettings_DatabaseLogin;
+            loginActivo = this;
+            Config.ReportSettings.DatabaseLogin += this.ReportSettings_DatabaseLogin;
         }
 
         private void ReportSettings_DatabaseLogin(object sender, DatabaseLoginEventArgs e)
