@@ -222,7 +222,7 @@ namespace draroVel
                     #region Carga los Parametros
                     if (campo.FieldType.GetField("colGruposDraroVel", BindingFlags.NonPublic | BindingFlags.Instance) != null)
                     {
-                        Object obj = ObjectoAProcesar.GetType().InvokeMember(campo.Name.ToString(), BindingFlags.GetField | BindingFlags.Instance | BindingFlags.NonPublic, null, ObjectoAProcesar, null);
+                        Object obj = ObjectoAProcesar.GetType().InvokeMember(campo.Name.ToString(), BindingFlags.GetField | BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null, ObjectoAProcesar, null);
                         foreach (GrupoZControl gzc in (ColeccionGruposDraroVel)campo.FieldType.GetField("colGruposDraroVel", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(obj))
                         {
                             // Group names are compared ignoring case here and in enviar.
@@ -263,18 +263,25 @@ namespace draroVel
                                                 // override stored as "Id" matches the parameter
                                                 // "@Id". The override value replaces the value the
                                                 // control supplied.
-                                                string parametroEsp = valObj.ToString().Replace("@", "");
-                                                if (ParametrosEspeciales[gzc.NombreGrupo].ContainsKey(parametroEsp))
+                                                foreach (SqlParameter parEsp in (valObj is IEnumerable<SqlParameter>) ? (SqlParameter[])valObj : new SqlParameter[] { (SqlParameter)valObj })
                                                 {
-                                                    ((SqlParameter)valObj).Value = ParametrosEspeciales[gzc.NombreGrupo][parametroEsp];
-                                                    // Removing and re-adding keeps a single copy of the
-                                                    // parameter and moves it to the end of the list.
-                                                    if (parametrosSQL.Contains((SqlParameter)valObj))
+                                                    if (parEsp == null)
                                                     {
-                                                        parametrosSQL.Remove((SqlParameter)valObj);
+                                                        continue;
                                                     }
+                                                    string parametroEsp = parEsp.ToString().Replace("@", "");
+                                                    if (ParametrosEspeciales[gzc.NombreGrupo].ContainsKey(parametroEsp))
+                                                    {
+                                                        parEsp.Value = ParametrosEspeciales[gzc.NombreGrupo][parametroEsp];
+                                                        // Removing and re-adding keeps a single copy of the
+                                                        // parameter and moves it to the end of the list.
+                                                        if (parametrosSQL.Contains(parEsp))
+                                                        {
+                                                            parametrosSQL.Remove(parEsp);
+                                                        }
 
-                                                    parametrosSQL.Add((SqlParameter)valObj);
+                                                        parametrosSQL.Add(parEsp);
+                                                    }
                                                 }
                                             }
                                         }
@@ -291,7 +298,7 @@ namespace draroVel
                     else
                         if (campo.FieldType.GetField("colzPropiedadesLocales", BindingFlags.NonPublic | BindingFlags.Instance) != null)
                         {
-                            Object obj = ObjectoAProcesar.GetType().InvokeMember(campo.Name.ToString(), BindingFlags.GetField | BindingFlags.Instance | BindingFlags.NonPublic, null, ObjectoAProcesar, null);
+                            Object obj = ObjectoAProcesar.GetType().InvokeMember(campo.Name.ToString(), BindingFlags.GetField | BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null, ObjectoAProcesar, null);
                             foreach (GrupozPropiedad gzp in (ColeccionGruposZPropiedad)campo.FieldType.GetField("colzPropiedadesLocales", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(obj))
                             {
                                 // Each local-property group is asked for the parameters of the
@@ -308,7 +315,10 @@ namespace draroVel
                                     parametrosReporteLocales = gzp.getParametrosReporte(ObjectoAProcesar.nombreGrupoActivo);
                                     if (parametrosReporteLocales != null)
                                     {
-                                        ((Dictionary<string, object>)rpt.ParametrosRpt).Concat(parametrosReporteLocales);
+                                        foreach (KeyValuePair<string, object> parRpt in parametrosReporteLocales)
+                                        {
+                                            ((Dictionary<string, object>)rpt.ParametrosRpt)[parRpt.Key] = parRpt.Value;
+                                        }
                                     }
                                 }
                             }
@@ -378,7 +388,7 @@ namespace draroVel
 
                     if (campo.FieldType.GetField("colGruposDraroVel", BindingFlags.Instance | BindingFlags.NonPublic) != null)
                     {
-                        Object obj = ObjectoAProcesar.GetType().InvokeMember(campo.Name.ToString(), BindingFlags.GetField | BindingFlags.Instance | BindingFlags.NonPublic, null, ObjectoAProcesar, null);
+                        Object obj = ObjectoAProcesar.GetType().InvokeMember(campo.Name.ToString(), BindingFlags.GetField | BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null, ObjectoAProcesar, null);
                         ColeccionGruposDraroVel colgrupos = (ColeccionGruposDraroVel)campo.FieldType.GetField("colGruposDraroVel", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(obj);
                         if (colgrupos.Count > 0)
                         {
@@ -458,7 +468,7 @@ namespace draroVel
                     //Si el control tiene validacion del == true valida.
                     if (campo.FieldType.GetField("tieneValidacion", BindingFlags.Instance | BindingFlags.NonPublic) != null)
                     {
-                        Object obj = ObjectoAProcesar.GetType().InvokeMember(campo.Name.ToString(), BindingFlags.GetField | BindingFlags.Instance | BindingFlags.NonPublic, null, ObjectoAProcesar, null);
+                        Object obj = ObjectoAProcesar.GetType().InvokeMember(campo.Name.ToString(), BindingFlags.GetField | BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null, ObjectoAProcesar, null);
                         if ((Boolean)campo.FieldType.GetField("tieneValidacion", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(obj))
                         {
                             resultadoValidacion = (Boolean)campo.FieldType.GetMethod("validar", BindingFlags.Instance | BindingFlags.Public).Invoke(obj, null);
@@ -497,7 +507,7 @@ namespace draroVel
                     //Verifica que sea un control con Propiedades
                     if (campo.FieldType.GetField("colGruposDraroVel", BindingFlags.Instance | BindingFlags.NonPublic) != null)
                     {
-                        Object obj = ObjectoAProcesar.GetType().InvokeMember(campo.Name.ToString(), BindingFlags.GetField | BindingFlags.Instance | BindingFlags.NonPublic, null, ObjectoAProcesar, null);
+                        Object obj = ObjectoAProcesar.GetType().InvokeMember(campo.Name.ToString(), BindingFlags.GetField | BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null, ObjectoAProcesar, null);
                         ColeccionGruposDraroVel colgrupos = (ColeccionGruposDraroVel)campo.FieldType.GetField("colGruposDraroVel", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(obj);
                         if (colgrupos.Count > 0)
                         {
@@ -749,12 +759,13 @@ namespace draroVel
         {
             int i;
             // Table, column and row are 1-based positions taken from the control's group settings.
-            // A non-numeric tabla is replaced by 1, so the count check below always sees a number.
+            // A non-numeric tabla is kept when the result holds a table of that name and is
+            // otherwise replaced by 1; the count check below applies only to a number.
             // Example: tabla "2", columna "3", fila 1 reads Tables[1].Rows[0][2].
-            tabla = (int.TryParse(tabla.ToString(), out i)) ? tabla : 1;
+            tabla = (int.TryParse(tabla.ToString(), out i) || dataSet.Tables.Contains(tabla.ToString())) ? tabla : 1;
             // A tabla of 0 or less also passes this check. It then fails on a negative index, and
             // the chain of catches ends in null.
-            if (dataSet.Tables.Count >= int.Parse(tabla.ToString()))
+            if (!int.TryParse(tabla.ToString(), out i) || dataSet.Tables.Count >= i)
             {
                 try
                 {
@@ -774,8 +785,7 @@ namespace draroVel
                                 columnIntParse--;
                                 if (fila > 0)
                                 {
-                                    fila--;
-                                    val = dataSet.Tables[producttable].Rows[fila][columnIntParse];
+                                    val = dataSet.Tables[producttable].Rows[fila - 1][columnIntParse];
                                 }
                                 else
                                 {
@@ -811,8 +821,7 @@ namespace draroVel
                                 columnIntParse--;
                                 if (fila > 0)
                                 {
-                                    fila--;
-                                    val = dataSet.Tables[tabla.ToString()].Rows[fila][columnIntParse];
+                                    val = dataSet.Tables[tabla.ToString()].Rows[fila - 1][columnIntParse];
                                 }
                                 else
                                 {
@@ -950,7 +959,7 @@ namespace draroVel
                 {
                     if (campo.FieldType.GetField("f4Principal", BindingFlags.Instance | BindingFlags.NonPublic) != null)
                     {
-                        Object obj = ObjectoAProcesar.GetType().InvokeMember(campo.Name.ToString(), BindingFlags.GetField | BindingFlags.Instance | BindingFlags.NonPublic, null, ObjectoAProcesar, null);
+                        Object obj = ObjectoAProcesar.GetType().InvokeMember(campo.Name.ToString(), BindingFlags.GetField | BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null, ObjectoAProcesar, null);
                         if ((Boolean)campo.FieldType.GetField("f4Principal", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(obj))
                         {
                             campo.FieldType.GetMethod("setFoco", BindingFlags.Instance | BindingFlags.Public).Invoke(obj, null);
@@ -987,9 +996,9 @@ namespace draroVel
                             {
                                 // Both controls are read again on every comparison, so sorting n
                                 // controls costs many reflection calls.
-                                Object xobj = ObjectoAProcesar.GetType().InvokeMember(x.Name.ToString(), BindingFlags.GetField | BindingFlags.Instance | BindingFlags.NonPublic, null, ObjectoAProcesar, null);
+                                Object xobj = ObjectoAProcesar.GetType().InvokeMember(x.Name.ToString(), BindingFlags.GetField | BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null, ObjectoAProcesar, null);
                                 
-                                Object yobj = ObjectoAProcesar.GetType().InvokeMember(y.Name.ToString(), BindingFlags.GetField | BindingFlags.Instance | BindingFlags.NonPublic, null, ObjectoAProcesar, null);
+                                Object yobj = ObjectoAProcesar.GetType().InvokeMember(y.Name.ToString(), BindingFlags.GetField | BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null, ObjectoAProcesar, null);
 
                                 PropertyInfo xProp = x.FieldType.GetProperty("TabIndex", BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public);
                                 PropertyInfo yProp = y.FieldType.GetProperty("TabIndex", BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public);
