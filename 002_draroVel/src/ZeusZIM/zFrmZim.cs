@@ -121,6 +121,7 @@ namespace ZeusZIM
             catch (Exception ex)
             {
                 MessageBox.Show(ex.Message, "Zeus Identity Manager", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                this.Close();
             }
         }
 
