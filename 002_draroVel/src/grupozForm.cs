@@ -95,8 +95,7 @@ namespace draroVel
                                 y0 = y0 -1;
                                 if (fila > 0)
                                 {
-                                    fila = fila - 1;
-                                    obj = dataSet.Tables[x0].Rows[fila][y0];
+                                    obj = dataSet.Tables[x0].Rows[fila - 1][y0];
                                 }
                                 else
                                     obj = dataSet.Tables[x0].Columns[y0];
@@ -129,8 +128,7 @@ namespace draroVel
                                 y0 = y0 - 1;
                                 if (fila > 0)
                                 {
-                                    fila = fila - 1;
-                                    obj = dataSet.Tables[x0].Rows[fila][y0];
+                                    obj = dataSet.Tables[x0].Rows[fila - 1][y0];
                                 }
                                 else
                                     obj = dataSet.Tables[x0].Columns[y0];
