@@ -277,10 +277,11 @@ namespace draroVel
             try
             {
                 // An empty action means no permission check and the button is shown enabled.
-                // accionHabilitada stays false on this path, so later setEstado calls skip this
-                // button.
+                // accionHabilitada is set true on this path, so later setEstado calls still apply
+                // the form states.
                 if (String.IsNullOrEmpty(accion))
                 {
+                    accionHabilitada = true;
                     habilitaDeshabilita(true);
                     return;
                 }
