@@ -562,9 +562,7 @@ namespace draroVel
 
                 case SqlDbType.Bit:
                     Boolean intBoolValue;
-                    // Boolean.TryParse accepts only "True" or "False" in any case, with
-                    // surrounding spaces allowed; "1" and "0" fail.
-                    valido = Boolean.TryParse(this.Text, out intBoolValue);
+                    valido = this.Text == "0" || this.Text == "1" || Boolean.TryParse(this.Text, out intBoolValue);
                     break;
                 
             }
@@ -682,7 +680,7 @@ namespace draroVel
                     break;
 
                 case "Url":
-                    rex = new Regex("^(ht|f)tp(s?)://[0-9a-zA-Z]([-.w]*[0-9a-zA-Z])*(:(0-9)*)*(/?)( [a-zA-Z0-9-.?,'/\\+&amp;%$#_]*)?$");
+                    rex = new Regex("^(ht|f)tp(s?)://[0-9a-zA-Z]([-.\\w]*[0-9a-zA-Z])?(:[0-9]*)*(/?)([a-zA-Z0-9-.?,'/\\+&amp;%$#_]*)?$");
                     break;
 
                 case "CrearExpRegular":
@@ -921,7 +919,7 @@ namespace draroVel
             // Leave reruns the query only when ProcesarAutomaticamente is set and the text differs
             // from n, which Enter and every finished query record. Otherwise the form is forced
             // into the "Actualizar" state, even when F4Principal is false.
-            if (procesarAutomaticamente && !n.ToUpper().Equals(this.Text))
+            if (procesarAutomaticamente && !n.ToUpper().Equals(this.Text.ToUpper()))
             {
                 if (String.IsNullOrEmpty(this.ejecutarGrupoEspecifico))
                 {
