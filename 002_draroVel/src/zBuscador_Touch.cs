@@ -607,7 +607,7 @@ namespace draroVel
                     patron = new Regex(@"^([A-Za-z])*$");
                     break;
                 case "Url":
-                    patron = new Regex(@"^(ht|f)tp(s?)://[0-9a-zA-Z]([-.w]*[0-9a-zA-Z])*(:(0-9)*)*(/?)( [a-zA-Z0-9-.?,'/\+&amp;%$#_]*)?$");
+                    patron = new Regex(@"^(ht|f)tp(s?)://[0-9a-zA-Z]([-.\w]*[0-9a-zA-Z])?(:[0-9]*)*(/?)([a-zA-Z0-9\-.?,'/\+&%$#_]*)?$");
                     break;
                 case "CrearExpRegular":
                     // With no custom pattern any text passes. A custom pattern matches anywhere in
@@ -838,7 +838,7 @@ namespace draroVel
         {
             // Requeries only when ProcesarAutomaticamente is set and the text differs from the
             // baseline in texto.
-            if (procesarAutomaticamente && !texto.ToUpper().Equals(this.Text))
+            if (procesarAutomaticamente && !texto.ToUpper().Equals(this.Text.ToUpper()))
             {
                 if (string.IsNullOrEmpty(this.ejecutarGrupoEspecifico))
                     consultar();
