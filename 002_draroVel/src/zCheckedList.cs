@@ -306,10 +306,10 @@ namespace draroVel
                     if (this.CheckedItems.Contains(this.Items[j])) { rows += "1"; }
                     else { rows += "0"; }
                     rows += "</Checked>";
-                    rows += "<Valor>" + obtenerValorItem(this.Items[j], j) + "</Valor>";
+                    rows += "<Valor>" + System.Security.SecurityElement.Escape(obtenerValorItem(this.Items[j], j)) + "</Valor>";
                     // Items must be DataRowView. An unbound item fails this cast, the error goes
                     // to the form, and null is returned in place of the XML.
-                    rows += "<ColumnaValor>" + ((DataRowView)this.Items[j])[this.ValueMember].ToString() + "</ColumnaValor>";
+                    rows += "<ColumnaValor>" + System.Security.SecurityElement.Escape(((DataRowView)this.Items[j])[this.ValueMember].ToString()) + "</ColumnaValor>";
                     rows += "</row>";
                 }
 
@@ -357,14 +357,15 @@ namespace draroVel
         public void ejecutarTraduccion()
         {
             Decimal d;
-            foreach (string value in this.Items)
+            for (int i = 0; i < this.Items.Count; i++)
             {
+                string value = this.Items[i] as string;
                 // Empty and numeric values are not looked up for translation.
                 if (!String.IsNullOrEmpty(value) && !decimal.TryParse(value, out d))
                 {
                     string texto = Aplicacion.obtenerTraduccion(value);
                     if (!String.IsNullOrEmpty(texto))
-                        this.Text = texto;
+                        this.Items[i] = texto;
                 }
             }
         }
