@@ -365,7 +365,7 @@ namespace draroVel
         /// </summary>
         public void reset()
         {
-            SelectedIndex = resetIndex;
+            SelectedIndex = resetIndex < Items.Count ? resetIndex : -1;
         }
 
         /// <summary>
@@ -457,19 +457,22 @@ namespace draroVel
         public void ejecutarTraduccion()
         {
             Decimal t;
-            // Expects string items. Each translation is written to Text, so the last translatable
-            // item is the one shown.
-            if (Items != null)
-                foreach (String item in Items)
+            // Translates unbound string items in place. Bound and non-string items are left as
+            // they are.
+            if (Items != null && DataSource == null)
+                for (int i = 0; i < Items.Count; i++)
+                {
+                    String item = Items[i] as String;
                     if (!String.IsNullOrEmpty(item))
                         if (!Decimal.TryParse(item, out t))
                         {
                             String traduccion = Aplicacion.obtenerTraduccion(item);
                             if (!String.IsNullOrEmpty(traduccion))
                             {
-                                Text = traduccion;
+                                Items[i] = traduccion;
                             }
                         }
+                }
         }
 
         /// <summary>
