@@ -167,9 +167,9 @@ namespace draroVel.zForms
                 else
                 {
                     // With security off, these fields are reset before they are passed to the save
-                    // call.
+                    // call. The read-only database field keeps its default and is passed empty.
                     txtservidor_seguridad.reset();
-                    txtbasedatos_seguridad.reset();
+                    txtbasedatos_seguridad.Text = "ZeusComplementos";
                     txtusuario_seguridad.reset();
                     txtpass_seguridad.reset();
                 }
@@ -228,7 +228,7 @@ namespace draroVel.zForms
                 // false, the window stays open and no message is shown.
                 if (ZArchivoConfiguracion.existenConexiones(txtempresa.Text))
                 {
-                    if (ZArchivoConfiguracion.actualizarConexion(txtempresa.Text, txtservidor.Text, txtBaseDatos.Text, txtusuario.Text, txtpass.Text, nombreAplicacion, txtservidor_seguridad.Text, txtbasedatos_seguridad.Text, txtusuario_seguridad.Text, txtpass_seguridad.Text, zimConfigValue))
+                    if (ZArchivoConfiguracion.actualizarConexion(txtempresa.Text, txtservidor.Text, txtBaseDatos.Text, txtusuario.Text, txtpass.Text, nombreAplicacion, txtservidor_seguridad.Text, zCheckBox1.Checked ? txtbasedatos_seguridad.Text : string.Empty, txtusuario_seguridad.Text, txtpass_seguridad.Text, zimConfigValue))
                     {
                         MessageBox.Show("Se ha actualizado la conexión de la empresa " + txtempresa.Text + " correctamente.", Titulo, MessageBoxButtons.OK, MessageBoxIcon.Information);
                         Close();
@@ -236,7 +236,7 @@ namespace draroVel.zForms
                 }
                 else
                 {
-                    if (ZArchivoConfiguracion.crearConexion(txtempresa.Text, txtservidor.Text, txtBaseDatos.Text, txtusuario.Text, txtpass.Text, nombreAplicacion, txtservidor_seguridad.Text, txtbasedatos_seguridad.Text, txtusuario_seguridad.Text, txtpass_seguridad.Text, zimConfigValue))
+                    if (ZArchivoConfiguracion.crearConexion(txtempresa.Text, txtservidor.Text, txtBaseDatos.Text, txtusuario.Text, txtpass.Text, nombreAplicacion, txtservidor_seguridad.Text, zCheckBox1.Checked ? txtbasedatos_seguridad.Text : string.Empty, txtusuario_seguridad.Text, txtpass_seguridad.Text, zimConfigValue))
                     {
                         MessageBox.Show("Se ha creado la conexión de la empresa " + txtempresa.Text + " correctamente.", Titulo, MessageBoxButtons.OK, MessageBoxIcon.Information);
 
