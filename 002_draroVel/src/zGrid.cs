@@ -241,10 +241,13 @@ namespace draroVel
                 this.DataSource = null;
                 //Me recorro el grid en caso de que me quede alguna fila 
                 //porque a veces despues de resetear aun queda alguna fila.
-                foreach (DataGridViewRow fila in this.Rows)
+                for (int i = this.Rows.Count - 1; i >= 0; i--)
                 {
                     //Elimino la fila.
-                    this.Rows.Remove(fila);
+                    if (!this.Rows[i].IsNewRow)
+                    {
+                        this.Rows.RemoveAt(i);
+                    }
                 }
             }
             catch {}
