@@ -356,8 +356,8 @@ namespace draroVel
                     xml += "</Seleccionado>";
                     // Valor is the ColumnaVisual text and ColumnaValor is the ValueMember column
                     // of the same row.
-                    xml = xml + "<Valor>" + this.obtenerValorItem(this.Items[i], i) + "</Valor>";
-                    xml = xml + "<ColumnaValor>" + ((System.Data.DataRowView)this.Items[i])[this.ValueMember].ToString() + "</ColumnaValor>";
+                    xml = xml + "<Valor>" + System.Security.SecurityElement.Escape(this.obtenerValorItem(this.Items[i], i)) + "</Valor>";
+                    xml = xml + "<ColumnaValor>" + System.Security.SecurityElement.Escape(((System.Data.DataRowView)this.Items[i])[this.ValueMember].ToString()) + "</ColumnaValor>";
                     xml += "</row>";
                 }
                 xml += "</rows>";
@@ -417,14 +417,15 @@ namespace draroVel
         {
             System.Decimal aux;
             // Entries that are empty or that parse as a decimal are skipped, as in zLabel. A
-            // translated entry is written to Text, not back into Items.
-            foreach (string texto in this.Items)
+            // translated entry is written back into Items.
+            for (int i = 0; i < this.Items.Count; i++)
             {
+                string texto = this.Items[i] as string;
                 if (!string.IsNullOrEmpty(texto) && !System.Decimal.TryParse(texto, out aux))
                 {
                     string traduccion = Aplicacion.obtenerTraduccion(texto);
                     if (!string.IsNullOrEmpty(traduccion))
-                        this.Text = traduccion;
+                        this.Items[i] = traduccion;
                 }
             }
         }
