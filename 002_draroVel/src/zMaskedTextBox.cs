@@ -160,10 +160,11 @@ namespace draroVel
             Byte imagen;
             Boolean blt;
 
-            // Types with no case here, Varchar included, always pass.
+            // Types with no case here, Varchar included, always pass, and so does an optional field left empty.
+            if (!(opcional && this.Text == ""))
             switch (tipoDatoSQL.ToString())
             {
-                case "Numeric":
+                case "Decimal":
                     retorno = decimal.TryParse(this.Text, out d);
                     break;
                 case "DateTime":
