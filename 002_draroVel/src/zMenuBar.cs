@@ -93,11 +93,11 @@ namespace draroVel
                     zItemMenu menuEspecial = new zItemMenu(ds.Tables[0].Rows[j]["ds_titulo"].ToString(), frmInicio);
                     menuEspecial.nombreForma = ds.Tables[0].Rows[j]["ds_formulario"].ToString();
                     menuEspecial.asignarKey(ds.Tables[0].Rows[j]["ds_acceso_rapido"].ToString());
-                    // im_icono is cast straight to byte[]; a DBNull icon throws
-                    // InvalidCastException and stops the rest of the build.
-                    menuEspecial.Image = img.convertiraImagen((byte[])ds.Tables[0].Rows[j]["im_icono"]);
+                    // im_icono is cast to byte[]; a DBNull icon leaves the item without an image.
+                    menuEspecial.Image = ds.Tables[0].Rows[j]["im_icono"] == DBNull.Value ? null : img.convertiraImagen((byte[])ds.Tables[0].Rows[j]["im_icono"]);
                     menuEspecial.identificador = Convert.ToInt32(ds.Tables[0].Rows[j]["id_menu"]);
                     this.Items.Add(menuEspecial);
+                }
 
                     //Adicionar los item_menues
                     #region añadiendo items a los menues hijos
@@ -117,13 +117,12 @@ namespace draroVel
                             zItemMenu temp = new zItemMenu(formulario, frmInicio);
                             temp.nombreForma = ds.Tables[1].Rows[x]["ds_formulario"].ToString();
                             temp.asignarKey(ds.Tables[1].Rows[x]["ds_acceso_rapido"].ToString());
-                            temp.Image = img.convertiraImagen((byte[])ds.Tables[1].Rows[x]["im_icono"]);
+                            temp.Image = ds.Tables[1].Rows[x]["im_icono"] == DBNull.Value ? null : img.convertiraImagen((byte[])ds.Tables[1].Rows[x]["im_icono"]);
                             temp.identificador = Convert.ToInt32(ds.Tables[1].Rows[x]["id_menu"]);
                             agregarItem(this.Items, temp, null, padre);
                         }
                     }
                     #endregion
-                }
 
                 //adicionar el menu de salir
                 zItemMenu menuSalir = new zItemMenu(Aplicacion.obtenerTraduccion("Salir"), null);
