@@ -150,7 +150,7 @@ namespace draroVel
                     retorno = decimal.TryParse(this.Value.ToString(), out d);
                     break;
                 case "Bit":
-                    retorno = bool.TryParse(this.Text, out blt);
+                    retorno = bool.TryParse(this.Text, out blt) || this.Value == 0 || this.Value == 1;
                     break;
                 case "Varchar":
                     break;
