@@ -281,9 +281,9 @@ namespace draroVel
                         {
                             TamanoPagina = Convert.ToInt32(dt.Rows[0][grupoPag.ColumnaTamanoPagina]);
                         }
-                        if (grupoPag.DescargaTotalPags && dt.Columns.Contains(grupoPag.ParametroTotalPags))
+                        if (grupoPag.DescargaTotalPags && dt.Columns.Contains(grupoPag.ColumnaTotalPags))
                         {
-                            TotalPaginas = Convert.ToInt32(dt.Rows[0][grupoPag.ParametroTotalPags]);
+                            TotalPaginas = Convert.ToInt32(dt.Rows[0][grupoPag.ColumnaTotalPags]);
                         }
                     }
                 }                
@@ -316,7 +316,9 @@ namespace draroVel
 
         private void zbAdelante1_Click(object sender, EventArgs e)
         {
-            int pag = Convert.ToInt32(zTxtPag.Text) + 1;
+            int pag;
+            int.TryParse(zTxtPag.Text, out pag);
+            pag = pag + 1;
 
             // Moving past the end is clamped. On page 5 of 5 the next page would be 6, so the box
             // stays at 5 and the same page is requested again.
@@ -326,7 +328,9 @@ namespace draroVel
 
         private void zbAtras1_Click(object sender, EventArgs e)
         {
-            int pag = Convert.ToInt32(zTxtPag.Text) - 1;
+            int pag;
+            int.TryParse(zTxtPag.Text, out pag);
+            pag = pag - 1;
             // Moving before the start is clamped. From page 1 the box stays at 1.
             zTxtPag.Text = pag < 1 ? "1" : pag.ToString();
             paginar();
