@@ -297,9 +297,9 @@ namespace draroVel
             // true.
             switch (tipoDatoSQL.ToString())
             {
-                case "Numeric":
+                case "Decimal":
                     decimal valorDecimalNumeric;
-                    // An int position always parses, so position mode always passes Numeric.
+                    // An int position always parses, so position mode always passes Decimal.
                     if (guardarPosicion)
                     {
                         resultadoValidacion = decimal.TryParse(this.posicion.ToString(), out valorDecimalNumeric);
