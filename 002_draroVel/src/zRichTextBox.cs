@@ -258,7 +258,7 @@ namespace draroVel
                     break;
 
                 case "Url":
-                    parametroExpReg = new Regex(@"^(ht|f)tp(s?)://[0-9a-zA-Z]([-.w]*[0-9a-zA-Z])*(:(0-9)*)*(/?)( [a-zA-Z0-9-.?,'/\+&amp;%$#_]*)?$");
+                    parametroExpReg = new Regex(@"^(ht|f)tp(s?)://[0-9a-zA-Z]([-.\w]*[0-9a-zA-Z])?(:[0-9]*)?(/?)([a-zA-Z0-9\-.?,'/\+&%$#_=]*)?$");
                     break;
 
                 case "CrearExpRegular":
@@ -348,10 +348,10 @@ namespace draroVel
             // true.
             switch (tipoDatoSQL.ToString())
             {
-                case "Numeric":
+                case "Decimal":
                     decimal valorDecimalNumeric;
-                    // Empty text fails Numeric, DateTime, Money, Image and Bit, so a blank field
-                    // is flagged for those types. Numeric and Money use the current culture's
+                    // Empty text fails Decimal, DateTime, Money, Image and Bit, so a blank field
+                    // is flagged for those types. Decimal and Money use the current culture's
                     // separators.
                     resultadoValidacion = decimal.TryParse(this.Text, out valorDecimalNumeric);
                     break;
