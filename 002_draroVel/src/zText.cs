@@ -261,7 +261,7 @@ namespace draroVel
                     break;
                 case "Url":
                     // The scheme is optional and matching ignores case.
-                    miRegEx = new Regex(@"^(https?:\/\/)?([\da-z\.-]+)\.([a-z\.]{2,6})([\/\w \.-]*)*\/?$", RegexOptions.IgnoreCase);
+                    miRegEx = new Regex(@"^(https?:\/\/)?([\da-z\.-]+)\.([a-z\.]{2,6})([\/\w \.-]*)\/?$", RegexOptions.IgnoreCase);
                     break;
                 case "CrearExpRegular":  
                     // An unset custom pattern means no check is made.
@@ -315,7 +315,7 @@ namespace draroVel
                     break;
                 case SqlDbType.Bit://Se maneja en Text, ya que con valor cero y uno puede identificar True o False.
                     bool miBoolean;
-                    tipoDatoExitoso = bool.TryParse(Text, out miBoolean);
+                    tipoDatoExitoso = Text == "0" || Text == "1" || bool.TryParse(Text, out miBoolean);
                     break;
                 default:
                     break;
