@@ -296,20 +296,20 @@ namespace draroVel
 
                 for (int i = 0; i < dtArbol.Rows.Count; i++)
                 {
-                    // The column settings are strings, so each row is read by column name through
-                    // the DataRow indexer. The ID and parent columns must convert to Int32, and
+                    // The column settings are strings, so each row is read by column name, or by
+                    // 1-based column number when no column has that name. The ID and parent columns must convert to Int32, and
                     // the selection and root columns to Boolean. A failed conversion on any row
                     // stops the load in the catch and keeps the rows added before it.
-                    int idNodo = Convert.ToInt32(dtArbol.Rows[i][this.columnaIDNodos]);
-                    int idPadre = Convert.ToInt32(dtArbol.Rows[i][this.columnaIDNodosPadres]);
-                    string visual = dtArbol.Rows[i][this.columnaVisual].ToString();
+                    int idNodo = Convert.ToInt32(obtenerCelda(dtArbol.Rows[i], this.columnaIDNodos));
+                    int idPadre = Convert.ToInt32(obtenerCelda(dtArbol.Rows[i], this.columnaIDNodosPadres));
+                    string visual = obtenerCelda(dtArbol.Rows[i], this.columnaVisual).ToString();
                     // An empty ColumnaTooltips skips the lookup and gives every node an empty
                     // tooltip. The other columns have no such opt-out.
                     string tooltip =
                         string.IsNullOrEmpty(this.columnaTooltips) ? string.Empty :
-                        dtArbol.Rows[i][this.columnaTooltips].ToString();
-                    bool seleccionado = Convert.ToBoolean(dtArbol.Rows[i][this.columnaSeleccion]);
-                    bool esNodoRaiz = Convert.ToBoolean(dtArbol.Rows[i][this.columnaNodoRaiz]);
+                        obtenerCelda(dtArbol.Rows[i], this.columnaTooltips).ToString();
+                    bool seleccionado = Convert.ToBoolean(obtenerCelda(dtArbol.Rows[i], this.columnaSeleccion));
+                    bool esNodoRaiz = Convert.ToBoolean(obtenerCelda(dtArbol.Rows[i], this.columnaNodoRaiz));
 
                     // Only rows flagged as root are counted, and the check after the loop needs
                     // exactly one.
@@ -343,6 +343,19 @@ namespace draroVel
                 MessageBox.Show(e.Message, "Zeus Framework", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
             }
            
+        }
+
+        /// <summary>
+        /// Obtiene el valor de la celda por nombre de columna o, si no existe, por número (1 es la primera).
+        /// </summary>
+        private object obtenerCelda(DataRow fila, string columna)
+        {
+            int numero;
+            if (!fila.Table.Columns.Contains(columna) && int.TryParse(columna, out numero))
+            {
+                return fila[numero - 1];
+            }
+            return fila[columna];
         }
 
         /// <summary>
@@ -544,10 +557,13 @@ namespace draroVel
         /// </summary>
         public void reset()
         {
-            // Needs at least one node, because Nodes[0] throws on an empty tree. Only the
-            // descendants of the first top-level node are unchecked, and that node's own check is
-            // left as it is.
-            this.CheckAllChildNodes(this.Nodes[0], false);
+            // Every top-level node and all its descendants are unchecked. An empty tree is left
+            // as it is.
+            foreach (TreeNode nodo in this.Nodes)
+            {
+                nodo.Checked = false;
+                this.CheckAllChildNodes(nodo, false);
+            }
         }
 
         /// <summary>
