@@ -391,7 +391,7 @@ namespace draroVel
                     break;
                 case SqlDbType.Bit://Se maneja en Text, ya que con valor cero y uno puede identificar True o False.
                     bool miBoolean;
-                    tipoDatoExitoso = Boolean.TryParse(Text, out miBoolean);
+                    tipoDatoExitoso = Boolean.TryParse(Text, out miBoolean) || Text == "0" || Text == "1";
                     break;
                 default:
                     break;
@@ -467,7 +467,7 @@ namespace draroVel
                 case "Url":
                     // Here the scheme is required (http, https, ftp or ftps) and matching is
                     // case-sensitive, unlike the Url pattern in zText.
-                    miRegEx = new Regex(@"^(ht|f)tp(s?)://[0-9a-zA-Z]([-.w]*[0-9a-zA-Z])*(:(0-9)*)*(/?)( [a-zA-Z0-9-.?,'/\+&amp;%$#_]*)?$");
+                    miRegEx = new Regex(@"^(ht|f)tp(s?)://[0-9a-zA-Z]([-.\w]*[0-9a-zA-Z])?(:[0-9]*)*(/?)([a-zA-Z0-9\-.?,'/\+&amp;%$#_]*)?$");
                     break;
                 case "CrearExpRegular":
                     if (String.IsNullOrEmpty(expRegular))
