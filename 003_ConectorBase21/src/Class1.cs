@@ -61,6 +61,21 @@ namespace ConectorBase21
             this.arrayRel = new List<Relacionado>();
             this.arrayProd = new List<Producto>();
             this.arrayofFise = new List<FondoIncSocEnergetico>();
+            this.arrayOfPdf = new List<PersonalizacionPDF>();
+            this.arrayOfLad = new List<LineasAdicionales>();
+            this.arrayOfOturisticas = new List<OperacionesTuristicas>();
+            this.oTuristicas = new OperacionesTuristicas();
+            this.arrayOfOpt = new List<Hospedaje>();
+            this.arrayOfOptp = new List<PaqueteTuristico>();
+            this.arrayOfOptt = new List<TransportePasajeros>();
+            this.arrayOfHPV = new List<GastosHipotecarios>();
+            this.arrayOfMDA = new List<MigracionDocsAutorizados>();
+            this.mDA = new MigracionDocsAutorizados();
+            this.arrayOfCPA = new List<cartaPorteAereo>();
+            this.arrayOfTFP = new List<BVMETransporteFerrovario>();
+            this.arrayOfPRP = new List<pagoRegaliaPetrolera>();
+            this.indexPlu = 0;
+            this.indexDetra = 0;
 
             // LEER ARCHIVO
             System.IO.StreamReader file = new System.IO.StreamReader(pathFiles);
@@ -158,6 +173,7 @@ namespace ConectorBase21
                     // only for the detraccion opened by the latest DET line.
                     this.arrayofRecursosH = new List<RecursosHidrobiologicos>();
                     this.arrayofServicioTransP = new List<ServicioTransporteCarga>();
+                    indextranspc = 0;
 
                     this.setDetraccion(camposLine);
                     // Adds the object just built by setDetraccion. The DET-H and DET-C branches
@@ -1250,8 +1266,7 @@ namespace ConectorBase21
 
         private List<LineasAdicionales> arrayOfLad = new List<LineasAdicionales>();
         /// <summary>
-        /// Lists declared with initializers here are created once per Class1 instance, not at each
-        /// Enviar call.
+        /// Lists declared with initializers here are created again by Enviar at each call.
         /// </summary>
         private List<PersonalizacionPDF> arrayOfPdf = new List<PersonalizacionPDF>();
 
