@@ -325,6 +325,7 @@ namespace ConectorBase21
         private bool validaTipoDato(string pathFile)
         {
             StreamReader documentoActual = new StreamReader(pathFile);
+            documentoActual.Dispose();
             var fileName = Path.GetFileName(pathFile);
             var nombreDocumento = fileName.Split('-');
 

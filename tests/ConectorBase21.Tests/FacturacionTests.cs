@@ -31,7 +31,7 @@ namespace ConectorBase21.Tests
         public void Dispose() { servicio.Dispose(); Directory.Delete(dir, true); }
 
         /// <summary>Writes a TXT document with one item (cantidad x unitario, IGV 18%) and returns its path; each file gets its
-        /// own name, since FacturaBoleta leaves the file it checks open.</summary>
+        /// own name.</summary>
         private string Txt(string tipo, string numero, string fecha = "2024-01-15", decimal cantidad = 2, decimal unitario = 50, string igvTotal = null)
         {
             decimal vv = cantidad * unitario, igv = vv * 0.18m;
