@@ -171,9 +171,10 @@ namespace LorbeNor
 
                 try
                 {
-                    while (sr.Peek() != -1)
+                    string lineaListado;
+                    while ((lineaListado = sr.ReadLine()) != null)
                     {
-                        if (sr.ReadLine().Equals(nombreArchivoFtp))
+                        if (lineaListado.Equals(nombreArchivoFtp))
                         {
                             existe = true;
                             break;
