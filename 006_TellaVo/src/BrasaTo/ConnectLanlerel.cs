@@ -86,7 +86,7 @@ namespace BrasaTo
                 string codrespuesta = nodo1.InnerText;
                 string resprepuesta = nodo2.InnerText;
                 string existe = codrespuesta.Equals("95") || codrespuesta.Equals("0016") ? "0" : codrespuesta;
-                existe = codrespuesta.Equals("0") ? "0" : "1";
+                existe = existe.Equals("0") ? "0" : "1";
 
                 // {0} fills both ExisteError and CodigoError, so CodigoError holds the 0/1 flag,
                 // not the service code. The raw code goes into Descripcion: code "0" with message
@@ -479,7 +479,7 @@ namespace BrasaTo
                     produccion.Timbresrestantes tiemb = envioproduccion.TimbresRestantes(ruc, user, password);
                     respuesta = string.Format(@"<ExisteError>{0}</ExisteError>
 <CodigoError>{1}</CodigoError>
-<Descripcion>{2}</Descripcion>", (!tiemb.NumeroError.Equals("0") ? "1" : "Ok"), tiemb.NumeroError, ErroresLanleRel.obtener_Error(tiemb.NumeroError, tiemb.MensajeError));
+<Descripcion>{2}</Descripcion>", (!tiemb.NumeroError.Equals("0") ? "1" : "0"), tiemb.NumeroError, ErroresLanleRel.obtener_Error(tiemb.NumeroError, tiemb.MensajeError));
                 }
                 else if (estatusruc.fase == "2")
                 {
