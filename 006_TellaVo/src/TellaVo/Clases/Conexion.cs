@@ -31,7 +31,8 @@ namespace TellaVo.Clases
 
             try
             {
-                SqlConnection connection = new SqlConnection(ConnectionString);
+                using (SqlConnection connection = new SqlConnection(ConnectionString))
+                {
 
                 connection.Open();
                 SqlCommand cmd = new SqlCommand(strQuery, connection);
@@ -47,6 +48,7 @@ namespace TellaVo.Clases
                 if (connection.State == ConnectionState.Open)
                 {
                     connection.Close();
+                }
                 }
             }
             catch (Exception ex)
@@ -66,7 +68,8 @@ namespace TellaVo.Clases
         {
             try
             {
-                SqlConnection connection = new SqlConnection(ConnectionString);
+                using (SqlConnection connection = new SqlConnection(ConnectionString))
+                {
 
                 connection.Open();
                 SqlDataAdapter da;
@@ -97,6 +100,7 @@ namespace TellaVo.Clases
                 else
                 {
                     return dt;
+                }
                 }
             }
             catch (Exception ex)
