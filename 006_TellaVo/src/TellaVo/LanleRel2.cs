@@ -103,6 +103,7 @@ namespace TellaVo
         private static String RutaLog;
         private static Boolean GuardarLog;
         private static String ruc;
+        private static readonly object _bloqueoProceso = new object();
 
         private static void InicializarParametros(SoapRequest _Request)
         {
@@ -143,27 +144,30 @@ namespace TellaVo
 
         public static SoapResponse Procesar(SoapRequest _Request)
         {
-            SoapResponse Response = new SoapResponse();
-            InicializarParametros(_Request);
-
-            switch (_Request.Proceso.ToUpper())
+            lock (_bloqueoProceso)
             {
-                case CARGAR_DOCUMENTO:
-                    Response = CargarDocumento(_Request);
-                    break;
-                case ANULAR_DOCUMENTO:
-                    Response = AnularDocumentos(_Request);
-                    break;
-                case ESTADO_DOCUMENTO:
-                    Response = EstadoDocumento(_Request);
-                    break;
-                case EXISTE_DOCUMENTO:
-                    Response = ExisteDocumento(_Request);
-                    break;
-                default:
-                    throw new Exception("Debe digitar un proceso valido: [" + CARGAR_DOCUMENTO + "] [" + LISTAR_DOCUMENTOS + "] [" + ESTADO_DOCUMENTO + "] [" + CARGAR_CLIENTE + "] [" + EXISTE_DOCUMENTO + "] " + ANULAR_DOCUMENTO);
+                SoapResponse Response = new SoapResponse();
+                InicializarParametros(_Request);
+
+                switch (_Request.Proceso.ToUpper())
+                {
+                    case CARGAR_DOCUMENTO:
+                        Response = CargarDocumento(_Request);
+                        break;
+                    case ANULAR_DOCUMENTO:
+                        Response = AnularDocumentos(_Request);
+                        break;
+                    case ESTADO_DOCUMENTO:
+                        Response = EstadoDocumento(_Request);
+                        break;
+                    case EXISTE_DOCUMENTO:
+                        Response = ExisteDocumento(_Request);
+                        break;
+                    default:
+                        throw new Exception("Debe digitar un proceso valido: [" + CARGAR_DOCUMENTO + "] [" + LISTAR_DOCUMENTOS + "] [" + ESTADO_DOCUMENTO + "] [" + CARGAR_CLIENTE + "] [" + EXISTE_DOCUMENTO + "] " + ANULAR_DOCUMENTO);
+                }
+                return Response;
             }
-            return Response;
         }
 
         private static SoapResponse CargarDocumento(SoapRequest _Request)
@@ -455,7 +459,7 @@ namespace TellaVo
                 if (BrasaTo.Connector.guardar_log)
                 {
                     string Registro = "Metodo: ComunicacionBaja \r\nRuc: " + ruc + "User: " + Request_Username + "Documento: " + idRegistro;
-                    Log.CreateLog(BrasaTo.Connector.ruta_log, idRegistro, true, idRegistro.Substring(0, 13), true, "log");
+                    Log.CreateLog(BrasaTo.Connector.ruta_log, Registro, true, idRegistro.Substring(0, Math.Min(13, idRegistro.Length)), true, "log");
                 }
 
                 var result = GDApi.comunicacion_baja(idRegistro);
