@@ -51,6 +51,8 @@ namespace TellaVo
         /// </summary>
         static string EnvironmentURL;
 
+        private static readonly object _bloqueoProceso = new object();
+
 
         /// <summary>
         /// Reads the settings from Xml_parametros_adicionales and copies them onto the static
@@ -164,6 +166,8 @@ namespace TellaVo
 
             SoapResponse res = new SoapResponse();
 
+            lock (_bloqueoProceso)
+            {
             try
             {
                 //Cargando parametros
@@ -194,6 +198,7 @@ namespace TellaVo
             catch (Exception ex)
             {
                 throw new ArgumentException(ex.Message + " - Proceso: " + proceso);
+            }
             }
         }
 
@@ -364,10 +369,10 @@ namespace TellaVo
                 string documment_type = xml.GetValueNodo("parametros_adicionales/filtros/documment_type", "");
                 string documment_id = xml.GetValueNodo("parametros_adicionales/filtros/documment_id", "");
                 // When the filter has no type, type and number are read instead from
-                // Factura/Comprobante in the same parameter XML.
+                // Factura/Comprobante in the request XML.
                 if (string.IsNullOrEmpty(documment_type))
                 {
-                    ClsXMLFile comprobante = new ClsXMLFile(_Request.Xml_parametros_adicionales);
+                    ClsXMLFile comprobante = new ClsXMLFile(_Request.Xml_peticion);
                     documment_type = comprobante.GetValueNodo("Factura/Comprobante/TipoDoc", "");
                     documment_id = comprobante.GetValueNodo("Factura/Comprobante/Numeracion", "");
                 }
