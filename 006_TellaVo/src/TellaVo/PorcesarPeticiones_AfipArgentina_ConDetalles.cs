@@ -44,9 +44,13 @@ namespace TellaVo
         #endregion
 
         #region Atributos
+        [ThreadStatic]
         private static string EnvironmentURL;
+        [ThreadStatic]
         private static string RutaLog;
+        [ThreadStatic]
         private static Boolean GuardarLog;
+        private static readonly object BloqueoAccesoCliente = new object();
         #endregion
 
         #region Métodos
@@ -102,15 +106,21 @@ namespace TellaVo
         {
             ClsXMLFile xmlFile = new ClsXMLFile(_Request.Xml_parametros_adicionales);
             EnvironmentURL = xmlFile.GetValueNodo("parametros_adicionales/environment_url", "PRUEBAS");
+            EnvironmentURL = string.IsNullOrEmpty(EnvironmentURL) ? "PRODUCCION" : EnvironmentURL;
 
             try
             {
                 string documenttype = xmlFile.GetValueNodo("parametros_adicionales/documment_type", "");
                 long CUIT = Convert.ToInt64(xmlFile.GetValueNodo("parametros_adicionales/cuit", "0"));
 
-                oAccesoCliente = oAccesoCliente.getAccesoCliente(EnvironmentURL, _Request.Xml_parametros_adicionales, CONDETALLES);
-                String token = oAccesoCliente.Token;
-                String sign = oAccesoCliente.Sign;
+                String token;
+                String sign;
+                lock (BloqueoAccesoCliente)
+                {
+                    oAccesoCliente = oAccesoCliente.getAccesoCliente(EnvironmentURL, _Request.Xml_parametros_adicionales, CONDETALLES);
+                    token = oAccesoCliente.Token;
+                    sign = oAccesoCliente.Sign;
+                }
                 string FAKE_TICK = EnvironmentURL.ToUpper().Equals("PRODUCCION") ? "Afip_Produccion" : "Afip_Test";
                 string URLSoapServicio = ConfigurationManager.AppSettings[FAKE_TICK];
 
@@ -205,7 +215,7 @@ namespace TellaVo
                         AFIP.ConsultaComprobanteRequestType ConsultaComprobanteRequest = new AFIP.ConsultaComprobanteRequestType();
                         ConsultaComprobanteRequest.codigoTipoComprobante = Convert.ToInt16(xmlFile.GetValueNodo("consultaComprobante/codigoTipoComprobante", "0"));
                         ConsultaComprobanteRequest.numeroPuntoVenta = Convert.ToInt16(xmlFile.GetValueNodo("consultaComprobante/numeroPuntoVenta", "0"));
-                        ConsultaComprobanteRequest.numeroComprobante = Convert.ToInt16(xmlFile.GetValueNodo("consultaComprobante/numeroComprobante", "0"));
+                        ConsultaComprobanteRequest.numeroComprobante = Convert.ToInt64(xmlFile.GetValueNodo("consultaComprobante/numeroComprobante", "0"));
                         AFIP.ComprobanteType idcomprobante = ServiceSoapClient.consultarComprobante(Autorizacion, ConsultaComprobanteRequest, out Eventos, out Observaciones, out Errores);
                         responseXML = Helper_AfipArgentina.Serializar(idcomprobante);
                         break;
