@@ -16,6 +16,7 @@ namespace TellaVo
         const string LISTAR_DOCUMENTOS = "LISTAR_DOCUMENTOS";
         const string ESTADO_DOCUMENTO = "ESTADO_DOCUMENTO";
         const string CARGAR_CLIENTE = "ENVIAR_CLIENTE";
+        [ThreadStatic]
         private static string DocummentType = "";
         const string SINDETALLE = "SinDetalle";
         const string FECompConsultar = "FECOMPCONSULTAR";
@@ -31,12 +32,18 @@ namespace TellaVo
         const string FEParamGetTiposTributos = "FEPARAMGETTIPOSTRIBUTOS";
         const string FEParamGetPtosVenta = "FEPARAMGETPTOSVENTA";
         const string DOCUMENT_TYPE = "parametros_adicionales/documment_type";
+        [ThreadStatic]
         private static string strValidacion = "";
+        [ThreadStatic]
         private static string UrlServiceWeb = "";
+        [ThreadStatic]
         private static string EnvironmentURL;
+        [ThreadStatic]
         private static string RutaLog;
+        [ThreadStatic]
         private static bool GuardarLog;
         static AccesoCliente oAccesoCliente = new AccesoCliente();
+        private static readonly object BloqueoAccesoCliente = new object();
         #endregion
         public static SoapResponse Procesar(SoapRequest _Request)
         {
@@ -111,6 +118,7 @@ namespace TellaVo
 
             ClsXMLFile oXMLRequest = new ClsXMLFile(_Request.Xml_parametros_adicionales);
             EnvironmentURL = oXMLRequest.GetValueNodo("parametros_adicionales/environment_url", "PRUEBAS");
+            EnvironmentURL = string.IsNullOrEmpty(EnvironmentURL) ? "PRODUCCION" : EnvironmentURL;
             try
             {
                 Seguimiento = "CD002";
@@ -119,11 +127,16 @@ namespace TellaVo
 
                 Seguimiento = "CD003";
                 strValidacion += "obtener acceso cliente; \r\n";
-                oAccesoCliente = oAccesoCliente.getAccesoCliente(EnvironmentURL, _Request.Xml_parametros_adicionales, SINDETALLE);
+                string Token;
+                string Sign;
+                lock (BloqueoAccesoCliente)
+                {
+                    oAccesoCliente = oAccesoCliente.getAccesoCliente(EnvironmentURL, _Request.Xml_parametros_adicionales, SINDETALLE);
 
-                Seguimiento = "CD004";
-                string Token = oAccesoCliente.Token;
-                string Sign = oAccesoCliente.Sign;
+                    Seguimiento = "CD004";
+                    Token = oAccesoCliente.Token;
+                    Sign = oAccesoCliente.Sign;
+                }
                 Log.CreateLog(string.Format("Iniciando Token, GenerationTime:{0}, ExpirationTime:{1}", oAccesoCliente.GenerationTime, oAccesoCliente.ExpirationTime), false, "", true, "log");
 
                 Seguimiento = "CD005";
