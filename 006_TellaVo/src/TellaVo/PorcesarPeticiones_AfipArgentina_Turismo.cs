@@ -14,6 +14,7 @@ namespace TellaVo
         private static string strValidacion = "";
 
         private static _Code.Afip_Argentina.AccesoCliente oAccesoCliente = new _Code.Afip_Argentina.AccesoCliente();
+        private static readonly object LockAccesoCliente = new object();
 
         #region - Constantes-
 
@@ -47,8 +48,11 @@ namespace TellaVo
 
         #endregion - Constantes-
 
+        [ThreadStatic]
         private static string EnvironmentURL;
+        [ThreadStatic]
         private static string RutaLog;
+        [ThreadStatic]
         private static bool GuardarLog;
 
         /// <summary>
@@ -131,6 +135,7 @@ namespace TellaVo
         {
             ClsXMLFile oXmlFile = new ClsXMLFile(_Request.Xml_parametros_adicionales);
             EnvironmentURL = oXmlFile.GetValueNodo("parametros_adicionales/environment_url", "PRUEBAS");
+            EnvironmentURL = string.IsNullOrEmpty(EnvironmentURL) ? "PRODUCCION" : EnvironmentURL;
 
             try
             {
@@ -141,10 +146,15 @@ namespace TellaVo
 
                 strValidacion += "obtener acceso cliente; \r\n";
 
-                oAccesoCliente = oAccesoCliente.getAccesoCliente(EnvironmentURL, _Request.Xml_parametros_adicionales, COMPROBANTET);
+                string token;
+                string sign;
+                lock (LockAccesoCliente)
+                {
+                    oAccesoCliente = oAccesoCliente.getAccesoCliente(EnvironmentURL, _Request.Xml_parametros_adicionales, COMPROBANTET);
 
-                string token = oAccesoCliente.Token;
-                string sign = oAccesoCliente.Sign;
+                    token = oAccesoCliente.Token;
+                    sign = oAccesoCliente.Sign;
+                }
                 strValidacion += "cargando servicio; \r\n";
 
                 CTServicePortTypeClient ServiceSoapClient = new CTServicePortTypeClient();
