@@ -16,15 +16,20 @@ namespace TellaVo
         private const string CARGAR_DOCUMENTO = "ENVIAR_DOCUMENTO";
         private const string ESTADO_DOCUMENTO = "ESTADO_DOCUMENTO";
         private const string BUSCAR_DOCUMENTO = "BUSCAR_DOCUMENTO";
+        [ThreadStatic]
         private static string Request_Username;
+        [ThreadStatic]
         private static string Request_Password;
+        [ThreadStatic]
         private static string EnvironmentURL;
+        [ThreadStatic]
         private static string RutaLog;
+        [ThreadStatic]
         private static Boolean GuardarLog;
 
         /// <summary>
         /// Fills the static fields that GetLogin and CargarDocumentoEmision read. It must run first
-        /// on every call, and the fields are shared by all callers.
+        /// on every call, and each thread keeps its own copy of the fields.
         /// </summary>
         private static void InicializarParametros(SoapRequest _Request)
         {
