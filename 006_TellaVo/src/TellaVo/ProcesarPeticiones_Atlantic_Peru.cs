@@ -30,9 +30,10 @@ namespace TellaVo
         #endregion
 
         #region "Variables Locales"
+        private static readonly object _procesarLock = new object();
         /// <summary>
-        /// These settings are static and are overwritten by every Procesar call. Each request uses
-        /// whatever the most recent call loaded.
+        /// These settings are static and are overwritten by every Procesar call. Procesar holds a
+        /// lock while it loads and uses them.
         /// </summary>
         private static string Usuario;
         private static string Password;
@@ -91,6 +92,8 @@ namespace TellaVo
         #region "Metodo Procesar"
         public static SoapResponse Procesar(SoapRequest _Request)
         {
+            lock (_procesarLock)
+            {
             SoapResponse _Response = new SoapResponse();
 
             string xml_respuesta = "";
@@ -146,6 +149,7 @@ namespace TellaVo
                 return _Response;
             }
             #endregion
+            }
         }
         #endregion
 
@@ -188,8 +192,8 @@ namespace TellaVo
             try
             {
                 // The header is sent only when every detail reply came back empty, or when there
-                // were no details. One rejected detail keeps the header unsent.
-                if (comprobante_detalle.Equals(""))
+                // were no details, and no detail send failed. One rejected detail keeps the header unsent.
+                if (comprobante_detalle.Equals("") && mensage.Equals(""))
                 {
 
                     XmlNodeList xnl = _XmlRead.GetElementsByTagName(nodo_cabecera);
