@@ -22,11 +22,11 @@ namespace TellaVo
 
         #region "Propiedades"
 
-        private static string Request_Username;
-        private static string Request_Password;
-        private static string EnvironmentURL;
-        private static string RutaLog;
-        private static bool GuardarLog;
+        [ThreadStatic] private static string Request_Username;
+        [ThreadStatic] private static string Request_Password;
+        [ThreadStatic] private static string EnvironmentURL;
+        [ThreadStatic] private static string RutaLog;
+        [ThreadStatic] private static bool GuardarLog;
 
         #endregion
 
