@@ -39,11 +39,16 @@ namespace TellaVo
         private const string COMPRADOR = "COMPRADOR";
         private const string EMISION = "EMISION";
         private const string DOCUMENTO = "DOCUMENTO";
+        [ThreadStatic]
         private static string ocpApimSubscriptionKey;
 
+        [ThreadStatic]
         static string URL_Facture, EnvironmentURL, RutaLog;
+        [ThreadStatic]
         static bool GuardarLog;
+        [ThreadStatic]
         static string versionFacture, documment_type, xrefdocumenttype;
+        [ThreadStatic]
         private static System.Xml.XmlDocument parametros_adicionales;
 
         private const string REVOKE = "REVOKE";
@@ -554,10 +559,10 @@ namespace TellaVo
                 issueRequest.FolioKeyControl = keycontrol;
                 issueRequest.ProcessCode = processCode;
                 issueRequest.BranchCode = branchCode;
-                issueRequest.CUFE_PositionX = Convert.ToInt32(parametros_adicionales.SelectSingleNode("parametros_adicionales/posCufeX") != null ? parametros_adicionales.SelectSingleNode("parametros_adicionales/posCufeX").InnerText.Trim() : "0");
-                issueRequest.CUFE_PositionY = Convert.ToInt32(parametros_adicionales.SelectSingleNode("parametros_adicionales/posCufeY") != null ? parametros_adicionales.SelectSingleNode("parametros_adicionales/posCufeY").InnerText.Trim() : "0"); ;
-                issueRequest.QR_PositionX = Convert.ToInt32(parametros_adicionales.SelectSingleNode("parametros_adicionales/posQRX") != null ? parametros_adicionales.SelectSingleNode("parametros_adicionales/posQRX").InnerText.Trim() : "0");
-                issueRequest.QR_PositionY = Convert.ToInt32(parametros_adicionales.SelectSingleNode("parametros_adicionales/posQRY") != null ? parametros_adicionales.SelectSingleNode("parametros_adicionales/posQRY").InnerText.Trim() : "0");
+                issueRequest.CUFE_PositionX = Convert.ToInt32(parametros_adicionales.SelectSingleNode("parametros_adicionales/posCufeX") != null ? parametros_adicionales.SelectSingleNode("parametros_adicionales/posCufeX").InnerText.Trim().PadLeft(1, '0') : "0");
+                issueRequest.CUFE_PositionY = Convert.ToInt32(parametros_adicionales.SelectSingleNode("parametros_adicionales/posCufeY") != null ? parametros_adicionales.SelectSingleNode("parametros_adicionales/posCufeY").InnerText.Trim().PadLeft(1, '0') : "0"); ;
+                issueRequest.QR_PositionX = Convert.ToInt32(parametros_adicionales.SelectSingleNode("parametros_adicionales/posQRX") != null ? parametros_adicionales.SelectSingleNode("parametros_adicionales/posQRX").InnerText.Trim().PadLeft(1, '0') : "0");
+                issueRequest.QR_PositionY = Convert.ToInt32(parametros_adicionales.SelectSingleNode("parametros_adicionales/posQRY") != null ? parametros_adicionales.SelectSingleNode("parametros_adicionales/posQRY").InnerText.Trim().PadLeft(1, '0') : "0");
 
                 #region adjuntar Archivos
                 if ((issueRequest.CUFE_PositionX).ToString().Equals(""))
@@ -590,9 +595,9 @@ namespace TellaVo
 
                 if (!rutaPDFAdjunto.Equals(string.Empty) || !base64PDFAdjunto.Equals(string.Empty))
                 {
-                    if (prefijoKZ.Equals(string.Empty))
+                    if (prefijoKZ.Equals(string.Empty) && xmlRequest.SelectSingleNode("Factura/Cabecera") == null)
                         throw new ArgumentException("El numero del prefijo es requerido");
-                    if (numdocKZ.Equals(string.Empty))
+                    if (numdocKZ.Equals(string.Empty) && xmlRequest.SelectSingleNode("Factura/Cabecera") == null)
                         throw new ArgumentException("El numero del documento es requerido");
 
                     var folio = xmlRequest.SelectSingleNode("Factura/Cabecera") != null ? xmlRequest.SelectSingleNode("Factura/Cabecera").Attributes["Numero"].InnerText.Trim() : prefijoKZ + numdocKZ;
@@ -735,13 +740,14 @@ namespace TellaVo
                 request_result.AddHeader("X-Who", ocpApimSubscriptionKey);
                 request_result.AddHeader("authorization", authorizationValue);
                 request_result.AddParameter(method, body_converted, ParameterType.RequestBody);
-                IRestResponse response = client.Execute(request_result);
+                IRestResponse<dynamic> response_kz = client.Execute<dynamic>(request_result);
+                IRestResponse response = response_kz;
                 string resulJson = response.Content;
 
                 JObject jsonObjectBody = JObject.Parse(body_converted);
                 dynamic queryResult = null;
 
-                var queryResult_kz = client.Execute<dynamic>(request_result).Data;
+                var queryResult_kz = response_kz.Data;
                 Dictionary<string, dynamic> result_kz = (Dictionary<string, dynamic>)queryResult_kz;
 
                 string resultado2 = "";
@@ -1119,7 +1125,7 @@ namespace TellaVo
                                     break;
                                 case "RECEIVED":
                                     comentarios = "\r\nValidación DIAN: Rechazado Dian. ";
-                                    dicEstadosEmision.Add("DIANSTATUSES", new EtapasCicloVida("1", comentarios));
+                                    dicEstadosEmision.Add("DIANSTATUSES", new EtapasCicloVida("2", comentarios));
                                     break;
                                 default:
                                     comentarios = "\r\nValidación DIAN: Sin respuesta. ";
