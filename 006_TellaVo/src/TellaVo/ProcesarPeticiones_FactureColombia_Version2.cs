@@ -14,8 +14,11 @@ namespace TellaVo
     public class ProcesarPeticiones_FactureColombia_Version2
     {
         #region Variables
+        [ThreadStatic]
         private static string NitEmisor = string.Empty;
+        [ThreadStatic]
         private static string TipoDoc = string.Empty;
+        [ThreadStatic]
         private static string NumDoc = string.Empty;
         #endregion
 
@@ -27,8 +30,11 @@ namespace TellaVo
         private const string CONSULTA_DOCUMENTO = "Listar/code";
         #endregion
 
+        [ThreadStatic]
         private static string EnvironmentURL;
+        [ThreadStatic]
         private static string RutaLog;
+        [ThreadStatic]
         private static bool GuardarLog;
 
         #region PARAMETROS INICIALIZAR
