@@ -50,25 +50,25 @@ namespace TellaVo
         private const string INSERT = "INSERT";
 
         //Variables Globales...
-        private static string Request_Username;
-        private static string Request_Password;
+        [ThreadStatic] private static string Request_Username;
+        [ThreadStatic] private static string Request_Password;
 
-        private static string Certificate_Path;
-        private static string EFacturaService;
-        private static string CompanyTaxIdCountry;
-        private static string CompanyTaxIdType;
-        private static string CompanyTaxIdNumber;
-        private static string EnvironmentURL;
+        [ThreadStatic] private static string Certificate_Path;
+        [ThreadStatic] private static string EFacturaService;
+        [ThreadStatic] private static string CompanyTaxIdCountry;
+        [ThreadStatic] private static string CompanyTaxIdType;
+        [ThreadStatic] private static string CompanyTaxIdNumber;
+        [ThreadStatic] private static string EnvironmentURL;
 
         //LOGS
-        private static string RutaLog;
+        [ThreadStatic] private static string RutaLog;
         /// <summary>
         /// This is false whenever RutaLog is empty, whatever guardar_log says.
         /// </summary>
-        private static bool GuardarLog;
+        [ThreadStatic] private static bool GuardarLog;
 
         //Version
-        private static string Version;
+        [ThreadStatic] private static string Version;
 
         /// <summary>
         /// Entry point for every request. It loads parameters, picks the handler by Proceso, and
@@ -81,7 +81,7 @@ namespace TellaVo
 
             // This must run first because it fills the static fields that every method below
             // reads: credentials, certificate path, tax id, environment and log path. The fields
-            // are static, so each call overwrites the values the previous call left.
+            // are per thread, so each call overwrites the values the previous call on that thread left.
             InicializarParametros(_Request);
 
             // Every trace in this class uses the template that starts with "Error:". The label
@@ -168,7 +168,7 @@ namespace TellaVo
             Version = string.IsNullOrEmpty(Version) ? "1.0" : Version;
 
             // For version 2.0 nothing is loaded, so the static fields keep whatever an earlier 1.0
-            // call stored. The 2.0 path reads none of them from this method.
+            // call on the same thread stored. The 2.0 path reads none of them from this method.
             if (Version.Equals("2.0"))
             {
             }
@@ -1525,12 +1525,12 @@ namespace TellaVo
             StringBuilder xmlResult = new StringBuilder();
             // result_code carries the provider's status code, not a number. For example, "PTE_AUT"
             // gives result_code PTE_AUT and result_message "PENDIENTE DE AUTORIZACIÓN SRI".
-            xmlResult.AppendFormat("<result_code>{0}</result_code>", _DoccumentsStateResultType.ResultMessage);
+            xmlResult.AppendFormat("<result_code>{0}</result_code>", System.Security.SecurityElement.Escape(_DoccumentsStateResultType.ResultMessage));
             xmlResult.AppendFormat("<result_message>{0}</result_message>", Mensaje);
-            xmlResult.AppendFormat("<result_observations>{0}</result_observations>", _DoccumentsStateResultType.Observations);
-            xmlResult.AppendFormat("<result_authorization_number>{0}</result_authorization_number>", _DoccumentsStateResultType.AuthorizationNumber);
-            xmlResult.AppendFormat("<result_url>{0}</result_url>", _DoccumentsStateResultType.Url);
-            xmlResult.AppendFormat("<result_access_code>{0}</result_access_code>", _DoccumentsStateResultType.AccessCode);
+            xmlResult.AppendFormat("<result_observations>{0}</result_observations>", System.Security.SecurityElement.Escape(_DoccumentsStateResultType.Observations));
+            xmlResult.AppendFormat("<result_authorization_number>{0}</result_authorization_number>", System.Security.SecurityElement.Escape(_DoccumentsStateResultType.AuthorizationNumber));
+            xmlResult.AppendFormat("<result_url>{0}</result_url>", System.Security.SecurityElement.Escape(_DoccumentsStateResultType.Url));
+            xmlResult.AppendFormat("<result_access_code>{0}</result_access_code>", System.Security.SecurityElement.Escape(_DoccumentsStateResultType.AccessCode));
 
             return xmlResult.ToString();
         }
