@@ -83,16 +83,16 @@ namespace TellaVo
                 issueRequest.BranchCode = branchCode;
 
                 issueRequest.CUFE_PositionX = parametros_adicionales.SelectSingleNode("parametros_adicionales/posCufeX") != null ?
-                                                    Convert.ToInt32(parametros_adicionales.SelectSingleNode("parametros_adicionales/posCufeX").InnerText.Trim()) : 0;
+                                                    Convert.ToInt32(parametros_adicionales.SelectSingleNode("parametros_adicionales/posCufeX").InnerText.Trim().PadLeft(1, '0')) : 0;
 
                 issueRequest.CUFE_PositionY = parametros_adicionales.SelectSingleNode("parametros_adicionales/posCufeY") != null ?
-                                                    Convert.ToInt32(parametros_adicionales.SelectSingleNode("parametros_adicionales/posCufeY").InnerText.Trim()) : 0;
+                                                    Convert.ToInt32(parametros_adicionales.SelectSingleNode("parametros_adicionales/posCufeY").InnerText.Trim().PadLeft(1, '0')) : 0;
 
                 issueRequest.QR_PositionX = parametros_adicionales.SelectSingleNode("parametros_adicionales/posQRX") != null ?
-                                                    Convert.ToInt32(parametros_adicionales.SelectSingleNode("parametros_adicionales/posQRX").InnerText.Trim()) : 0;
+                                                    Convert.ToInt32(parametros_adicionales.SelectSingleNode("parametros_adicionales/posQRX").InnerText.Trim().PadLeft(1, '0')) : 0;
 
                 issueRequest.QR_PositionY = parametros_adicionales.SelectSingleNode("parametros_adicionales/posQRY") != null ?
-                                                    Convert.ToInt32(parametros_adicionales.SelectSingleNode("parametros_adicionales/posQRY").InnerText.Trim()) : 0;
+                                                    Convert.ToInt32(parametros_adicionales.SelectSingleNode("parametros_adicionales/posQRY").InnerText.Trim().PadLeft(1, '0')) : 0;
 
                 issueRequest.CUFE_PositionX = issueRequest.CUFE_PositionX.ToString().Equals("") ? 0 : issueRequest.CUFE_PositionX;
                 issueRequest.CUFE_PositionY = issueRequest.CUFE_PositionY.ToString().Equals("") ? 0 : issueRequest.CUFE_PositionY;
