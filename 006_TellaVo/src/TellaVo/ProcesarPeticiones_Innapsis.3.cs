@@ -85,8 +85,7 @@ namespace TellaVo
                 JObject datos = JObject.Parse(respuesta);
                 dynamic _detail = null;
 
-                var result = Cliente.Execute<object>(Parametros);
-                var data = result.Data;
+                var data = new RestSharp.Serialization.Json.JsonSerializer().Deserialize<object>(response);
 
                 // This cast assumes the body deserializes to a dictionary. Only the key checks
                 // below use dict; the values are read from datos.
