@@ -74,7 +74,7 @@ namespace TellaVo
                 JObject joResponse = JObject.Parse(_response);
 
                 dynamic _Response = null;
-                var dyn_data = client.Execute<dynamic>(request).Data;
+                var dyn_data = new RestSharp.Serialization.Json.JsonSerializer().Deserialize<dynamic>(response);
                 Dictionary<string, dynamic> dict = dyn_data;
                 string respuesta_xml = "";
                 // A JSON boolean prints as "True" or "False". A missing isSuccess throws here
