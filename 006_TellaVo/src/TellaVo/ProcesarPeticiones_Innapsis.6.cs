@@ -107,8 +107,9 @@ namespace TellaVo
                 {
                     //error interno del servidor    
                     case HttpStatusCode.InternalServerError:
+                        jsonString = json;
                         resultado = string.Format("<result_code>99</result_code><result_message><{0}><error><message><![CDATA[{1}]]></message><code>{2}</code></error></{0}></result_message>",
-                           documment_type, jsonString.shortDescription + (!string.IsNullOrEmpty(jsonString.detailDescription) ? (" - " + jsonString.detailDescription) : ""), jsonString.errorCode);
+                           documment_type, jsonString.shortDescription + (!string.IsNullOrEmpty((string)jsonString.detailDescription) ? (" - " + jsonString.detailDescription) : ""), jsonString.errorCode);
 
 
                         return resultado;
