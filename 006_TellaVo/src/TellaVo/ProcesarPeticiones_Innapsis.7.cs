@@ -96,7 +96,7 @@ namespace TellaVo
                                     break;
                                 case RECEIVED:
                                     strMensajePasoLinea = "\r\nValidación DIAN: Rechazado Dian. ";
-                                    dicEstadosEmision.Add(DIANSTATUSES, new EtapasCicloVida("1", strMensajePasoLinea));
+                                    dicEstadosEmision.Add(DIANSTATUSES, new EtapasCicloVida("2", strMensajePasoLinea));
                                     break;
                                 default:
                                     strMensajePasoLinea = "\r\nValidación DIAN: Sin respuesta. ";
