@@ -41,18 +41,25 @@ namespace TellaVo
 
         private const string DOCUMENTO = "DOCUMENTO";
 
+        [ThreadStatic]
         private static string ocpApimSubscriptionKey;
 
+        [ThreadStatic]
         private static string URL_Facture;
 
+        [ThreadStatic]
         private static string EnvironmentURL;
 
+        [ThreadStatic]
         private static string RutaLog;
 
+        [ThreadStatic]
         private static bool GuardarLog;
 
+        [ThreadStatic]
         private static string documment_type; //EMISION - DOCUMENTO.
 
+        [ThreadStatic]
         private static XmlDocument parametros_adicionales;
 
         // Estados que se usan en Innapsis
@@ -406,7 +413,7 @@ namespace TellaVo
 
                 if (GuardarLog)
                 {
-                    Log.CreateLog(RutaLog, response.Content + " " + response.StatusCode.ToString() + " " + response.ErrorException?.ToString() + " " + response.ErrorMessage + " Respuesta Luego de ejecutar Login", false, "", true, "log");
+                    Log.CreateLog(RutaLog, (response.StatusCode == HttpStatusCode.OK ? string.Empty : response.Content) + " " + response.StatusCode.ToString() + " " + response.ErrorException?.ToString() + " " + response.ErrorMessage + " Respuesta Luego de ejecutar Login", false, "", true, "log");
                 }
 
                 if (response.ErrorMessage != null)
@@ -420,7 +427,7 @@ namespace TellaVo
 
                 if (GuardarLog)
                 {
-                    Log.CreateLog(RutaLog, response.Content, false, "", true, "log");
+                    Log.CreateLog(RutaLog, "Respuesta de login recibida: " + response.StatusCode.ToString(), false, "", true, "log");
                 }
 
                 string content = response.Content;
