@@ -13,11 +13,15 @@ namespace TellaVo
     public class ProcesarPeticiones_LanteroMexico
     {
         #region Constantes
+        [ThreadStatic]
         static string RutaLog;
+        [ThreadStatic]
         static bool GuardarLog;
+        [ThreadStatic]
         static string ExeLantero;
         private const string NODO_PREFIJO = "Facture/documento/encabezado/numero_documento/@numeracion_prefijo";
         private const string NODO_NUMERO_DOCUMENTO = "Facture/documento/encabezado/numero_documento/@numeracion_erp";
+        [ThreadStatic]
         private static RequestXml requestXml = new RequestXml();
         private const string NODO_LDF = "Listar/code";
 
