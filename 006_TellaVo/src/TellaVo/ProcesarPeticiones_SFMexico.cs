@@ -24,12 +24,18 @@ namespace TellaVo
         const string ESTADO_DOCUMENTO = "ESTADO_DOCUMENTO";
         const string BUSCAR_DOCUMENTO = "BUSCAR_DOCUMENTO";
         
+        [ThreadStatic]
         private static string Request_Username;
+        [ThreadStatic]
         private static string Request_Password;
+        [ThreadStatic]
         private static string EnvironmentURL;
+        [ThreadStatic]
         private static string RutaLog;
+        [ThreadStatic]
         private static Boolean GuardarLog;
 
+        [ThreadStatic]
         private static CFDIPortTypeClient ServiceSoapClient;        
 
         #region ProcesarPeticion
@@ -281,9 +287,9 @@ namespace TellaVo
                 objCFDI.emailCliente = xmldoc.SelectSingleNode("CFDI/emailCliente").InnerText.Trim();
             }
 
-            if (xmldoc.SelectSingleNode("CFDI/calleFiscalEmisor") != null)
+            if (xmldoc.SelectSingleNode("CFDI/calleFiscalCliente") != null)
             {
-                objCFDI.calleFiscalEmisor = xmldoc.SelectSingleNode("CFDI/calleFiscalEmisor").InnerText.Trim();
+                objCFDI.calleFiscalCliente = xmldoc.SelectSingleNode("CFDI/calleFiscalCliente").InnerText.Trim();
             }
 
             if (xmldoc.SelectSingleNode("CFDI/numeroInteriorFiscalCliente") != null)
@@ -379,7 +385,7 @@ namespace TellaVo
             if (xmldoc.SelectSingleNode("CFDI/fechaEmision") != null)
             {
                 objCFDI.fechaEmision = DateTime.Parse(xmldoc.SelectSingleNode("CFDI/fechaEmision").InnerText);
-                objCFDI.fechaPagoSpecified = true;
+                objCFDI.fechaEmisionSpecified = true;
             }
 
             if (xmldoc.SelectSingleNode("CFDI/condicionesPago") != null)
