@@ -21,13 +21,21 @@ namespace TellaVo
         /// </summary>
         const string ESTADO_DOCUMENTO = "ESTADO_DOCUMENTO";
 
+        [ThreadStatic]
         static string Ruc;
+        [ThreadStatic]
         static string Usuario;
+        [ThreadStatic]
         static string Password;
+        [ThreadStatic]
         static string DocummentType;
+        [ThreadStatic]
         static string DocummentTypeCode;
+        [ThreadStatic]
         static string AccessCode;
+        [ThreadStatic]
         static string Email;
+        [ThreadStatic]
         static string EnvironmentURL;
 
         /// <summary>
