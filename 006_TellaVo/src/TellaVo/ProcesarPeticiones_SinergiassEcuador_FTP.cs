@@ -22,9 +22,13 @@ namespace TellaVo
         /// </summary>
         const string ESTADO_DOCUMENTO = "ESTADO_DOCUMENTO";
 
+        [ThreadStatic]
         static string NombreArchivo;
+        [ThreadStatic]
         static string RutaArchivosPorEnviar;
+        [ThreadStatic]
         static string RutaArchivosProcesados;
+        [ThreadStatic]
         static string DocummentType;
 
 
