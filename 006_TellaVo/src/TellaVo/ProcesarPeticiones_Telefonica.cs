@@ -22,12 +22,12 @@ namespace TellaVo
         private const string CARGAR_DOCUMENTO = "ENVIAR_DOCUMENTO";
         private const string ESTADO_DOCUMENTO = "ESTADO_DOCUMENTO";
 
-        static string Request_Username;
-        static string Request_Password;
-        static string DocummentType;
-        static string EnvironmentURL;
-        static string RutaLog;
-        static bool GuardarLog;
+        [ThreadStatic] static string Request_Username;
+        [ThreadStatic] static string Request_Password;
+        [ThreadStatic] static string DocummentType;
+        [ThreadStatic] static string EnvironmentURL;
+        [ThreadStatic] static string RutaLog;
+        [ThreadStatic] static bool GuardarLog;
 
         public static SoapResponse Procesar(SoapRequest _Request)
         {
@@ -242,6 +242,7 @@ namespace TellaVo
                 catch (Exception ex)
                 {
                     string _Error = ex.Message;
+                    throw;
                 }
 
                 SoapResponse Response_RetornoCarga = new SoapResponse();
