@@ -19,7 +19,7 @@ namespace TellaVo.Vistas
         {
             facturador facturador = new facturador();
             XmlDocument doc = new XmlDocument();
-            doc.Load(@"C:/ZeusProyectos/Zeus.Facturacion.Electronica/Dev/Win/TellaVo/Vistas/ClaseXML/DiccionarioFacturacion.xml");
+            doc.Load(Server.MapPath("./ClaseXML/DiccionarioFacturacion.xml"));
             string xmlString = doc.InnerXml;
             XmlNodeList nodeList = doc.GetElementsByTagName("parametro");
             string parametros = "";
@@ -72,6 +72,7 @@ namespace TellaVo.Vistas
             System.Text.StringBuilder mensaje_template = new System.Text.StringBuilder();
             mensaje_template.Append(resp);
 
+            o.Literal2 = new Literal();
             o.data();
 
             return mensaje_template.ToString();
@@ -90,7 +91,7 @@ namespace TellaVo.Vistas
 
             try
             {
-                string xsltPath = @"C:\ZeusProyectos\Zeus.Facturacion.Electronica\Dev\Win\TellaVo\Vistas\xslt\c_index.xslt";
+                string xsltPath = HttpContext.Current.Server.MapPath("~/Vistas/xslt/c_index.xslt");
 
 
 
