@@ -12,8 +12,12 @@ namespace TellaVo
     public class XsdValidation_Universal
     {
         #region XSD VARIABLES
-        private static bool ErrorValidate { get; set; }
-        private static string ErrorDescription { get; set; }
+        [ThreadStatic]
+        private static bool errorValidate;
+        [ThreadStatic]
+        private static string errorDescription;
+        private static bool ErrorValidate { get { return errorValidate; } set { errorValidate = value; } }
+        private static string ErrorDescription { get { return errorDescription; } set { errorDescription = value; } }
         #endregion
 
         /// <summary>
