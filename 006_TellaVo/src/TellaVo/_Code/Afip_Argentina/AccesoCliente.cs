@@ -68,6 +68,10 @@ namespace TellaVo._Code.Afip_Argentina
                 {
                     Log.CreateLog($"{Ambiente}:{metodoFactura} - Paso 2 - Generando Token, se solicita nuevo token, Fecha Expirada:{ExpirationTime}, Fecha Actual:{DateTime.Now}", false, "", true, "log");
                     objAcceso = generar(Ambiente, xmlAdicionales, metodoFactura);
+                    ExpirationTime = objAcceso.ExpirationTime;
+                    GenerationTime = objAcceso.GenerationTime;
+                    Token = objAcceso.Token;
+                    Sign = objAcceso.Sign;
                     Log.CreateLog($"Paso 2 - GenerationTime:{GenerationTime}, ExpirationTime:{ExpirationTime}", false, "", true, "log");
                 }
                 Log.CreateLog($"{Ambiente}:{metodoFactura} - Retorna Token, Fecha Expirada:{ExpirationTime}, Fecha Actual:{DateTime.Now}", false, "", true, "log");
