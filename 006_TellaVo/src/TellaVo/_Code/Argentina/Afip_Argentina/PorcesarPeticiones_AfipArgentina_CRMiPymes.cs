@@ -29,6 +29,7 @@ namespace TellaVo._Code.Argentina.Afip_Argentina
         private static string RutaLog = "";
         private static bool GuardarLog = false;
         private static AccesoCliente oAccesoCliente = new AccesoCliente();
+        private static readonly object SyncProcesar = new object();
         #endregion
 
         /// <summary>
@@ -40,19 +41,22 @@ namespace TellaVo._Code.Argentina.Afip_Argentina
         {
             // InicializarParametros runs before the first log line because it sets Log.RutaLog and
             // Log.bitLog for this request.
-            try
+            lock (SyncProcesar)
             {
-                var response = new SoapResponse();
-                InicializarParametros(_Request);
-                Log.CreateLog("Iniciando Procesar - " + DocummentType, false, "");
-                response = CargarDocumento(_Request);
-                Log.CreateLog("Finalizando Procesar - " + DocummentType, false, "");
-                return response;
-            }
-            catch (Exception ex)
-            {
-                Log.CreateLog("Error Procesar Sin detalles:" + ex.Message + "  - " + DocummentType, false, "");
-                throw new ArgumentException(ex.Message);
+                try
+                {
+                    var response = new SoapResponse();
+                    InicializarParametros(_Request);
+                    Log.CreateLog("Iniciando Procesar - " + DocummentType, false, "");
+                    response = CargarDocumento(_Request);
+                    Log.CreateLog("Finalizando Procesar - " + DocummentType, false, "");
+                    return response;
+                }
+                catch (Exception ex)
+                {
+                    Log.CreateLog("Error Procesar Sin detalles:" + ex.Message + "  - " + DocummentType, false, "");
+                    throw new ArgumentException(ex.Message);
+                }
             }
         }
 
@@ -110,6 +114,7 @@ namespace TellaVo._Code.Argentina.Afip_Argentina
             string Paso = "CD001";
             var file = new TellaVo.Clases.ClsXMLFile(_Request.Xml_parametros_adicionales);
             EnvironmentURL = file.GetValueNodo("parametros_adicionales/environment_url", "PRUEBAS");
+            EnvironmentURL = string.IsNullOrEmpty(EnvironmentURL) ? "PRODUCCION" : EnvironmentURL;
             try
             {
                 Paso = "CD002";
