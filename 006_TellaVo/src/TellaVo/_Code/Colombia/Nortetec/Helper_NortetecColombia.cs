@@ -54,11 +54,7 @@ namespace TellaVo._Code.Colombia.Nortetec
         {
             string hex = "";
             string input = number;
-            for (int i = 0; i < input.Length; i++)
-            {
-                int c = input[i];
-                hex += string.Format("{0:x2}", Convert.ToUInt32(c.ToString()));
-            }
+            hex += string.Format("{0:x}", Convert.ToUInt64(input.PadLeft(1, '0')));
             return hex;
         }
     }
