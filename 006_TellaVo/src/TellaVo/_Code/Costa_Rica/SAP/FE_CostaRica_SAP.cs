@@ -15,24 +15,26 @@ namespace TellaVo._Code.Costa_Rica.SAP
     public class FE_CostaRica_SAP
     {
         /// <summary>
-        /// Shared by every call. Each path that returns a reply sets Xml first, so a reply never
-        /// carries over a previous call's result.
+        /// Kept per thread and replaced at the start of each call, so a reply never
+        /// carries over another call's result.
         /// </summary>
-        private static SoapResponse soapResponse = new SoapResponse();
-        private static XmlDocument xmlDocument = new XmlDocument();
+        [ThreadStatic] private static SoapResponse soapResponse = new SoapResponse();
+        [ThreadStatic] private static XmlDocument xmlDocument = new XmlDocument();
 
-        private static string usuario;
-        private static string password;
-        private static string ambiente;
+        [ThreadStatic] private static string usuario;
+        [ThreadStatic] private static string password;
+        [ThreadStatic] private static string ambiente;
 
-        private static string urlConsulta;
-        private static string urlDocumentos;
-        private static string urlToken;
+        [ThreadStatic] private static string urlConsulta;
+        [ThreadStatic] private static string urlDocumentos;
+        [ThreadStatic] private static string urlToken;
 
-        private static string token;
+        [ThreadStatic] private static string token;
 
         public static SoapResponse Procesar(SoapRequest _Request)
         {
+            soapResponse = new SoapResponse();
+            xmlDocument = new XmlDocument();
             // Always true, so only a failed token or an unknown process stops the flow.
             if (LeerParametros(_Request))
             {
