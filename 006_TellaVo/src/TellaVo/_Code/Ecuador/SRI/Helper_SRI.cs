@@ -196,7 +196,10 @@ namespace TellaVo._Code.Ecuador.SRI
                     }
                 }
                 archivos = pdfFiles;
-                File.Copy(vurlFirmado, strPDFFinal);
+                if (!File.Exists(strPDFFinal))
+                {
+                    File.Copy(vurlFirmado, strPDFFinal);
+                }
                 strPDFFinal = strDirectorioXMLFirmado + "\\" + strIdComprobante + ".pdf";
                 string reporte = SelectReport(documentType, pdfFileForPDF);
                 Helper_Reporte.CreateReport(strPDFFinal, vurl, System.Web.HttpContext.Current.Server.MapPath("Reportes\\SRI\\" + reporte), "default");
