@@ -61,6 +61,7 @@ namespace TellaVo._Code.Ecuador.SRI
         private static string EnvironmentURL;
         private static string RutaLog;
         private static bool GuardarLog;
+        [ThreadStatic]
         static string log = string.Empty;
         #endregion
 
@@ -76,6 +77,7 @@ namespace TellaVo._Code.Ecuador.SRI
         public static SoapResponse Procesar(SoapRequest _Request)
         {
             SoapResponse _Response = new SoapResponse();
+            log = string.Empty;
             InicializarParametros(_Request);
             string xmlResponse = "";
             switch (_Request.Proceso.ToUpper())
@@ -156,10 +158,10 @@ namespace TellaVo._Code.Ecuador.SRI
 
             //Obtenemos tipo de documento
             codTipoDocumento = _xml.SelectSingleNode("factura/infoTributaria/codDoc") != null ? _xml.SelectSingleNode("factura/infoTributaria/codDoc").InnerText.Trim() : string.Empty;
-            codTipoDocumento = _xml.SelectSingleNode("comprobanteRetencion/infoTributaria/codDoc") != null ? _xml.SelectSingleNode("comprobanteRetencion/infoTributaria/codDoc").InnerText.Trim() : string.Empty;
-            codTipoDocumento = _xml.SelectSingleNode("notaCredito/infoTributaria/codDoc") != null ? _xml.SelectSingleNode("notaCredito/infoTributaria/codDoc").InnerText.Trim() : string.Empty;
-            codTipoDocumento = _xml.SelectSingleNode("guiaRemision/infoTributaria/codDoc") != null ? _xml.SelectSingleNode("guiaRemision/infoTributaria/codDoc").InnerText.Trim() : string.Empty;
-            codTipoDocumento = _xml.SelectSingleNode("notaDedito/infoTributaria/codDoc") != null ? _xml.SelectSingleNode("notaDedito/infoTributaria/codDoc").InnerText.Trim() : string.Empty;
+            codTipoDocumento = _xml.SelectSingleNode("comprobanteRetencion/infoTributaria/codDoc") != null ? _xml.SelectSingleNode("comprobanteRetencion/infoTributaria/codDoc").InnerText.Trim() : codTipoDocumento;
+            codTipoDocumento = _xml.SelectSingleNode("notaCredito/infoTributaria/codDoc") != null ? _xml.SelectSingleNode("notaCredito/infoTributaria/codDoc").InnerText.Trim() : codTipoDocumento;
+            codTipoDocumento = _xml.SelectSingleNode("guiaRemision/infoTributaria/codDoc") != null ? _xml.SelectSingleNode("guiaRemision/infoTributaria/codDoc").InnerText.Trim() : codTipoDocumento;
+            codTipoDocumento = _xml.SelectSingleNode("notaDedito/infoTributaria/codDoc") != null ? _xml.SelectSingleNode("notaDedito/infoTributaria/codDoc").InnerText.Trim() : codTipoDocumento;
 
             versionDocumento = _xml.SelectSingleNode("factura/@version") != null ? _xml.SelectSingleNode("factura/@version").InnerText.Trim() : string.Empty;
         }
