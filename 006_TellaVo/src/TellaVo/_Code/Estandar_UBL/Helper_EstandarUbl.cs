@@ -38,8 +38,10 @@ namespace TellaVo._Code.Estandar_UBL
                 tw = new XmlTextWriter(sw);
                 serializer.Serialize(tw, obj);
             }
-            catch (Exception)
-            { }
+            catch (Exception e)
+            {
+                throw new ArgumentException(e.InnerException != null ? e.InnerException.ToString() : e.Message);
+            }
             finally
             {
                 sw.Close();
@@ -158,10 +160,10 @@ namespace TellaVo._Code.Estandar_UBL
                 string archivo = Leer_archivo(ruta_origen, nombre_archivo);
                 string rutaborrar = ruta_origen + nombre_archivo;
 
-                if (File.Exists(rutaborrar))
-                    File.Delete(rutaborrar);
-
                 Escribir_archivo(ruta_destino, nombre_archivo, archivo);
+
+                if (File.Exists(rutaborrar) && !string.Equals(Path.GetFullPath(rutaborrar), Path.GetFullPath(Path.Combine(ruta_destino, nombre_archivo)), StringComparison.OrdinalIgnoreCase))
+                    File.Delete(rutaborrar);
             }
             catch (Exception e)
             {
@@ -171,7 +173,7 @@ namespace TellaVo._Code.Estandar_UBL
 
         public static string TranslateText(string input, string languagePair)
         {
-            string url = string.Format("http://www.google.com/translate_t?hl=en&ie=UTF8&text={0}&langpair={1}", input, languagePair);
+            string url = string.Format("http://www.google.com/translate_t?hl=en&ie=UTF8&text={0}&langpair={1}", Uri.EscapeDataString(input), languagePair);
             System.Net.WebClient webClient = new System.Net.WebClient() { Encoding = System.Text.Encoding.UTF8 };
             string result = webClient.DownloadString(url);
 
