@@ -9,6 +9,7 @@ namespace TellaVo._Code.Estandar_UBL
     public class ProcesarPeticiones_EstandarUBL
     {
         const string CARGAR_DOCUMENTO = "ENVIAR_DOCUMENTO";
+        [ThreadStatic]
         static string facturador_electronico = "", tipo_documento = "";
         static string SeguimientoLog = string.Empty;
 
