@@ -42,7 +42,7 @@ namespace TellaVo._Code.FreeRisk
         // Comprimir a Zip el xml autorizado
         public static MemoryStream Zip(string contenido, string nombreArchivo)
         {
-            using (var memoryStream = new MemoryStream())
+            var memoryStream = new MemoryStream();
             {
                 // Disposing the archive is what writes the zip's central directory, so that must
                 // happen before returning. leaveOpen true keeps memoryStream usable after that
@@ -123,7 +123,7 @@ namespace TellaVo._Code.FreeRisk
         // Comprimir a Zip el xml autorizado
         public static MemoryStream Zip(string contenido, string nombreArchivo)
         {
-            using (var memoryStream = new MemoryStream())
+            var memoryStream = new MemoryStream();
             {
                 using (var archive = new ZipArchive(memoryStream, ZipArchiveMode.Create, true, Encoding.UTF8))
                 {
