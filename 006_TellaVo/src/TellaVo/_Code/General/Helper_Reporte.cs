@@ -25,7 +25,7 @@ namespace TellaVo._Code.General
                 {
                     xmlReader = System.Xml.XmlReader.Create(new StringReader(System.IO.File.ReadAllText(ruta_xml, System.Text.Encoding.UTF8)));
                 }
-                var outStream = File.OpenWrite(ruta_pdf);
+                var outStream = File.Create(ruta_pdf);
                 Create(xmlReader, ruta_reporte, outStream, TimingAction);
             }
             catch (Exception e)
@@ -44,7 +44,7 @@ namespace TellaVo._Code.General
                 Config.ReportSettings.ShowProgress = false;
                 sw.Start();
                 System.Xml.XmlReader xmlReader = System.Xml.XmlReader.Create(new StringReader(ruta_xml));
-                var outStream = File.OpenWrite(ruta_pdf);
+                var outStream = File.Create(ruta_pdf);
                 Create(xmlReader, ruta_reporte, outStream, TimingAction);
             }
             catch (Exception e)
