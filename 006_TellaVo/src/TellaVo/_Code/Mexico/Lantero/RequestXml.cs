@@ -67,23 +67,23 @@ namespace TellaVo._Code.Mexico.Lantero
                             "<IDSESION>" + IdSesion + "</IDSESION>" +
                             "<FECHA>" + Fecha + "</FECHA>" +
                             "<SERVIDOR>" + Servidor + "</SERVIDOR>" +
-                            "<USUARIO>" + Usuario + "</USUARIO>" +
-                            "<PASSWORD>" + Password + "</PASSWORD>" +
+                            "<USUARIO>" + System.Security.SecurityElement.Escape(Usuario) + "</USUARIO>" +
+                            "<PASSWORD>" + System.Security.SecurityElement.Escape(Password) + "</PASSWORD>" +
                             "<CUENTA />" +
                             "<TOKEN />" +
                             "<ACCION>" + Accion + "</ACCION>" +
-                            "<RUTACER>" + RutaCer + "</RUTACER>" +
-                            "<RUTAKEY>" + RutaKey + "</RUTAKEY>" +
-                            "<PWDKEY>" + PwdKey + "</PWDKEY>" +
-                            "<PWDPFX>" + PwdPfx + "</PWDPFX>" +
+                            "<RUTACER>" + System.Security.SecurityElement.Escape(RutaCer) + "</RUTACER>" +
+                            "<RUTAKEY>" + System.Security.SecurityElement.Escape(RutaKey) + "</RUTAKEY>" +
+                            "<PWDKEY>" + System.Security.SecurityElement.Escape(PwdKey) + "</PWDKEY>" +
+                            "<PWDPFX>" + System.Security.SecurityElement.Escape(PwdPfx) + "</PWDPFX>" +
                             "<UUID>" + UUID + "</UUID>" +
                             "<RFC>" + Rfc + "</RFC>" +
                             "<TIMEOUT>" + TimeOut + "</TIMEOUT>" +
-                            "<RUTAARCHIVO>" + RutaArchivo + "</RUTAARCHIVO>" +
+                            "<RUTAARCHIVO>" + System.Security.SecurityElement.Escape(RutaArchivo) + "</RUTAARCHIVO>" +
                             "<GUARDARLOG>" + GuardarLog + "</GUARDARLOG>" +
                             "<MODOPRUEBAS>" + ModoPruebas + "</MODOPRUEBAS>" +
                             "<USARFIRMASAT>" + UsarFirmaSat + "</USARFIRMASAT>" +
-                            "<RUTAXMLCFDI>" + RutaXmlCFDI + "</RUTAXMLCFDI>" +
+                            "<RUTAXMLCFDI>" + System.Security.SecurityElement.Escape(RutaXmlCFDI) + "</RUTAXMLCFDI>" +
                         "</LanteroCFDI>";
 
             _xml = _xml + LicenciaLantero;
