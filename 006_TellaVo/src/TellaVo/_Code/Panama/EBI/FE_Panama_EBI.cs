@@ -80,10 +80,15 @@ namespace TellaVo._Code.Panama.EBI
         #region Properties
         #region Visible Private Members
         private static string SeguimientoLog = string.Empty;
+        [ThreadStatic]
         private static string usuario;
+        [ThreadStatic]
         private static string password;
+        [ThreadStatic]
         private static string ambiente;
+        [ThreadStatic]
         private static string urlEstadoDocumento;
+        [ThreadStatic]
         private static string urlDocumentos;
         #endregion
         #region Visible Public Members
