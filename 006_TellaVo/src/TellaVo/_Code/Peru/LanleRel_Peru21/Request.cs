@@ -254,6 +254,11 @@ namespace TellaVo._Code.Peru.LanleRel_Peru21
                 // aligned with the action switch above.
                 switch (tipoDocumento.ToUpper())
                 {
+                    case "RETENCION":
+                        respuesta_codigo = document.SelectSingleNode("s:Envelope/s:Body/ns:RetencionPercepcionResponse/ns:RetencionPercepcionResult/a:codigo", xmlspace);
+                        respuesta_mensaje = document.SelectSingleNode("s:Envelope/s:Body/ns:RetencionPercepcionResponse/ns:RetencionPercepcionResult/a:mensaje", xmlspace);
+                        respuesta_archivo = document.SelectSingleNode("s:Envelope/s:Body/ns:RetencionPercepcionResponse/ns:RetencionPercepcionResult/a:numeracion", xmlspace);
+                        break;
                     case "REMISION":
                         respuesta_codigo = document.SelectSingleNode("s:Envelope/s:Body/ns:GuiasRemisionResponse/ns:GuiasRemisionResult/a:codigo", xmlspace);
                         respuesta_mensaje = document.SelectSingleNode("s:Envelope/s:Body/ns:GuiasRemisionResponse/ns:GuiasRemisionResult/a:mensaje", xmlspace);
