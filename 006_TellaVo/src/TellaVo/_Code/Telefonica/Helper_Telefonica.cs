@@ -21,8 +21,9 @@ namespace TellaVo._Code.Telefonica
     public class Helper_Telefonica
     {
         /// <summary>
-        /// Static, so each reply replaces the value for every caller in the process.
+        /// Kept per thread, so each reply replaces the value only for the thread that made the call.
         /// </summary>
+        [ThreadStatic]
         public static string RespuestaTelefonica = string.Empty;
 
 
