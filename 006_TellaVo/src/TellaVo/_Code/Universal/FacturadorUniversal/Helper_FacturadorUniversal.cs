@@ -44,8 +44,9 @@ namespace TellaVo._Code.Universal.FacturadorUniversal
 
                 xmlSerializer.Serialize(x, obj);
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                throw new ArgumentException(ex.Message);
             }
             finally
             {
@@ -185,11 +186,12 @@ namespace TellaVo._Code.Universal.FacturadorUniversal
             {
                 string xml_peticion = Leer_archivo(ruta_origen, nombre_archivo);
                 string file_origen = CombinarEnCarpeta(ruta_origen, nombre_archivo);
-                if (File.Exists(file_origen))
+                Escribir_archivo(ruta_destino, nombre_archivo, xml_peticion);
+                string file_destino = CombinarEnCarpeta(ruta_destino, nombre_archivo);
+                if (File.Exists(file_origen) && !string.Equals(Path.GetFullPath(file_origen), Path.GetFullPath(file_destino), StringComparison.OrdinalIgnoreCase))
                 {
                     File.Delete(file_origen);
                 }
-                Escribir_archivo(ruta_destino, nombre_archivo, xml_peticion);
             }
             catch (Exception ex)
             {
@@ -213,7 +215,7 @@ namespace TellaVo._Code.Universal.FacturadorUniversal
         {
 
 
-            string url = String.Format("http://www.google.com/translate_t?hl=en&ie=UTF8&text={0}&langpair={1}", input, languagePair);
+            string url = String.Format("http://www.google.com/translate_t?hl=en&ie=UTF8&text={0}&langpair={1}", Uri.EscapeDataString(input), languagePair);
             WebClient webClient = new WebClient();
             webClient.Encoding = Encoding.UTF8;
             string result = webClient.DownloadString(url);
