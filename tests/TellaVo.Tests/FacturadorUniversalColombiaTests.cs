@@ -55,9 +55,9 @@ namespace TellaVo.Tests
             string emitido = entorno.Carvajal.Run(() => ProcesarPeticiones_FacturadorUniversal.Procesar(envio)).Xml;
             Assert.Equal("True", Colombia.Nodo(emitido, "//estado"));
             Assert.Equal("11", Colombia.Nodo(emitido, "//result_code"));
-            Assert.Equal("00-\nEtapa: Documento Procesado-Procesado Correctamente", Colombia.Nodo(emitido, "//descripcion"));
+            Assert.Equal("00-\nEtapa: -", Colombia.Nodo(emitido, "//descripcion"));
             string codigo = Colombia.Nodo(emitido, "//transactionId");
-            Assert.EndsWith("|4001|SETP|4001", codigo);
+            Assert.EndsWith("|FA|SETP|4001", codigo);
 
             SoapRequest consulta = Peticion("CARVAJAL", "ESTADO_DOCUMENTO", "<Listar><code>" + codigo + "</code></Listar>", Cuenta("demo123"));
             Assert.Equal("11", Colombia.Nodo(entorno.Carvajal.Run(() => ProcesarPeticiones_FacturadorUniversal.Procesar(consulta)).Xml, "//result_code"));

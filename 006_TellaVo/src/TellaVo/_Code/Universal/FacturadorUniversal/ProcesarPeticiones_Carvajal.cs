@@ -262,8 +262,8 @@ namespace TellaVo._Code.Universal.FacturadorUniversal
 
 				string prefijo = objPeticion.GetValueNodo(NODO_PREFIJO, string.Empty);
 				string numero_documento = objPeticion.GetValueNodo(NODO_NUMERO_DOCUMENTO, string.Empty);
-                // Reads the same node as numero_documento, so both always hold the same value.
-                string documentNumberApp = objPeticion.GetValueNodo(NODO_NUMERO_DOCUMENTO, string.Empty);
+                // Reads the document type, which the status query passes on as the download's document type.
+                string documentNumberApp = objPeticion.GetValueNodo(NODO_TIPO_DOCUMENTO, string.Empty);
                 string nit = objPeticion.GetValueNodo(NODO_NIT, string.Empty);
 
                 // The file name is derived from the document date, time, issuer NIT, number and
@@ -271,13 +271,12 @@ namespace TellaVo._Code.Universal.FacturadorUniversal
                 string nombre_archivo = _Code.Colombia.Carvajal.Helper_CarvajalColombia.NombreArchivo(fecha_documento, hora_documento, nit, numero_documento, prefijo);
 
                 ZeusErrorCode = "C02";
-                // This result is replaced by the schema check that follows. Only the second
-                // message decides whether the document is rejected.
                 string submitMessage = XsdValidation_Universal.Validation(_Request.Xml_peticion_transformado, _Request.Facturador, _FacturadorElectronico, documentNumberApp);
 
                 ZeusErrorCode = "C03";
                 //VALIDACION CONTRA EL XSD
-                submitMessage = XsdValidation.ValidarXML(_Request.Xml_peticion_transformado, _Request.Facturador, _FacturadorElectronico, tipo_documento);
+                if (submitMessage.Equals(string.Empty))
+                    submitMessage = XsdValidation.ValidarXML(_Request.Xml_peticion_transformado, _Request.Facturador, _FacturadorElectronico, documentNumberApp);
                 // A non-empty message means schema errors. It is reformatted through the error
                 // dictionary and the document is never sent.
                 if (!submitMessage.Equals(string.Empty))
