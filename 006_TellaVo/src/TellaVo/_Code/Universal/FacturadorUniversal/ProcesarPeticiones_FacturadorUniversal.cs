@@ -54,10 +54,10 @@ namespace TellaVo._Code.Universal.FacturadorUniversal
         /// <summary>
         /// Variables
         /// </summary>
-        private static string facturador_electronico = "";
-        private static string tipo_documento = "";
-        private static string RutaLog;
-        private static bool GuardarLog;
+        [ThreadStatic] private static string facturador_electronico = "";
+        [ThreadStatic] private static string tipo_documento = "";
+        [ThreadStatic] private static string RutaLog;
+        [ThreadStatic] private static bool GuardarLog;
         private static BridgeClient ServiceSoapClient;
 
         private static void InicializarParametros(SoapRequest _Request)
