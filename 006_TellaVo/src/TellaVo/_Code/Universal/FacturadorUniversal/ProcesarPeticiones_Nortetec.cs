@@ -144,10 +144,11 @@ namespace TellaVo._Code.Universal.FacturadorUniversal
                                                                               tipo_documento, "");
                 // Valida contra el schema base
                 actionTransform = "C03";
-                messageValidate = XsdValidation.ValidarXML(_Request.Xml_peticion_transformado, 
+                if (messageValidate.Equals(string.Empty))
+                    messageValidate = XsdValidation.ValidarXML(_Request.Xml_peticion_transformado, 
                                                            _Request.Facturador, 
                                                            facturadorElectronico, 
-                                                           ProcesarPeticiones_Nortetec.tipo_documento);
+                                                           tipo_documento);
                 // Valida Schema
                 if (!messageValidate.Equals(string.Empty))
                 {
