@@ -89,7 +89,7 @@ namespace TellaVo._Code.Universal.FacturadorUniversal
 
                 extension_archivo = string.IsNullOrEmpty(extension_archivo) ? EXTENSION_DEFAULT : extension_archivo;
 
-                string xml_envio = _Request.Xml_peticion;
+                string xml_envio = _Request.Xml_peticion_transformado;
 
                 string msg_validacionXSD = XsdValidation_Universal.Validation(_Request.Xml_peticion_transformado, _Request.Facturador, facturador_electronico, tipo_documento, "urn:oasis:names:specification:ubl:schema:xsd:Invoice-2");
                 if (!msg_validacionXSD.Equals(string.Empty))
