@@ -324,7 +324,7 @@ namespace Log.Service.Domain
         public void Write(List<string> list, LogMessageType messageType = LogMessageType.Traces)
         {
             if (!CanWrite(messageType)) return;
-            foreach (string message in list) WriteInFile(message);
+            foreach (string message in list) { _logType = messageType; WriteInFile(message); }
         }
 
         /// <summary>
