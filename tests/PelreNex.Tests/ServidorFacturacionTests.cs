@@ -71,7 +71,7 @@ namespace PelreNex.Tests
                     Assert.Equal("*Se realizaron los cambios con éxito", Campo(f, "zTxtMensaje").Text.TrimEnd());
                 }
             });
-            Assert.StartsWith("Data Source=127.0.0.1:1533;Initial Catalog=Facturacion;", Valor(ruta, "//connectionStrings/add[1]/@connectionString"));
+            Assert.StartsWith("Data Source=127.0.0.1,1533;Initial Catalog=Facturacion;", Valor(ruta, "//connectionStrings/add[1]/@connectionString"));
             Assert.Equal("nueva", Valor(ruta, "//appSettings/add[@key='PLColab.Api.Password']/@value"));
             Assert.Equal("usuario", Valor(ruta, "//appSettings/add[@key='PLColab.Api.UserName']/@value"));
         }

@@ -338,9 +338,9 @@ namespace PelreNex.Clases
         /// <returns></returns>
         public static string GetConnectionString(string servidor, string puerto, string baseDatos, string usuario, string password)
         {
-            // A non-empty port is joined with a colon, for example server S and port 1433 give
-            // "S:1433". A null port throws.
-            servidor = !puerto.Equals(string.Empty) ? servidor + ":" + puerto : servidor;
+            // A non-empty port is joined with a comma, for example server S and port 1433 give
+            // "S,1433". A null port throws.
+            servidor = !puerto.Equals(string.Empty) ? servidor + "," + puerto : servidor;
 
             string ConnectionString = "Data Source=" + servidor + ";" +
                                       "Initial Catalog=" + baseDatos + ";" +
