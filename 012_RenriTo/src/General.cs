@@ -151,9 +151,10 @@ namespace RenriTo
             catch (Exception e)
             {
                 sCode = "FAIL";
-                sMessage = string.Format("<respuesta><zenrilin><error><![CDATA[" + e.Message + " - //CLR-ExecFacturacionElectronica]]></error></zenrilin></respuesta>");
+                string sLog = sMessage;
+                sMessage = "<respuesta><zenrilin><error><![CDATA[" + e.Message + " - //CLR-ExecFacturacionElectronica]]></error></zenrilin></respuesta>";
                 if(stwLog)
-                    sMessage = string.Format("<respuesta><zenrilin><error><![CDATA[" + e.Message + " " + sMessage + " - //CLR-ExecFacturacionElectronica]]></error></zenrilin></respuesta>");
+                    sMessage = "<respuesta><zenrilin><error><![CDATA[" + e.Message + " " + sLog + " - //CLR-ExecFacturacionElectronica]]></error></zenrilin></respuesta>";
             }
         }
 
@@ -167,7 +168,7 @@ namespace RenriTo
             catch (Exception e)
             {
                 texto_encriptado = string.Empty;
-                string result = string.Format("<respuesta><zenrilin><error><![CDATA[" + e.Message + " - //CLR-Encode]]></error></zenrilin></respuesta>");
+                string result = "<respuesta><zenrilin><error><![CDATA[" + e.Message + " - //CLR-Encode]]></error></zenrilin></respuesta>";
                 PublicFunctions.SendDataTableOverPipe(result, "XMLResult");
             }
         }
