@@ -248,7 +248,7 @@ namespace BrileZa
             ICryptoTransform iCryptoTransformTDS = tripleDes.CreateDecryptor();
             retorno = iCryptoTransformTDS.TransformFinalBlock(bytesToCode, 0, bytesToCode.Length);
 
-            Return = Encoding.ASCII.GetString(retorno);
+            Return = Encoding.ASCII.GetString(retorno).TrimEnd('\0');
         }
 
         #endregion
@@ -320,7 +320,7 @@ namespace BrileZa
             ICryptoTransform iCryptoTransformTDS = tripleDes.CreateDecryptor();
             retorno = iCryptoTransformTDS.TransformFinalBlock(bytesToCode, 0, bytesToCode.Length);
 
-            return Encoding.ASCII.GetString(retorno);
+            return Encoding.ASCII.GetString(retorno).TrimEnd('\0');
         }
         #endregion
 
