@@ -379,7 +379,7 @@ namespace FRNetToVB6
             {
                 try
                 {
-                    FastReport.Utils.Config.ReportSettings.DatabaseLogin += new DatabaseLoginEventHandler(this.ReportSettings_DatabaseLogin);
+                    this.activarLogin();
                     this.frmRep = new FrmReportes(this.MenuType);
                     this.rep = new FastReport.Report();
                     this.EnvSettings = new FastReport.EnvironmentSettings();
@@ -439,7 +439,7 @@ namespace FRNetToVB6
             {
                 try
                 {
-                    FastReport.Utils.Config.ReportSettings.DatabaseLogin += new DatabaseLoginEventHandler(this.ReportSettings_DatabaseLogin);
+                    this.activarLogin();
                     this.frmRep = new FrmReportes(this.MenuType);
                     this.rep = new FastReport.Report();
                     this.EnvSettings = new FastReport.EnvironmentSettings();
@@ -471,7 +471,7 @@ namespace FRNetToVB6
             {
                 try
                 {
-                    FastReport.Utils.Config.ReportSettings.DatabaseLogin += new DatabaseLoginEventHandler(this.ReportSettings_DatabaseLogin);
+                    this.activarLogin();
                     this.frmRep = new FrmReportes(this.MenuType);
                     this.rep = new FastReport.Report();
                     this.EnvSettings = new FastReport.EnvironmentSettings();
@@ -704,7 +704,7 @@ namespace FRNetToVB6
                             }
                             else if ((textObject.HorzAlign == HorzAlign.Right) && (textObject.Text.Substring(0, 1) == "[") && textObject.Visible)
                             {
-                                lineText.Text = lineText.Text + "[Right(PadLeft(" + textObject.Text + ")," + Convert.ToString(Math.Floor(columnWidth)) + ")," + Convert.ToString(Math.Floor(columnWidth)) + ")]";
+                                lineText.Text = lineText.Text + "[Right(PadLeft(" + textObject.Text + "," + Convert.ToString(Math.Floor(columnWidth)) + ")," + Convert.ToString(Math.Floor(columnWidth)) + ")]";
                             }
                             else if ((textObject.HorzAlign == HorzAlign.Left) && (textObject.Text.Substring(0, 1) != "[") && textObject.Visible)
                             {
@@ -744,7 +744,7 @@ namespace FRNetToVB6
                             }
                             else if ((textObject.HorzAlign == HorzAlign.Right) && (textObject.Text.Substring(0, 1) == "[") && (textObject.Format.GetType().ToString() == "FastReport.Format.DateFormat") && textObject.Visible)
                             {
-                                lineText.Text = lineText.Text + "Right(PadLeft([" + textObject.Name + "Z]," + Convert.ToString(Math.Floor(columnWidth)) + ")," + Convert.ToString(Math.Floor(columnWidth)) + ")]";
+                                lineText.Text = lineText.Text + "[Right(PadLeft([" + textObject.Name + "Z]," + Convert.ToString(Math.Floor(columnWidth)) + ")," + Convert.ToString(Math.Floor(columnWidth)) + ")]";
                             }
                             else if ((textObject.HorzAlign == HorzAlign.Left) && (textObject.Text.Substring(0, 1) == "[") && (textObject.Format.GetType().ToString() == "FastReport.Format.DateFormat") && textObject.Visible)
                             {
@@ -942,6 +942,7 @@ namespace FRNetToVB6
                 }
                 else
                 {
+                    this.activarLogin();
                     this.rep.UseFileCache = true;
                     if (this.ImpresoraMatriz)
                     {
@@ -1146,14 +1147,14 @@ namespace FRNetToVB6
         {
             if (this.BotonesDeshabilitado != PreviewButtons.None)
             {
-                return ((this.BotonesDeshabilitado.CompareTo(PreviewButtons.Save) == -1) ? PreviewButtons.Save : PreviewButtons.Find)
-                    | ((this.BotonesDeshabilitado.CompareTo(PreviewButtons.PageSetup) == -1) ? PreviewButtons.PageSetup : PreviewButtons.Find)
-                    | ((this.BotonesDeshabilitado.CompareTo(PreviewButtons.Print) == -1) ? PreviewButtons.Print : PreviewButtons.Find)
-                    | ((this.BotonesDeshabilitado.CompareTo(PreviewButtons.Email) == -1) ? PreviewButtons.Email : PreviewButtons.Find)
-                    | ((this.BotonesDeshabilitado.CompareTo(PreviewButtons.Outline) == -1) ? PreviewButtons.Outline : PreviewButtons.Find)
-                    | ((this.BotonesDeshabilitado.CompareTo(PreviewButtons.Watermark) == -1) ? PreviewButtons.Watermark : PreviewButtons.Find)
-                    | ((this.BotonesDeshabilitado.CompareTo(PreviewButtons.Zoom) == -1) ? PreviewButtons.Zoom : PreviewButtons.Find)
-                    | ((this.BotonesDeshabilitado.CompareTo(PreviewButtons.Navigator) == -1) ? PreviewButtons.Navigator : PreviewButtons.Find);
+                return (((this.BotonesDeshabilitado & PreviewButtons.Save) == 0) ? PreviewButtons.Save : PreviewButtons.Find)
+                    | (((this.BotonesDeshabilitado & PreviewButtons.PageSetup) == 0) ? PreviewButtons.PageSetup : PreviewButtons.Find)
+                    | (((this.BotonesDeshabilitado & PreviewButtons.Print) == 0) ? PreviewButtons.Print : PreviewButtons.Find)
+                    | (((this.BotonesDeshabilitado & PreviewButtons.Email) == 0) ? PreviewButtons.Email : PreviewButtons.Find)
+                    | (((this.BotonesDeshabilitado & PreviewButtons.Outline) == 0) ? PreviewButtons.Outline : PreviewButtons.Find)
+                    | (((this.BotonesDeshabilitado & PreviewButtons.Watermark) == 0) ? PreviewButtons.Watermark : PreviewButtons.Find)
+                    | (((this.BotonesDeshabilitado & PreviewButtons.Zoom) == 0) ? PreviewButtons.Zoom : PreviewButtons.Find)
+                    | (((this.BotonesDeshabilitado & PreviewButtons.Navigator) == 0) ? PreviewButtons.Navigator : PreviewButtons.Find);
             }
             return PreviewButtons.Print | PreviewButtons.Save | PreviewButtons.Email | PreviewButtons.Find | PreviewButtons.Zoom
                 | PreviewButtons.Outline | PreviewButtons.PageSetup | PreviewButtons.Watermark | PreviewButtons.Navigator;
@@ -1206,6 +1207,10 @@ namespace FRNetToVB6
                 MessageBox.Show(exception.Message, "FastReport.NET", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return false;
             }
+            finally
+            {
+                connection.Close();
+            }
         }
 
         public static bool actualizarRptXML(string[] datosRpt, bool actualizarEstandar)
@@ -1234,6 +1239,10 @@ namespace FRNetToVB6
             {
                 MessageBox.Show(exception.Message, "FastReport.NET", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return false;
+            }
+            finally
+            {
+                connection.Close();
             }
         }
 
@@ -1266,6 +1275,10 @@ namespace FRNetToVB6
                 MessageBox.Show(exception.Message, "FastReport.NET", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return false;
             }
+            finally
+            {
+                connection.Close();
+            }
         }
 
         public static bool actualizarRptFromXML(string[] datosRpt, bool actualizarEstandar, bool actualizarEspecial)
@@ -1295,6 +1308,10 @@ namespace FRNetToVB6
             {
                 MessageBox.Show(exception.Message, "FastReport.NET", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return false;
+            }
+            finally
+            {
+                connection.Close();
             }
         }
 
@@ -1423,6 +1440,14 @@ namespace FRNetToVB6
             return "";
         }
 
+        private void activarLogin()
+        {
+            if (loginActivo != null)
+                FastReport.Utils.Config.ReportSettings.DatabaseLogin -= new DatabaseLoginEventHandler(loginActivo.ReportSettings_DatabaseLogin);
+            loginActivo = this;
+            FastReport.Utils.Config.ReportSettings.DatabaseLogin += new DatabaseLoginEventHandler(this.ReportSettings_DatabaseLogin);
+        }
+
         private void ReportSettings_DatabaseLogin(object sender, FastReport.DatabaseLoginEventArgs e)
         {
             try
@@ -1544,6 +1569,7 @@ namespace FRNetToVB6
         private string archivoRpt = string.Empty;
         private string nombreRpt = string.Empty;
         private string conexionRpt = string.Empty;
+        private static ZReporte loginActivo;
         private string xmlRpt = string.Empty;
         private FastReport.Report rep = null;
         private FastReport.EnvironmentSettings EnvSettings = null;
