@@ -87,7 +87,7 @@ namespace ConnectKeyVault
                 // GetResponse throws WebException for error statuses such as 401 or 500, so those
                 // requests end here. The response stream is opened and disposed, but only
                 // ex.Message reaches the caller.
-                using (var stream = ex.Response.GetResponseStream())
+                using (var stream = ex.Response != null ? ex.Response.GetResponseStream() : Stream.Null)
                 using (var reader = new StreamReader(stream))
                 {
                     // Wrapping the error in ArgumentException makes SQL Server raise it to the
@@ -158,7 +158,7 @@ namespace ConnectKeyVault
             }
             catch (System.Net.WebException ex)
             {
-                using (var stream = ex.Response.GetResponseStream())
+                using (var stream = ex.Response != null ? ex.Response.GetResponseStream() : Stream.Null)
                 using (var reader = new StreamReader(stream))
                 {
                     throw new ArgumentException(ex.Message);
@@ -236,7 +236,7 @@ namespace ConnectKeyVault
             }
             catch (System.Net.WebException ex)
             {
-                using (var stream = ex.Response.GetResponseStream())
+                using (var stream = ex.Response != null ? ex.Response.GetResponseStream() : Stream.Null)
                 using (var reader = new StreamReader(stream))
                 {
                     sMessage = ex.Message.ToString();
@@ -308,7 +308,7 @@ namespace ConnectKeyVault
             }
             catch (System.Net.WebException ex)
             {
-                using (var stream = ex.Response.GetResponseStream())
+                using (var stream = ex.Response != null ? ex.Response.GetResponseStream() : Stream.Null)
                 using (var reader = new StreamReader(stream))
                 {
                     sMessage = ex.Message.ToString();
@@ -381,7 +381,7 @@ namespace ConnectKeyVault
             }
             catch (System.Net.WebException ex)
             {
-                using (var stream = ex.Response.GetResponseStream())
+                using (var stream = ex.Response != null ? ex.Response.GetResponseStream() : Stream.Null)
                 using (var reader = new StreamReader(stream))
                 {
                     sMessage = ex.Message.ToString();
@@ -468,7 +468,7 @@ namespace ConnectKeyVault
             }
             catch (System.Net.WebException ex)
             {
-                using (var stream = ex.Response.GetResponseStream())
+                using (var stream = ex.Response != null ? ex.Response.GetResponseStream() : Stream.Null)
                 using (var reader = new StreamReader(stream))
                 {
                     sMessage = ex.Message.ToString();
@@ -566,7 +566,7 @@ namespace ConnectKeyVault
             }
             catch (System.Net.WebException ex)
             {
-                using (var stream = ex.Response.GetResponseStream())
+                using (var stream = ex.Response != null ? ex.Response.GetResponseStream() : Stream.Null)
                 using (var reader = new StreamReader(stream))
                 {
                     sMessage = ex.Message.ToString();
@@ -655,7 +655,7 @@ namespace ConnectKeyVault
             }
             catch (System.Net.WebException ex)
             {
-                using (var stream = ex.Response.GetResponseStream())
+                using (var stream = ex.Response != null ? ex.Response.GetResponseStream() : Stream.Null)
                 using (var reader = new StreamReader(stream))
                 {
                     sMessage = ex.Message.ToString();
