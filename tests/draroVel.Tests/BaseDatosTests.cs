@@ -8,6 +8,7 @@ using System.Windows.Forms;
 using draroVel.Clases;
 using draroVel.Clases.GruposDraroVel;
 using draroVel.Clases.GruposZBoton;
+using draroVel.Clases.GrupoZPropiedad;
 using draroVel.zForms;
 using draroVel.zForms.AdmonDelSistema;
 using Tests.Shared;
@@ -310,6 +311,41 @@ namespace draroVel.Tests
                 Assert.Contains("Cliente: Ana", Textos(vista));
                 vista.Dispose();
                 forma.Dispose();
+            });
+        }
+
+        /// <summary>A form with a report group whose Cliente parameter comes from a local property.</summary>
+        private class FormaReporteLocal : zForm
+        {
+            private zObject zObject1 = new zObject();
+            private zbImprimirReporte zbImprimirReporte1 = new zbImprimirReporte();
+
+            public FormaReporteLocal()
+            {
+                GrupozPropiedad cliente = new GrupozPropiedad { Nombre = "Cliente", Value = "Luis" };
+                cliente.ListaGruposDraroVel.Add(new GrupoZControl { NombreGrupo = "reporte", TipoGrupo = TipoGrupo.ZReporte, NombreParametroReporte = "Cliente" });
+                zObject1.ListaZPropiedadesLocales.Add(cliente);
+                zbImprimirReporte1.ListaGruposZBoton.Add(new GrupoZBoton { NombreGrupo = "reporte", Procesar = true });
+                Controls.Add(zbImprimirReporte1);
+                ListaGrupos.Add(new grupozForm { NombreGrupo = "reporte", TipoGrupo = TipoGrupo.ZReporte, CodigoReporte = "CLIENTE_LOCAL" });
+            }
+        }
+
+        [Fact]
+        public void ReportGroup_PassesALocalPropertyToTheReport()
+        {
+            Sql("INSERT INTO ZeusFW_Reportes (ds_codigo, ds_titulo, ds_xml, bt_from_xml) VALUES ('CLIENTE_LOCAL', 'Cliente local', @p0, 1)",
+                "<?xml version=\"1.0\" encoding=\"utf-8\"?><Report><Dictionary><Parameter Name=\"Cliente\" DataType=\"System.String\"/></Dictionary>"
+                + "<ReportPage Name=\"Page1\"><DataBand Name=\"Data1\" Width=\"718.2\" Height=\"18.9\"><TextObject Name=\"txtCliente\" Width=\"300\" Height=\"18.9\" Text=\"Cliente: [Cliente]\"/></DataBand></ReportPage></Report>");
+            Ui.Run(() =>
+            {
+                FormaReporteLocal forma = Abrir(new FormaReporteLocal());
+                Assert.Empty(Ui.ConDialogos(() => Ui.Campo<zbImprimirReporte>(forma, "zbImprimirReporte1").PerformClick(), DialogResult.OK));
+                Form vista = Application.OpenForms.Cast<Form>().Single(f => f.GetType().Name == "FrmReportes");
+                string textos = Textos(vista);
+                vista.Dispose();
+                forma.Dispose();
+                Assert.Contains("Cliente: Luis", textos);
             });
         }
     }
