@@ -63,6 +63,22 @@ namespace draroVel.Tests
         }
 
         [Fact]
+        public void DeletingACompanyEnteredTwice_RemovesBothEntries()
+        {
+            Ui.Run(() =>
+            {
+                File.Delete(Ui.AppConfig);
+                ZArchivoConfiguracion.crearXMLBlanco();
+                ZArchivoConfiguracion.crearConexion("Norte", "127.0.0.1,14330", "Ventas", "app", "pw", "draroVel");
+                ZArchivoConfiguracion.crearConexion("Norte", "127.0.0.1,14330", "Compras", "app", "pw", "draroVel");
+                ZArchivoConfiguracion.crearConexion("Sur", "127.0.0.1,14330", "Ventas", "app", "pw", "draroVel");
+                Assert.True(ZArchivoConfiguracion.borrarConexion("Norte"));
+                Assert.False(ZArchivoConfiguracion.existenConexiones("Norte"));
+                Assert.True(ZArchivoConfiguracion.existenConexiones("Sur"));
+            });
+        }
+
+        [Fact]
         public void F9Search_FindsTheNextMatchingRow()
         {
             Ui.Run(() =>
