@@ -105,6 +105,20 @@ namespace draroVel.Tests
         }
 
         [Fact]
+        public void GridReset_RemovesEveryRowOfAnUnboundGrid()
+        {
+            Ui.Run(() =>
+            {
+                zGrid grid = new zGrid();
+                grid.Columns.Add("nombre", "nombre");
+                foreach (string n in new[] { "ana", "luis", "mariana", "pedro" }) grid.Rows.Add(n);
+                grid.reset();
+                Assert.Empty(grid.Rows.Cast<DataGridViewRow>().Where(f => !f.IsNewRow));
+                grid.Dispose();
+            });
+        }
+
+        [Fact]
         public void ClassMD5_HashesThePassword()
         {
             ClassMD5 md5 = new ClassMD5();
