@@ -144,6 +144,17 @@ namespace ConectorBase21.Tests
         }
 
         [Fact]
+        public void Enviar_DosArchivosConLaMismaInstancia_LeeElSegundoEntero()
+        {
+            Class1 lector = new Class1();
+            lector.Enviar(Txt("01", "F001"));
+            lector.Enviar(Txt("01", "F001", cantidad: 3, unitario: 12.5m));
+            Producto producto = Assert.Single(lector.getDocumento().producto);
+            Assert.Equal("3", producto.cantidad);
+            Assert.NotNull(producto.IGV);
+        }
+
+        [Fact]
         public void FoliosRestantes_DescuentaLosEnviados()
         {
             f.FacturaBoleta(Txt("01", "F001"));
