@@ -25,20 +25,20 @@ namespace TellaVo
         private const string ESTADO_DOCUMENTO = "ESTADO_DOCUMENTO"; // CONSULTAR ESTADO_DOCUMENTO DE UN DOCUMENTO 
         private const string CARGAR_CLIENTE = "ENVIAR_CLIENTE"; // ENVIAR LA SOLICITUD DE CREACIÓN DE UN CLIENTE 
 
-        static string ClienteEmail;
-        static string ClienteNombre;
-        static string ClienteRuc;
-        static string Token;
-        static string ComprobanteId;
-        static string DocId;
-        static string RutaLog;
-        static bool GuardarLog;
-        static string FileName;
-        static string ZipName;
-        static string UrlFacturador;
-        static string UrlMetodo_ObtenerToken;
-        static string UrlMetodo_CargaDocumento;
-        static string UrlMetodo_EstadoDocumento;
+        [ThreadStatic] static string ClienteEmail;
+        [ThreadStatic] static string ClienteNombre;
+        [ThreadStatic] static string ClienteRuc;
+        [ThreadStatic] static string Token;
+        [ThreadStatic] static string ComprobanteId;
+        [ThreadStatic] static string DocId;
+        [ThreadStatic] static string RutaLog;
+        [ThreadStatic] static bool GuardarLog;
+        [ThreadStatic] static string FileName;
+        [ThreadStatic] static string ZipName;
+        [ThreadStatic] static string UrlFacturador;
+        [ThreadStatic] static string UrlMetodo_ObtenerToken;
+        [ThreadStatic] static string UrlMetodo_CargaDocumento;
+        [ThreadStatic] static string UrlMetodo_EstadoDocumento;
         public static SoapResponse Procesar(SoapRequest _Request)
         {
             SoapResponse response = new SoapResponse();
