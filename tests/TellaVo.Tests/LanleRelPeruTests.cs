@@ -81,6 +81,16 @@ namespace TellaVo.Tests
             Assert.Equal("0|0|0-BAJA RA-" + Texto(baja, "Documment_id"), Texto(Procesar("EXISTE_DOCUMENTO", "", Parametros("2.0", "", "01", "F001-1")), "ExisteError", "CodigoError", "Descripcion"));
         }
 
+        [Fact]
+        public void Version20_AnularConLog()
+        {
+            string log = Path.Combine(e.Pdf, "log");
+            Assert.Equal("0", Texto(Procesar("ENVIAR_DOCUMENTO", Documento20("01", "F001-2"), Parametros("2.0", "FACTURAS", "", "")), "ExisteError"));
+            XmlNode baja = Procesar("ANULAR_DOCUMENTO", "", Parametros("2.0", "", "", "01-F001-2", extra: "<guardar_log>1</guardar_log><ruta_log>" + log + "</ruta_log>"));
+            Assert.Equal("0|RA", Texto(baja, "ExisteError", "Documment_type"));
+            Assert.Contains("Metodo: ComunicacionBaja", File.ReadAllText(Assert.Single(Directory.GetFiles(log, "01-F001-2_*.log"))));
+        }
+
         /// <summary>The COM entry point BrasaTo.Connector: daily summary of a boleta, its ticket, the remaining stamps.</summary>
         public static string[] Conector(string resumen)
         {
@@ -133,6 +143,13 @@ namespace TellaVo.Tests
             Assert.StartsWith("COMUNICACION RA-", Texto(baja, "Descripcion"));
             XmlNode otraBaja = Procesar("ANULAR_DOCUMENTO", "", Parametros("2.1", "", "01", "F001-1|Precio errado"));
             Assert.StartsWith("1|409|409-EL DOCUMENTO 01-F001-1 ESTA BAJA RA-", Texto(otraBaja, "ExisteError", "CodigoError", "Descripcion"));
+        }
+
+        [Fact]
+        public void Version21_EnviarSinFiltros()
+        {
+            XmlNode envio = Procesar("ENVIAR_DOCUMENTO", Factura21("F001-3"), Parametros("2.1", "FACTURAS", "", ""));
+            Assert.Equal("0|0|El comprobante 01-F001-3 ha sido aceptado", Texto(envio, "ExisteError", "CodigoError", "Descripcion"));
         }
 
         [Fact]
