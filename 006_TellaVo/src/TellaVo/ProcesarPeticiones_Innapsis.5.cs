@@ -71,7 +71,7 @@ namespace TellaVo
                 dynamic jsonResponse = null;
                 // The cast assumes the reply body deserializes to a JSON object. Any other body
                 // makes it throw.
-                var output = (Dictionary<string, Object>)client.Execute<Object>(request).Data;
+                var output = (Dictionary<string, Object>)new RestSharp.Serialization.Json.JsonSerializer().Deserialize<Object>(response);
                 string retorno = "";
 
                 switch (response.StatusCode)
