@@ -162,6 +162,22 @@ namespace TellaVo.Tests
             Assert.False(Directory.Exists(entorno.Datos + "pdf/" + clave));
         }
 
+        [Fact]
+        public void EstadoDocumento_EnZip_EnviaElRideYElXmlAutorizado()
+        {
+            const string clave = "1503202401179001122300110010010000001261234567811";
+            Procesar("ENVIAR_DOCUMENTO", Factura("000000126", clave));
+
+            XmlDocument r = Procesar("ESTADO_DOCUMENTO", "<Requerimiento><IdComprobante>" + clave + "</IdComprobante><TipoRecepcion>1</TipoRecepcion><Email>eva@example.com</Email></Requerimiento>");
+
+            Assert.Equal("11", Valor(r, "result_code"));
+            string correo;
+            byte[] zip = Correo(out correo)[clave + ".zip"];
+            Assert.Contains("(NUMERO DE AUTORIZACION: " + clave + ") Tj", TellaVo._Code.FreeRisk.Helper_FreeRiskEcuador.UnZip(zip, clave + ".pdf"));
+            Assert.Contains("<fechaAutorizacion>" + Valor(r, "fechaHoraAutorizacion") + "</fechaAutorizacion>", TellaVo._Code.FreeRisk.Helper_FreeRiskEcuador.UnZip(zip, clave + ".Firmado.xml"));
+            Assert.False(Directory.Exists(entorno.Datos + "pdf/" + clave));
+        }
+
         private static string Requerimiento(string clave, string tipo, string email)
         {
             string autorizado = Factura("000000125", clave).Replace("</factura>", "<fechaAutorizacion>2024-03-15 10:30</fechaAutorizacion></factura>");
