@@ -89,6 +89,17 @@ namespace TellaVo.Tests
         }
 
         [Fact]
+        public void SFMexico_Crear_EnviaFechaDeEmisionYCalleDelCliente()
+        {
+            XElement creado = XElement.Parse(SFMexico("ENVIAR_DOCUMENTO", "<CFDI><folio>43</folio><nombreSerie>F</nombreSerie><rfcEmisor>AAA010101AAA</rfcEmisor>" +
+                "<rfcCliente>XAXX010101000</rfcCliente><calleFiscalCliente>Av. Juarez</calleFiscalCliente><fechaEmision>2024-03-01T10:00:00</fechaEmision>" +
+                "<detalleCFDI><concepto>Tornillo</concepto><cantidad>1</cantidad><precioUnitario>50</precioUnitario></detalleCFDI></CFDI>").Xml);
+            XElement cfdi = XElement.Parse(Encoding.UTF8.GetString(Convert.FromBase64String(creado.Descendants("xml").Single().Value)));
+            Assert.Equal("2024-03-01T10:00:00", (string)cfdi.Attribute("Fecha"));
+            Assert.Equal("Av. Juarez", creado.Descendants("calleFiscalCliente").Single().Value);
+        }
+
+        [Fact]
         public void SFMexico_UsuarioIncorrectoOProcesoDesconocido()
         {
             string rechazo = SFMexico("ENVIAR_DOCUMENTO", "<CFDI><detalleCFDI><cantidad>1</cantidad></detalleCFDI></CFDI>", "otra").Xml;
