@@ -56,5 +56,18 @@ namespace ConnectKeyVault.Tests
             Assert.Equal("error", estado);
             Assert.Contains("401", mensaje);
         }
+
+        [Fact]
+        public void VaultUnreachable_GivesErrorStatus()
+        {
+            var libre = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, 0);
+            libre.Start();
+            int puerto = ((System.Net.IPEndPoint)libre.LocalEndpoint).Port;
+            libre.Stop();
+            string mensaje, estado;
+            General.encrypt("http://127.0.0.1:" + puerto + "/v1", "llave", "token-de-prueba", "texto", out mensaje, out estado);
+            Assert.Equal("error", estado);
+            Assert.NotEmpty(mensaje);
+        }
     }
 }
