@@ -19,6 +19,16 @@ namespace BrileZa.Tests
         }
 
         [Fact]
+        public void TripleDes_TextNotMultipleOfEight_ComesBackTheSame()
+        {
+            string hex, texto;
+            ZenrilinCriptographic.DB_SimpleTripleDes("Factura 12", out hex);
+            ZenrilinCriptographic.DB_SimpleTripleDesDecrypt(hex, out texto);
+            Assert.Equal("Factura 12", texto);
+            Assert.Equal("Factura 12", ZenrilinCriptographic.FN_SimpleTripleDesDecrypt(hex));
+        }
+
+        [Fact]
         public void Base64AndMd5_RoundTripAndHash()
         {
             Assert.Equal("Año Ñandú", ZenrilinCriptographic.FN_DecryptBase64(ZenrilinCriptographic.FN_EncryptBase64("Año Ñandú")));
