@@ -31,7 +31,7 @@ namespace ConectorBase21.Tests
         public void Dispose() { servicio.Dispose(); Directory.Delete(dir, true); }
 
         /// <summary>Writes a TXT document with one item (cantidad x unitario, IGV 18%) and returns its path; each file gets its
-        /// own name, since FacturaBoleta leaves the file it checks open.</summary>
+        /// own name.</summary>
         private string Txt(string tipo, string numero, string fecha = "2024-01-15", decimal cantidad = 2, decimal unitario = 50, string igvTotal = null)
         {
             decimal vv = cantidad * unitario, igv = vv * 0.18m;
@@ -141,6 +141,17 @@ namespace ConectorBase21.Tests
             using (ZipArchive zip = new ZipArchive(new MemoryStream(Convert.FromBase64String(f.DescargaArchivos(Ruc + "-01-F001-1", "CDR")))))
                 Assert.Contains("<cbc:ResponseCode>0</cbc:ResponseCode>", new StreamReader(zip.GetEntry("R-" + Ruc + "-01-F001-1.xml").Open()).ReadToEnd());
             Assert.Equal("400|TIPO DE ARCHIVO NO VALIDO: PDF|", f.DescargaArchivos(Ruc + "-01-F001-1", "PDF"));
+        }
+
+        [Fact]
+        public void Enviar_DosArchivosConLaMismaInstancia_LeeElSegundoEntero()
+        {
+            Class1 lector = new Class1();
+            lector.Enviar(Txt("01", "F001"));
+            lector.Enviar(Txt("01", "F001", cantidad: 3, unitario: 12.5m));
+            Producto producto = Assert.Single(lector.getDocumento().producto);
+            Assert.Equal("3", producto.cantidad);
+            Assert.NotNull(producto.IGV);
         }
 
         [Fact]

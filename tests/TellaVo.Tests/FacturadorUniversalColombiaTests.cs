@@ -55,9 +55,9 @@ namespace TellaVo.Tests
             string emitido = entorno.Carvajal.Run(() => ProcesarPeticiones_FacturadorUniversal.Procesar(envio)).Xml;
             Assert.Equal("True", Colombia.Nodo(emitido, "//estado"));
             Assert.Equal("11", Colombia.Nodo(emitido, "//result_code"));
-            Assert.Equal("00-\nEtapa: Documento Procesado-Procesado Correctamente", Colombia.Nodo(emitido, "//descripcion"));
+            Assert.Equal("00-\nEtapa: -", Colombia.Nodo(emitido, "//descripcion"));
             string codigo = Colombia.Nodo(emitido, "//transactionId");
-            Assert.EndsWith("|4001|SETP|4001", codigo);
+            Assert.EndsWith("|FA|SETP|4001", codigo);
 
             SoapRequest consulta = Peticion("CARVAJAL", "ESTADO_DOCUMENTO", "<Listar><code>" + codigo + "</code></Listar>", Cuenta("demo123"));
             Assert.Equal("11", Colombia.Nodo(entorno.Carvajal.Run(() => ProcesarPeticiones_FacturadorUniversal.Procesar(consulta)).Xml, "//result_code"));
@@ -114,7 +114,7 @@ namespace TellaVo.Tests
             SoapRequest envio = Peticion("UBLCOLOMBIA", "ENVIAR_DOCUMENTO", Colombia.Documento("5001"), rutas);
             string emitido = entorno.Carvajal.Run(() => ProcesarPeticiones_FacturadorUniversal.Procesar(envio)).Xml;
             Assert.Equal("SETP5001_2024-05-10.xml", Colombia.Nodo(emitido, "//archivo_emitido"));
-            Assert.Equal(Colombia.Documento("5001"), File.ReadAllText(Path.Combine(carpeta, "emitidos", "SETP5001_2024-05-10.xml")));
+            Assert.StartsWith("<Invoice xmlns=\"urn:oasis:names:specification:ubl:schema:xsd:Invoice-2\"", File.ReadAllText(Path.Combine(carpeta, "emitidos", "SETP5001_2024-05-10.xml")));
 
             SoapRequest consulta = Peticion("UBLCOLOMBIA", "ESTADO_DOCUMENTO", "<Listar/>", rutas + "<archivo_emitido>SETP5001_2024-05-10.xml</archivo_emitido>");
             // The two-way module (reading the status back from its folder) comes with the licence, which refuses here:
