@@ -8,7 +8,7 @@ using Xunit;
 namespace TellaVo.Tests
 {
     /// <summary>
-    /// The Central America, Panama, Chile and UBL providers (issue 25) behind the licence check: one Providers stand-in and
+    /// The Central America, Panama, Chile and UBL providers behind the licence check: one Providers stand-in and
     /// one ASP.NET domain over a copy of the site for the whole collection (GDExpress CAF files in their own temp folder).
     /// </summary>
     public sealed class SitioCentroamerica : IDisposable
