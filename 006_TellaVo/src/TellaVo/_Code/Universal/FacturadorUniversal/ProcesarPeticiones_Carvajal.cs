@@ -263,7 +263,7 @@ namespace TellaVo._Code.Universal.FacturadorUniversal
 				string prefijo = objPeticion.GetValueNodo(NODO_PREFIJO, string.Empty);
 				string numero_documento = objPeticion.GetValueNodo(NODO_NUMERO_DOCUMENTO, string.Empty);
                 // Reads the document type, which the status query passes on as the download's document type.
-                string documentNumberApp = objPeticion.GetValueNodo(NODO_TIPO_DOCUMENTO, string.Empty);
+                string documentTypeApp = objPeticion.GetValueNodo(NODO_TIPO_DOCUMENTO, string.Empty);
                 string nit = objPeticion.GetValueNodo(NODO_NIT, string.Empty);
 
                 // The file name is derived from the document date, time, issuer NIT, number and
@@ -271,12 +271,12 @@ namespace TellaVo._Code.Universal.FacturadorUniversal
                 string nombre_archivo = _Code.Colombia.Carvajal.Helper_CarvajalColombia.NombreArchivo(fecha_documento, hora_documento, nit, numero_documento, prefijo);
 
                 ZeusErrorCode = "C02";
-                string submitMessage = XsdValidation_Universal.Validation(_Request.Xml_peticion_transformado, _Request.Facturador, _FacturadorElectronico, documentNumberApp);
+                string submitMessage = XsdValidation_Universal.Validation(_Request.Xml_peticion_transformado, _Request.Facturador, _FacturadorElectronico, documentTypeApp);
 
                 ZeusErrorCode = "C03";
                 //VALIDACION CONTRA EL XSD
                 if (submitMessage.Equals(string.Empty))
-                    submitMessage = XsdValidation.ValidarXML(_Request.Xml_peticion_transformado, _Request.Facturador, _FacturadorElectronico, documentNumberApp);
+                    submitMessage = XsdValidation.ValidarXML(_Request.Xml_peticion_transformado, _Request.Facturador, _FacturadorElectronico, documentTypeApp);
                 // A non-empty message means schema errors. It is reformatted through the error
                 // dictionary and the document is never sent.
                 if (!submitMessage.Equals(string.Empty))
@@ -377,13 +377,13 @@ namespace TellaVo._Code.Universal.FacturadorUniversal
 
                         ZeusErrorCode = "C14";
                         // The code string packs
-                        // transactionId|documentNumberApp|prefijo|numero_documento.
+                        // transactionId|documentTypeApp|prefijo|numero_documento.
                         // ConsultarDocumentos splits it on '|' and reads indexes 0 to 3 by
                         // position, so this order must not change. On success this returns
                         // directly and the C15 response below is never built.
                         wResultado = ConsultarDocumentos(new SoapRequest
                         {
-                            Xml_peticion = "<Listar><code>" + transactionId + "|" + documentNumberApp + "|" + prefijo + "|" + numero_documento + "</code></Listar>",
+                            Xml_peticion = "<Listar><code>" + transactionId + "|" + documentTypeApp + "|" + prefijo + "|" + numero_documento + "</code></Listar>",
                             Facturador = "Facturador Universal",
                             Proceso = ESTADO_DOCUMENTO,
                             Xml_parametros_adicionales = _Request.Xml_parametros_adicionales,
