@@ -49,8 +49,8 @@ namespace TellaVo._Code.FreeRisk
                 // disposal.
                 using (var archive = new ZipArchive(memoryStream, ZipArchiveMode.Create, true, Encoding.UTF8))
                 {
-                    var readmeEntry = archive.CreateEntry(nombreArchivo);
-                    using (var stream = readmeEntry.Open())
+                    var entry = archive.CreateEntry(nombreArchivo);
+                    using (var stream = entry.Open())
                     using (var streamWriter = new StreamWriter(stream))
                     {
                         streamWriter.Write(contenido);
@@ -71,11 +71,11 @@ namespace TellaVo._Code.FreeRisk
                 {
                     // GetEntry matches the full entry name exactly, including any folder path in
                     // it.
-                    var readmeEntry = archive.GetEntry(nombreArchivo);
-                    using (var stream = readmeEntry.Open())
-                    using (var streamWriter = new StreamReader(stream))
+                    var entry = archive.GetEntry(nombreArchivo);
+                    using (var stream = entry.Open())
+                    using (var reader = new StreamReader(stream))
                     {
-                        aux = streamWriter.ReadToEnd();
+                        aux = reader.ReadToEnd();
                     }
                 }
             }
@@ -127,8 +127,8 @@ namespace TellaVo._Code.FreeRisk
             {
                 using (var archive = new ZipArchive(memoryStream, ZipArchiveMode.Create, true, Encoding.UTF8))
                 {
-                    var readmeEntry = archive.CreateEntry(nombreArchivo);
-                    using (var stream = readmeEntry.Open())
+                    var entry = archive.CreateEntry(nombreArchivo);
+                    using (var stream = entry.Open())
                     using (var streamWriter = new StreamWriter(stream))
                     {
                         streamWriter.Write(contenido);
@@ -147,11 +147,11 @@ namespace TellaVo._Code.FreeRisk
             {
                 using (var archive = new ZipArchive(memoryStream, ZipArchiveMode.Read, true, Encoding.UTF8))
                 {
-                    var readmeEntry = archive.GetEntry(nombreArchivo);
-                    using (var stream = readmeEntry.Open())
-                    using (var streamWriter = new StreamReader(stream))
+                    var entry = archive.GetEntry(nombreArchivo);
+                    using (var stream = entry.Open())
+                    using (var reader = new StreamReader(stream))
                     {
-                        aux = streamWriter.ReadToEnd();
+                        aux = reader.ReadToEnd();
                     }
                 }
             }

@@ -18,17 +18,17 @@ namespace TellaVo._Code.Peru.LanleRel_Peru
             {
                 using (var archive = new ZipArchive(memoryStream, ZipArchiveMode.Read, true, Encoding.UTF8))
                 {
-                    foreach (ZipArchiveEntry readmeEntry in archive.Entries)
+                    foreach (ZipArchiveEntry entry in archive.Entries)
                     {
                         // Name is the file part without folders. Contains is a case-sensitive
                         // substring test, so the first matching entry in archive order wins. If no
                         // entry matches, the method returns an empty string.
-                        if (readmeEntry.Name.ToString().Contains(nombreArchivo))
+                        if (entry.Name.ToString().Contains(nombreArchivo))
                         {
-                            using (var stream = readmeEntry.Open())
-                            using (var streamWriter = new StreamReader(stream))
+                            using (var stream = entry.Open())
+                            using (var reader = new StreamReader(stream))
                             {
-                                return streamWriter.ReadToEnd();
+                                return reader.ReadToEnd();
                             }
                         }
                     }                    
