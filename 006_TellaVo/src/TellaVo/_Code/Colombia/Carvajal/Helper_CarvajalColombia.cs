@@ -14,7 +14,6 @@ namespace TellaVo._Code.Colombia.Carvajal
         {
             SHA1CryptoServiceProvider sha1Hasher = new SHA1CryptoServiceProvider();
             byte[] hashedDataBytes = sha1Hasher.ComputeHash(Encoding.UTF8.GetBytes(phrase));
-            string re = Convert.ToString(hashedDataBytes);
             return Convert.ToBase64String(hashedDataBytes);
         }
 

@@ -16,7 +16,6 @@ namespace TellaVo._Code.Colombia.Nortetec
         {
             SHA1CryptoServiceProvider sha1 = new SHA1CryptoServiceProvider();
             byte[] hashed = sha1.ComputeHash(Encoding.UTF8.GetBytes(phrase));
-            string resuTemp = Convert.ToString(hashed);
             return Convert.ToBase64String(hashed);
         }
 
