@@ -203,7 +203,6 @@ namespace TellaVo._Code.Ecuador.SRI
                 strPDFFinal = strDirectorioXMLFirmado + "\\" + strIdComprobante + ".pdf";
                 string reporte = SelectReport(documentType, pdfFileForPDF);
                 Helper_Reporte.CreateReport(strPDFFinal, vurl, System.Web.HttpContext.Current.Server.MapPath("Reportes\\SRI\\" + reporte), "default");
-                string ziprpta3 = strPDFFinal.Replace(".pdf", ".zip");
                 string zipFilePath = strDirectorioPdf + strIdComprobante + ".zip";
                 if (File.Exists(zipFilePath))
                 {
@@ -395,7 +394,6 @@ namespace TellaVo._Code.Ecuador.SRI
                     Directory.CreateDirectory(strDirectorioXMLFirmado);
                 }
                 vurl = vurl + strIdComprobante + "." + documentType + ".xml";
-                string vurlFirmado = vurl.Replace(".xml", ".Firmado.xml");
                 strXMLFinal = strDirectorioXMLFirmado + "\\" + strIdComprobante + ".xml";
                 // The signed XML is written next to the PDF so that both end up in the zip.
                 Universal.FacturadorUniversal.Helper_FacturadorUniversal.Escribir_archivoUTF(strDirectorioXMLFirmado, strIdComprobante + ".xml", decodedxmlFirmado);
@@ -403,7 +401,6 @@ namespace TellaVo._Code.Ecuador.SRI
                 strPDFFinal = strDirectorioXMLFirmado + "\\" + strIdComprobante + ".pdf";
                 string reporte = SelectReport(documentType, xmlAutorizado);
                 Helper_Reporte.CreateReport(strPDFFinal, decodedxmlAutorizado, System.Web.HttpContext.Current.Server.MapPath("Reportes\\SRI\\" + reporte), proceso);
-                string ziprpta3 = strPDFFinal.Replace(".pdf", ".zip");
                 string zipFilePath = strDirectorioPdf + strIdComprobante + ".zip";
                 if (File.Exists(zipFilePath))
                 {
