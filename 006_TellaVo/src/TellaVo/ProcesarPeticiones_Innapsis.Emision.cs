@@ -177,8 +177,7 @@ namespace TellaVo
                     default:
                         if (dict.ContainsKey("error"))
                         {
-                            object error = (object)dict["error"];
-                            Dictionary<string, object> dictError = (Dictionary<string, object>)error;
+                            Dictionary<string, object> dictError = (Dictionary<string, object>)dict["error"];
 
                             throw new ArgumentException(dictError["code"].ToString() + "-" + dictError["message"].ToString());
                         }
@@ -194,8 +193,7 @@ namespace TellaVo
                                 }
                                 else
                                 {
-                                    var _respuesta1 = "";
-                                    throw new ArgumentException(_respuesta1);
+                                    throw new ArgumentException("");
                                 }
                             }
                             else
