@@ -1041,13 +1041,9 @@ namespace TellaVo
                             resultadoPdf = response.Content;
                         }
 
-                        string respuestaPaso2 = string.Format("<result_code>{0}</result_code><result_message><![CDATA[{1}]]></result_message><json_message><![CDATA[{2}]]></json_message>", codigoRetorno, resultadoPdf, resulJson);
-
-                        return respuestaPaso2;
+                        return string.Format("<result_code>{0}</result_code><result_message><![CDATA[{1}]]></result_message><json_message><![CDATA[{2}]]></json_message>", codigoRetorno, resultadoPdf, resulJson);
                     default:
-                        string respuestaPaso3 = string.Format("<result_code>{0}</result_code><result_message><![CDATA[{1}]]></result_message><json_message><![CDATA[{2}]]></json_message>", codigoRetorno, response.StatusCode.ToString() + " - " + response.Content, resulJson);
-
-                        return respuestaPaso3;
+                        return string.Format("<result_code>{0}</result_code><result_message><![CDATA[{1}]]></result_message><json_message><![CDATA[{2}]]></json_message>", codigoRetorno, response.StatusCode.ToString() + " - " + response.Content, resulJson);
                 }
             }
             catch (Exception excep)
