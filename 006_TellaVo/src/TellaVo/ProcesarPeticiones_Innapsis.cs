@@ -457,8 +457,8 @@ namespace TellaVo
                     string maximumSeverityCode = (string)jObjectRoot["maximumSeverityCode"];
                     if (maximumSeverityCode.ToUpper() == "ERROR")
                     {
-                        var estado_procesado = (JArray)jObjectRoot["eventItems"];
-                        var item = (JObject)estado_procesado[0];
+                        var eventItems = (JArray)jObjectRoot["eventItems"];
+                        var item = (JObject)eventItems[0];
                         dynamic datosItem = item;
                         throw new ArgumentException("04 - error: " + string.Format("<result_code>99</result_code><result_message>{0}-{1}</result_message>", datosItem.errorCode, datosItem.shortDescription + ((!string.IsNullOrEmpty((string)datosItem.detailDescription) ? ": " + (string)datosItem.detailDescription : ""))));
                     }
@@ -467,8 +467,7 @@ namespace TellaVo
 
                 if (data.ContainsKey("error"))
                 {
-                    var resul = data["error"];
-                    var datos = (Dictionary<string, object>)resul;
+                    var datos = (Dictionary<string, object>)data["error"];
                     throw new ArgumentException(datos["code"].ToString() + "-" + datos["message"].ToString());
                 }
 
