@@ -81,9 +81,8 @@ namespace TellaVo
                         {
                             if (((string)json["maximumSeverityCode"]).ToUpper() == "ERROR")
                             {
-                                var myJObj = (JArray)json["eventItems"];
-                                var newjson2 = (JObject)myJObj[0];
-                                jsonResponse = newjson2;
+                                var eventItems = (JArray)json["eventItems"];
+                                jsonResponse = (JObject)eventItems[0];
                                 // {0} is the root element name, {1} the message inside CDATA, and
                                 // {2} the error code.
                                 var error="<{0}><IsSuccess>false</IsSuccess><error><message><![CDATA[{1}]]></message><code>{2}</code></error></{0}>";
@@ -105,9 +104,8 @@ namespace TellaVo
                         {
                             if (((string)json["maximumSeverityCode"]).ToUpper() == "ERROR")
                             {
-                                var myJObj = (JArray)json["eventItems"];
-                                var newjson2 = (JObject)myJObj[0];
-                                jsonResponse = newjson2;
+                                var eventItems = (JArray)json["eventItems"];
+                                jsonResponse = (JObject)eventItems[0];
                                 var error = "<{0}><IsSuccess>false</IsSuccess><error><message><![CDATA[{1}]]></message><code>{2}</code></error></{0}>";
                                 retorno = String.Format(error,
                                     documment_type,
