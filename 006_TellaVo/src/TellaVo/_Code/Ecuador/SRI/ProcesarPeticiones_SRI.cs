@@ -496,7 +496,7 @@ namespace TellaVo._Code.Ecuador.SRI
                 {
                     descripcionAutorizacion = "NO ENCONTRADO. Clave de acceso: " + claveDeAcceso;
                     estadoAutorizacion = "false";
-                    codeAutorizacion = "99";
+                    codeAutorizacion = ERROR;
                     fechaAutorizacion = "";
                 }
                 return true;
