@@ -1081,15 +1081,15 @@ namespace TellaVo
                             {
                                 case "ISSUED":
                                     comentarios = "\r\nRevocación: Documento Emitido. ";
-                                    dicEstadosEmision.Add("REVOKE", new EtapasCicloVida("1", comentarios));
+                                    dicEstadosEmision.Add("REVOKE", new EtapasCicloVida(EMITIDO, comentarios));
                                     break;
                                 case "REVOKED":
                                     comentarios = "\r\nRevocación: Documento rechazado. ";
-                                    dicEstadosEmision.Add("REVOKE", new EtapasCicloVida("2", comentarios));
+                                    dicEstadosEmision.Add("REVOKE", new EtapasCicloVida(RECHAZADO, comentarios));
                                     break;
                                 default:
                                     comentarios = "\r\nRevocación: Sin respuesta. ";
-                                    dicEstadosEmision.Add("REVOKE", new EtapasCicloVida("0", comentarios));
+                                    dicEstadosEmision.Add("REVOKE", new EtapasCicloVida(SINRESPUESTA, comentarios));
                                     break;
                             }
                             break;
@@ -1107,7 +1107,7 @@ namespace TellaVo
                                     break;
                                 default:
                                     comentarios = "\r\nEntrega DIAN: Sin respuesta. ";
-                                    dicEstadosEmision.Add("DELIVER", new EtapasCicloVida("0", comentarios));
+                                    dicEstadosEmision.Add("DELIVER", new EtapasCicloVida(SINRESPUESTA, comentarios));
                                     break;
                             }
                             break;
@@ -1121,11 +1121,11 @@ namespace TellaVo
                                     break;
                                 case "RECEIVED":
                                     comentarios = "\r\nValidación DIAN: Rechazado Dian. ";
-                                    dicEstadosEmision.Add("DIANSTATUSES", new EtapasCicloVida("2", comentarios));
+                                    dicEstadosEmision.Add("DIANSTATUSES", new EtapasCicloVida(RECHAZADO, comentarios));
                                     break;
                                 default:
                                     comentarios = "\r\nValidación DIAN: Sin respuesta. ";
-                                    dicEstadosEmision.Add("DIANSTATUSES", new EtapasCicloVida("0", comentarios));
+                                    dicEstadosEmision.Add("DIANSTATUSES", new EtapasCicloVida(SINRESPUESTA, comentarios));
                                     break;
                             }
                             break;
@@ -1139,7 +1139,7 @@ namespace TellaVo
                                     break;
                                 default:
                                     comentarios = "\r\nRecepción: Sin respuesta. ";
-                                    dicEstadosEmision.Add("ACKNOWLEDGE", new EtapasCicloVida("0", comentarios));
+                                    dicEstadosEmision.Add("ACKNOWLEDGE", new EtapasCicloVida(SINRESPUESTA, comentarios));
                                     break;
                             }
                             break;
@@ -1162,7 +1162,7 @@ namespace TellaVo
                                     break;
                                 default:
                                     comentarios = "\r\nValidación DIAN: Sin respuesta. ";
-                                    dicEstadosEmision.Add("VALIDATION", new EtapasCicloVida("0", comentarios));
+                                    dicEstadosEmision.Add("VALIDATION", new EtapasCicloVida(SINRESPUESTA, comentarios));
                                     break;
                             }
                             break;
@@ -1180,11 +1180,11 @@ namespace TellaVo
                                     break;
                                 case "REJECTED":
                                     comentarios = "\r\nAceptación Cliente: Rechazado por el receptor. ";
-                                    dicEstadosEmision.Add("ACCEPTANCE", new EtapasCicloVida("2", comentarios));
+                                    dicEstadosEmision.Add("ACCEPTANCE", new EtapasCicloVida(RECHAZADO, comentarios));
                                     break;
                                 default:
                                     comentarios = "\r\nAceptación Cliente: Sin respuesta. ";
-                                    dicEstadosEmision.Add("ACCEPTANCE", new EtapasCicloVida("0", comentarios));
+                                    dicEstadosEmision.Add("ACCEPTANCE", new EtapasCicloVida(SINRESPUESTA, comentarios));
                                     break;
                             }
                             break;

@@ -51,16 +51,16 @@ namespace TellaVo
                                     // Dictionary.Add throws if the key is already present, so the
                                     // caller's dictionary must not already hold this stage, and
                                     // the timeline must not repeat a stage name.
-                                    dicEstadosEmision.Add(REVOKE, new EtapasCicloVida("1", strMensajePasoLinea));
+                                    dicEstadosEmision.Add(REVOKE, new EtapasCicloVida(EMITIDO, strMensajePasoLinea));
 
                                     break;
                                 case REVOKED: //Rejected
                                     strMensajePasoLinea = "\r\nRevocación: Documento rechazado. ";
-                                    dicEstadosEmision.Add(REVOKE, new EtapasCicloVida("2", strMensajePasoLinea));
+                                    dicEstadosEmision.Add(REVOKE, new EtapasCicloVida(RECHAZADO, strMensajePasoLinea));
                                     break;
                                 default:
                                     strMensajePasoLinea = "\r\nRevocación: Sin respuesta. ";
-                                    dicEstadosEmision.Add(REVOKE, new EtapasCicloVida("0", strMensajePasoLinea));
+                                    dicEstadosEmision.Add(REVOKE, new EtapasCicloVida(SINRESPUESTA, strMensajePasoLinea));
                                     break;
                             }
 
@@ -80,7 +80,7 @@ namespace TellaVo
                                     break;
                                 default:
                                     strMensajePasoLinea = "\r\nEntrega DIAN: Sin respuesta. ";
-                                    dicEstadosEmision.Add(DELIVER, new EtapasCicloVida("0", strMensajePasoLinea));
+                                    dicEstadosEmision.Add(DELIVER, new EtapasCicloVida(SINRESPUESTA, strMensajePasoLinea));
                                     break;
                             }
                             break;
@@ -96,11 +96,11 @@ namespace TellaVo
                                     break;
                                 case RECEIVED:
                                     strMensajePasoLinea = "\r\nValidación DIAN: Rechazado Dian. ";
-                                    dicEstadosEmision.Add(DIANSTATUSES, new EtapasCicloVida("2", strMensajePasoLinea));
+                                    dicEstadosEmision.Add(DIANSTATUSES, new EtapasCicloVida(RECHAZADO, strMensajePasoLinea));
                                     break;
                                 default:
                                     strMensajePasoLinea = "\r\nValidación DIAN: Sin respuesta. ";
-                                    dicEstadosEmision.Add(DIANSTATUSES, new EtapasCicloVida("0", strMensajePasoLinea));
+                                    dicEstadosEmision.Add(DIANSTATUSES, new EtapasCicloVida(SINRESPUESTA, strMensajePasoLinea));
                                     break;
                             }
 
@@ -117,7 +117,7 @@ namespace TellaVo
                                     break;
                                 default:
                                     strMensajePasoLinea = "\r\nRecepción: Sin respuesta. ";
-                                    dicEstadosEmision.Add(ACKNOWLEDGE, new EtapasCicloVida("0", strMensajePasoLinea));
+                                    dicEstadosEmision.Add(ACKNOWLEDGE, new EtapasCicloVida(SINRESPUESTA, strMensajePasoLinea));
                                     break;
                             }
                             break;
@@ -155,7 +155,7 @@ namespace TellaVo
                                     break;
                                 default:
                                     strMensajePasoLinea = "\r\nValidación DIAN: Sin respuesta. ";
-                                    dicEstadosEmision.Add(VALIDATION, new EtapasCicloVida("0", strMensajePasoLinea));
+                                    dicEstadosEmision.Add(VALIDATION, new EtapasCicloVida(SINRESPUESTA, strMensajePasoLinea));
                                     break;
                             }
                             break;
@@ -174,11 +174,11 @@ namespace TellaVo
                                     break;
                                 case REJECTED:
                                     strMensajePasoLinea = "\r\nAceptación Cliente: Rechazado por el receptor. ";
-                                    dicEstadosEmision.Add(ACCEPTANCE, new EtapasCicloVida("2", strMensajePasoLinea));
+                                    dicEstadosEmision.Add(ACCEPTANCE, new EtapasCicloVida(RECHAZADO, strMensajePasoLinea));
                                     break;
                                 default:
                                     strMensajePasoLinea = "\r\nAceptación Cliente: Sin respuesta. ";
-                                    dicEstadosEmision.Add(ACCEPTANCE, new EtapasCicloVida("0", strMensajePasoLinea));
+                                    dicEstadosEmision.Add(ACCEPTANCE, new EtapasCicloVida(SINRESPUESTA, strMensajePasoLinea));
                                     break;
                             }
                             break;
