@@ -530,12 +530,12 @@ namespace TellaVo
                     Console.WriteLine("No se envió UnmdItem");
 
                 if (detalle.QtyItem != 0)
-                    xmlDetalle.QtyItem = (decimal)detalle.QtyItem;
+                    xmlDetalle.QtyItem = detalle.QtyItem;
                 else
                     Console.WriteLine("No se envió QtyItem");
 
                 if (detalle.PrcItem != 0)
-                    xmlDetalle.PrcItem = (decimal)detalle.PrcItem;
+                    xmlDetalle.PrcItem = detalle.PrcItem;
                 else
                     Console.WriteLine("No se envió PrcItem");
 
@@ -954,12 +954,12 @@ namespace TellaVo
                         Console.WriteLine("No se envió UnmdItem");
 
                     if (detalle.QtyItem != 0)
-                        xmlDetalle.QtyItem = (decimal)detalle.QtyItem;
+                        xmlDetalle.QtyItem = detalle.QtyItem;
                     else
                         Console.WriteLine("No se envió QtyItem");
 
                     if (detalle.PrcItem != 0)
-                        xmlDetalle.PrcItem = (decimal)detalle.PrcItem;
+                        xmlDetalle.PrcItem = detalle.PrcItem;
                     else
                         Console.WriteLine("No se envió PrcItem");
 
@@ -1355,12 +1355,12 @@ namespace TellaVo
                 Console.WriteLine("No se envió TpoMoneda");
 
             if (datos.m_Encabezado.MntExe != 0)
-                documentoXML.Encabezado.Totales.MntExe = (decimal)datos.m_Encabezado.MntExe;
+                documentoXML.Encabezado.Totales.MntExe = datos.m_Encabezado.MntExe;
             else
                 Console.WriteLine("No se envió MntExe");
 
             if (datos.m_Encabezado.MntTotal != 0)
-                documentoXML.Encabezado.Totales.MntTotal = (decimal)datos.m_Encabezado.MntTotal;
+                documentoXML.Encabezado.Totales.MntTotal = datos.m_Encabezado.MntTotal;
             else
                 throw new ArgumentException("No se envió MntTotal");
 
@@ -1372,15 +1372,15 @@ namespace TellaVo
                 else
                     Console.WriteLine("No se envió TpoMoneda");
                 if (datos.m_Encabezado.MntTotOtrMnda != 0)
-                    documentoXML.Encabezado.OtraMoneda.MntTotOtrMnda = (decimal)datos.m_Encabezado.MntTotOtrMnda;
+                    documentoXML.Encabezado.OtraMoneda.MntTotOtrMnda = datos.m_Encabezado.MntTotOtrMnda;
                 else
                     Console.WriteLine("No se envió MntTotOtrMnda");
                 if (datos.m_Encabezado.TpoCambio != 0)
-                    documentoXML.Encabezado.OtraMoneda.TpoCambio = (decimal)datos.m_Encabezado.TpoCambio;
+                    documentoXML.Encabezado.OtraMoneda.TpoCambio = datos.m_Encabezado.TpoCambio;
                 else
                     Console.WriteLine("No se envió TpoCambio");
                 if (datos.m_Encabezado.MntExeOtrMnda != 0)
-                    documentoXML.Encabezado.OtraMoneda.MntExeOtrMnda = (decimal)datos.m_Encabezado.MntExeOtrMnda;
+                    documentoXML.Encabezado.OtraMoneda.MntExeOtrMnda = datos.m_Encabezado.MntExeOtrMnda;
                 else
                     Console.WriteLine("No se envió MntExeOtrMnda");
             }
@@ -1401,7 +1401,7 @@ namespace TellaVo
                     Console.WriteLine("No se envió NmbItem");
 
                 if (detalle.MontoItem != 0)
-                    xmlDetalle.MontoItem = (decimal)detalle.MontoItem;
+                    xmlDetalle.MontoItem = detalle.MontoItem;
                 else
                     Console.WriteLine("No se envió MontoItem");
 
@@ -1416,12 +1416,12 @@ namespace TellaVo
                     Console.WriteLine("No se envió UnmdItem");
 
                 if (detalle.QtyItem != 0)
-                    xmlDetalle.QtyItem = (decimal)detalle.QtyItem;
+                    xmlDetalle.QtyItem = detalle.QtyItem;
                 else
                     Console.WriteLine("No se envió QtyItem");
 
                 if (detalle.PrcItem != 0)
-                    xmlDetalle.PrcItem = (decimal)detalle.PrcItem;
+                    xmlDetalle.PrcItem = detalle.PrcItem;
                 else
                     Console.WriteLine("No se envió PrcItem");
 
