@@ -387,12 +387,12 @@ namespace TellaVo
                 else if (respuesta.StatusCode == HttpStatusCode.OK)
                 {
                     xmlcont.LoadXml(respuesta.Content);
-                    XmlNodeList x = xmlcont.GetElementsByTagName("ResponseCode");
-                    for (int i = 0; i < x.Count; i++)
-                        CodRespuesta = x[i].InnerText;
-                    XmlNodeList xde = xmlcont.GetElementsByTagName("Description");
-                    for (int i = 0; i < xde.Count; i++)
-                        MsgError = xde[i].InnerText;
+                    XmlNodeList responseCodes = xmlcont.GetElementsByTagName("ResponseCode");
+                    for (int i = 0; i < responseCodes.Count; i++)
+                        CodRespuesta = responseCodes[i].InnerText;
+                    XmlNodeList descriptions = xmlcont.GetElementsByTagName("Description");
+                    for (int i = 0; i < descriptions.Count; i++)
+                        MsgError = descriptions[i].InnerText;
                     Status = (CodRespuesta.Equals("0")) ? "true" : "false";
                     Respuesta = xmlcont.ToString();
                     CodRespuesta = CodRespuesta == "0"?"11":"00";
