@@ -81,17 +81,17 @@ namespace BrasaTo
                 // The reply must be an array of XML nodes with the code in the first node and the
                 // message in the second. With fewer than two nodes the indexing below throws.
                 XmlNode[] respuestas = (XmlNode[])obt;
-                XmlNode nodo1 = (XmlNode)respuestas[0];
-                XmlNode nodo2 = (XmlNode)respuestas[1];
-                string codrespuesta = nodo1.InnerText;
-                string resprepuesta = nodo2.InnerText;
+                XmlNode nodoCodigo = respuestas[0];
+                XmlNode nodoMensaje = respuestas[1];
+                string codrespuesta = nodoCodigo.InnerText;
+                string mensajeRespuesta = nodoMensaje.InnerText;
                 string existe = codrespuesta.Equals("95") || codrespuesta.Equals("0016") ? "0" : codrespuesta;
                 existe = existe.Equals("0") ? "0" : "1";
 
                 // {0} fills both ExisteError and CodigoError, so CodigoError holds the 0/1 flag,
                 // not the service code. The raw code goes into Descripcion: code "0" with message
                 // "OK" gives Descripcion "0-OK".
-                respuesta = string.Format(@"<ExisteError>{0}</ExisteError><CodigoError>{0}</CodigoError><Descripcion>{1}-{2}</Descripcion>", existe, codrespuesta, resprepuesta);
+                respuesta = string.Format(@"<ExisteError>{0}</ExisteError><CodigoError>{0}</CodigoError><Descripcion>{1}-{2}</Descripcion>", existe, codrespuesta, mensajeRespuesta);
             }
             else
             {
