@@ -466,7 +466,6 @@ namespace TellaVo
 
                                     ClsXMLFile response = new ClsXMLFile(resData);
                                     Response_Code = response.GetValueNodo("ApplicationResponse/DocumentResponse/Response/ResponseCode", "");
-                                    string sRes_Code = response.GetValueNodo("ApplicationResponse/DocumentResponse/Response/ResponseCode", "");
                                     Response_Description = response.GetValueNodo("ApplicationResponse/DocumentResponse/Response/Description", "");
                                 }
                                 // Only ResponseCode "0" gives ExisteError 0. If the unzipped CDR
