@@ -239,9 +239,8 @@ namespace TellaVo
                 {
                     respuestaConsultarEstado = cliente.getAuthorizedDocuments(Request_Username, Request_Password, ruc, clientid, documentid, documentyype, accesscode, initialDate, finalDate);
                 }
-                catch (Exception ex)
+                catch (Exception)
                 {
-                    string _Error = ex.Message;
                     throw;
                 }
 

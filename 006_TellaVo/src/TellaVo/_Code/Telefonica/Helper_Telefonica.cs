@@ -72,9 +72,8 @@ namespace TellaVo._Code.Telefonica
                 // fewer than two children, this throws and the error reaches the WCF call.
                 RespuestaTelefonica = xmlDoc.ChildNodes[0].ChildNodes[1].InnerXml;
             }
-            catch (Exception ex)
+            catch (Exception)
             {
-                string message = ex.Message;
                 throw;
             }            
         }
@@ -95,9 +94,8 @@ namespace TellaVo._Code.Telefonica
                 writer.Flush();
                 return stream_return.ToArray();
             }
-            catch (Exception ex)
+            catch (Exception)
             {
-                string message = ex.Message;
                 throw;
             }
         }
@@ -120,9 +118,8 @@ namespace TellaVo._Code.Telefonica
                 this.SaveLog = SaveLog;
                 this.RutaLog = RutaLog;
             }
-            catch (Exception ex)
+            catch (Exception)
             {
-                string message = ex.Message;
                 throw;
             }
 
@@ -138,9 +135,8 @@ namespace TellaVo._Code.Telefonica
                     // itself.
                     Helper_Telefonica.SetXMLResponse(reply_text);
                 }
-                catch (Exception ex)
+                catch (Exception)
                 {
-                    string message = ex.Message;
                     throw;
                 }
         }
@@ -153,9 +149,8 @@ namespace TellaVo._Code.Telefonica
                     Log.CreateLog(RutaLog, request.ToString());
                 }
             }
-            catch (Exception ex)
+            catch (Exception)
             {
-                string message = ex.Message;
                 throw;
             }
 
@@ -177,9 +172,8 @@ namespace TellaVo._Code.Telefonica
                 this.SaveLog = SaveLog;
                 this.RutaLog = RutaLog;
             }
-            catch (Exception ex)
+            catch (Exception)
             {
-                string message = ex.Message;
                 throw;
             }
 
@@ -190,9 +184,8 @@ namespace TellaVo._Code.Telefonica
             try
             {
             }
-            catch (Exception ex)
+            catch (Exception)
             {
-                string message = ex.Message;
                 throw;
             }
         }
@@ -204,9 +197,8 @@ namespace TellaVo._Code.Telefonica
             {
                 clientRuntime.MessageInspectors.Add(new SimpleMessageInspector(SaveLog, RutaLog)); 
             }
-            catch (Exception ex)
+            catch (Exception)
             {
-                string message = ex.Message;
                 throw;
             }
         }
@@ -216,9 +208,8 @@ namespace TellaVo._Code.Telefonica
             try
             {
             }
-            catch (Exception ex)
+            catch (Exception)
             {
-                string message = ex.Message;
                 throw;
             }
         }
@@ -228,9 +219,8 @@ namespace TellaVo._Code.Telefonica
             try
             {
             }
-            catch (Exception ex)
+            catch (Exception)
             {
-                string message = ex.Message;
                 throw;
             }
         }
