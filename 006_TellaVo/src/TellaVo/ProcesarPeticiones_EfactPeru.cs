@@ -135,7 +135,6 @@ namespace TellaVo
                 NombreDoc = ValidarNombreArchivo(NombreDoc);
 
                 string RespuestaXml = "";
-                string Hash = "";
                 string CodRespuesta = "";
 
                 string path_in = ConfigurationManager.AppSettings["EfactPeru_PathIn"];

@@ -190,7 +190,6 @@ namespace TellaVo.Utilities
         {
             try
             {
-                string str = "";
                 // Descending order puts a longer key before any shorter key that is its prefix.
                 // For example, "ERR01" is replaced before "ERR0", so the shorter key cannot split
                 // it. Replacements run in sequence, so a Destino can itself be rewritten by a

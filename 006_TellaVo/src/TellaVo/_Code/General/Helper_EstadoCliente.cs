@@ -16,7 +16,6 @@ namespace TellaVo._Code.General
             byte[] Key = System.Text.ASCIIEncoding.ASCII.GetBytes(KEYPASSWORD);
             byte[] IV = System.Text.ASCIIEncoding.ASCII.GetBytes(HASH);
             byte[] inputByteArray = Convert.FromBase64String(Cadena);
-            byte[] buf = new byte[inputByteArray.Length];
             string resultadoFinal = string.Empty;
 
             //Crea la instancia de Rijdael, que tiene el nombre de AES

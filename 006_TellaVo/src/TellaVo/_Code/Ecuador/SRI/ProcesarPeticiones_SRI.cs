@@ -587,7 +587,6 @@ namespace TellaVo._Code.Ecuador.SRI
             string estadoDocumento = "false";
             string codeDocumento = ERROR;
             string mensajeResultado = "Reenvío exitoso";
-            List<string> lc_archivos = new List<string>();
             string xmlResponse = "";
             XmlDocument xml = new XmlDocument();
 

@@ -527,7 +527,6 @@ namespace TellaVo._Code.Universal.FacturadorUniversal
                 IRestResponse response1 = client1.Execute(request1);
                 actionTransform = "DD008";
                 content1 = response1.Content;
-                string type1 = response1.ContentType;
                 if(activarLog) Log.CreateLog(rutaLog, "Respuesta Consulta Documento: " + transactionId + " - Respuesta: " + content1, false, "", true, "log");
 
 
