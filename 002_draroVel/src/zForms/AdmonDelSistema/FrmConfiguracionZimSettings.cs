@@ -88,22 +88,22 @@ namespace draroVel.zForms.AdmonDelSistema {
             String User;
             String Password;
 
-            String TipoConexion;
-            String URLConexion;
-            String DBConexion;
-            String USERRSA;
-            String AaMmDD;
+            String servidorSeguridad;
+            String baseDatosSeguridad;
+            String usuarioSeguridad;
+            String contrasenaSeguridad;
+            String activarZim;
 
             draroVel.Clases.ZArchivoConfiguracion.mostrarConexion(
                           ZeusZIM.ZIM.strEmpresaConexion,
-                          out URLServidor, out DB, out User, out Password, out TipoConexion, out URLConexion,
-                          out DBConexion, out USERRSA, out AaMmDD
+                          out URLServidor, out DB, out User, out Password, out servidorSeguridad, out baseDatosSeguridad,
+                          out usuarioSeguridad, out contrasenaSeguridad, out activarZim
                       );
 
-            // The AaMmDD field holds the on/off flag as "1" or "0". Every other field is read back
+            // The activarZim field holds the on/off flag as "1" or "0". Every other field is read back
             // and written unchanged, except the application, which comes from
             // strAplicacionConexion.
-            AaMmDD = bitActivar ? "1" : "0";
+            activarZim = bitActivar ? "1" : "0";
 
             draroVel.Clases.ZArchivoConfiguracion.actualizarConexion(
                 ZeusZIM.ZIM.strEmpresaConexion,
@@ -113,11 +113,11 @@ namespace draroVel.zForms.AdmonDelSistema {
                       User,
                       Password,
                       ZeusZIM.ZIM.strAplicacionConexion,
-                      TipoConexion,
-                      URLConexion,
-                      DBConexion,
-                      USERRSA,
-                      AaMmDD
+                      servidorSeguridad,
+                      baseDatosSeguridad,
+                      usuarioSeguridad,
+                      contrasenaSeguridad,
+                      activarZim
             );
         }
 
@@ -128,21 +128,21 @@ namespace draroVel.zForms.AdmonDelSistema {
             String User;
             String Password;
 
-            String TipoConexion;
-            String URLConexion;
-            String DBConexion;
-            String USERRSA;
-            String AaMmDD;
+            String servidorSeguridad;
+            String baseDatosSeguridad;
+            String usuarioSeguridad;
+            String contrasenaSeguridad;
+            String activarZim;
 
             draroVel.Clases.ZArchivoConfiguracion.mostrarConexion(
                           ZeusZIM.ZIM.strEmpresaConexion,
-                          out URLServidor, out DB, out User, out Password, out TipoConexion, out URLConexion,
-                          out DBConexion, out USERRSA, out AaMmDD
+                          out URLServidor, out DB, out User, out Password, out servidorSeguridad, out baseDatosSeguridad,
+                          out usuarioSeguridad, out contrasenaSeguridad, out activarZim
                       );
 
             // Only the exact string "1" turns the box on. A null value throws, and the Load
             // handler catches it and shows the message.
-            zChkActivarZim.Checked = AaMmDD.Equals("1") ? true : false;
+            zChkActivarZim.Checked = activarZim.Equals("1") ? true : false;
         }
 
         #region Designer generated code
