@@ -139,13 +139,13 @@ namespace draroVel
                 }
                 ajustados = true;
                 // GetScalar fills Dic through ref; its scalar result is discarded.
-                object X = new SqlProcedure(objByteDb, storedProcedure, dataParams).GetScalar(ref Dic);
+                new SqlProcedure(objByteDb, storedProcedure, dataParams).GetScalar(ref Dic);
                 return getDs(Dic);
             }
             catch
             {
                 if (ajustados) throw;
-                Object X = new SqlProcedure(objByteDb, storedProcedure, parameters).GetScalar(ref Dic);
+                new SqlProcedure(objByteDb, storedProcedure, parameters).GetScalar(ref Dic);
                 return getDs(Dic);
             }
 
