@@ -387,7 +387,7 @@ namespace draroVel
             // returned when no group matches, when that group has no ParametroSP, when the box is
             // empty, or for the consecutive placeholder. The same SqlParameter object is returned
             // on every call, so a caller that keeps it sees later values.
-            formulario = (IzUserControlForm)Aplicacion.BuscarContenedorPrincipal(this);
+            formulario = Aplicacion.BuscarContenedorPrincipal(this);
             foreach (GrupoZControl grupoZCtroles in this.ListaGruposDraroVel)
             {
                 if (formulario.nombreGrupoActivo.Equals(grupoZCtroles.NombreGrupo))
@@ -530,7 +530,7 @@ namespace draroVel
         public Boolean validarTipoDatoSQL()
         {
             //traer la referencia de la forma.
-            formulario = (IzUserControlForm)Aplicacion.BuscarContenedorPrincipal(this);
+            formulario = Aplicacion.BuscarContenedorPrincipal(this);
 
             Boolean valido = true;
             decimal intDecimalValue;
@@ -703,7 +703,7 @@ namespace draroVel
 
         public void getMensajeError()
         {
-            formulario = (IzUserControlForm)Aplicacion.BuscarContenedorPrincipal(this);
+            formulario = Aplicacion.BuscarContenedorPrincipal(this);
 
             try
             {
@@ -731,7 +731,7 @@ namespace draroVel
         /// </summary>
         public void consultar()
         {
-            formulario = (IzUserControlForm)Aplicacion.BuscarContenedorPrincipal(this);
+            formulario = Aplicacion.BuscarContenedorPrincipal(this);
 
             // Every group is processed in list order, and onConsultaRecibida fires once per group.
             // With no groups nothing is queried and the event is not raised.
@@ -765,7 +765,7 @@ namespace draroVel
         /// </summary>
         public void consultar(String nomGrupo)
         {
-            formulario = (IzUserControlForm)Aplicacion.BuscarContenedorPrincipal(this);
+            formulario = Aplicacion.BuscarContenedorPrincipal(this);
             
             //procesar el grupo completo.
             formulario.procesar(nomGrupo, false, "S");
@@ -932,7 +932,7 @@ namespace draroVel
             }
             else
             {
-                IzUserControlForm formulario = (IzUserControlForm)Aplicacion.BuscarContenedorPrincipal(this);
+                IzUserControlForm formulario = Aplicacion.BuscarContenedorPrincipal(this);
                 formulario.nombreEstadoActual = "Actualizar";
                 formulario.establecerEstados();
             }
