@@ -290,7 +290,7 @@ namespace draroVel
                                 else if (tipo.Equals(TipoGrupo.ZReporte))
                                 {
                                     Object valObj = campo.FieldType.GetMethod("getValor", BindingFlags.Instance | BindingFlags.Public).Invoke(obj, null);
-                                    ((Dictionary<string,object>)rpt.ParametrosRpt).Add(gzc.NombreParametroReporte, valObj);
+                                    rpt.ParametrosRpt.Add(gzc.NombreParametroReporte, valObj);
                                 }
                             }
                         }
@@ -317,7 +317,7 @@ namespace draroVel
                                     {
                                         foreach (KeyValuePair<string, object> parRpt in parametrosReporteLocales)
                                         {
-                                            ((Dictionary<string, object>)rpt.ParametrosRpt)[parRpt.Key] = parRpt.Value;
+                                            rpt.ParametrosRpt[parRpt.Key] = parRpt.Value;
                                         }
                                     }
                                 }

@@ -46,7 +46,7 @@ namespace draroVel.Clases
 
         public static bool ImprimirRpt(FRNetToVB6.ZReporte Reporte)
         {
-            return ZReporteFRNet.ImprimirRpt(Reporte, (Dictionary<string, object>)Reporte.ParametrosRpt, Reporte.BotonesDeshabilitado, Reporte.OcultarImpresionEnPantalla, Reporte.EnviarAImpresora, Reporte.MostrarImpresoras,
+            return ZReporteFRNet.ImprimirRpt(Reporte, Reporte.ParametrosRpt, Reporte.BotonesDeshabilitado, Reporte.OcultarImpresionEnPantalla, Reporte.EnviarAImpresora, Reporte.MostrarImpresoras,
                 Reporte.ExportarArchivo, Reporte.TipoArchivoExportar, Reporte.NombreArchivoExportar, Reporte.AgregarExtensionDelArchivo,
                 Reporte.EnviarCorreo, Reporte.SendMail_Server, Reporte.SendMail_Port, Reporte.SendMail_User, Reporte.SendMail_PassWord, Reporte.SendMail_From, Reporte.SendMail_Recipient, Reporte.SendMail_CC, Reporte.SendMail_Subjet, Reporte.SendMail_Text, Reporte.SendMail_EnableSSL, Reporte.SendMail_UseMAPI, Reporte.SendMail_AttachName);
         }
