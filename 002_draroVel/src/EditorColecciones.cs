@@ -20,9 +20,8 @@ namespace draroVel
 
         protected override String GetDisplayText(Object value)
         {
-            grupozForm obj = new grupozForm();
             // value must be a grupozForm; anything else throws InvalidCastException.
-            obj = (grupozForm)value;
+            grupozForm obj = (grupozForm)value;
             string Valor = string.Empty;
             switch (obj.TipoGrupo)
             {

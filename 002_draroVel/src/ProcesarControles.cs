@@ -311,8 +311,7 @@ namespace draroVel
 
                                 if (rpt != null)
                                 {
-                                    Dictionary<string, object> parametrosReporteLocales = new Dictionary<string, object>();
-                                    parametrosReporteLocales = gzp.getParametrosReporte(ObjectoAProcesar.nombreGrupoActivo);
+                                    Dictionary<string, object> parametrosReporteLocales = gzp.getParametrosReporte(ObjectoAProcesar.nombreGrupoActivo);
                                     if (parametrosReporteLocales != null)
                                     {
                                         foreach (KeyValuePair<string, object> parRpt in parametrosReporteLocales)

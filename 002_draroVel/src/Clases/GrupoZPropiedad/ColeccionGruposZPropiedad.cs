@@ -79,8 +79,7 @@ namespace draroVel.Clases.GrupoZPropiedad
 
         protected override String GetDisplayText(object value)
         {
-            GrupozPropiedad temp = new GrupozPropiedad();
-            temp = (GrupozPropiedad)value;
+            GrupozPropiedad temp = (GrupozPropiedad)value;
             return base.GetDisplayText(string.Format("{0}",
                 temp.Nombre));
         }

@@ -82,8 +82,7 @@ namespace draroVel.Clases.GruposDraroVel
 
         protected override String GetDisplayText(object value)
         {
-            GrupoZControl temp = new GrupoZControl();
-            temp = (GrupoZControl)value;
+            GrupoZControl temp = (GrupoZControl)value;
             return base.GetDisplayText(string.Format("{0}",
                 temp.NombreGrupo));
         }

@@ -79,8 +79,7 @@ namespace draroVel.Clases.GruposZBoton
 
         protected override String GetDisplayText(object value)
         {
-            GrupoZBoton temp = new GrupoZBoton();
-            temp = (GrupoZBoton)value;
+            GrupoZBoton temp = (GrupoZBoton)value;
             return base.GetDisplayText(string.Format("{0}",
                 temp.NombreGrupo));
         }

@@ -79,8 +79,7 @@ namespace draroVel.Clases.GruposZPaginacion
 
         protected override String GetDisplayText(object value)
         {
-            GrupoZPaginacion temp = new GrupoZPaginacion();
-            temp = (GrupoZPaginacion)value;
+            GrupoZPaginacion temp = (GrupoZPaginacion)value;
             return base.GetDisplayText(string.Format("{0}",
                 temp.NombreGrupo));
         }

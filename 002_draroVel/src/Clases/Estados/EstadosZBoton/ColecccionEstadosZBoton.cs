@@ -78,8 +78,7 @@ namespace draroVel.Clases.Estados.EstadosZBoton
 
         protected override String GetDisplayText(object value)
         {
-            EstadoZBoton temp = new EstadoZBoton();
-            temp = (EstadoZBoton)value;
+            EstadoZBoton temp = (EstadoZBoton)value;
             // Shows "name, True" or "name, False"; a null name prints as empty text.
             return base.GetDisplayText(String.Format("{0}, {1}",
                 temp.NombreEstado, temp.Habilitado));

@@ -42,8 +42,7 @@ namespace draroVel.Clases.Estados.EstadosZCalendario
 		/// <returns>cadena de texto con formato {0}, {1}.</returns>
 		protected override string GetDisplayText(object value) 
 		{
-			EstadoZCalendario e = new EstadoZCalendario();
-			e = (EstadoZCalendario)value;
+			EstadoZCalendario e = (EstadoZCalendario)value;
 			// List label, e.g. name Reserva with colour Rojo shows as "Reserva, Rojo". A null
 			// value throws on e.NombreEstado.
 			return base.GetDisplayText(String.Format("{0}, {1}", e.NombreEstado, e.ColorEstado.ToString()));

@@ -85,8 +85,7 @@ namespace draroVel.Clases.Listas.FormatosColumnasZGrid
         /// </summary>
         protected override String GetDisplayText(object value)
         {
-            FormatosColumnasZGrid temp = new FormatosColumnasZGrid();
-            temp = (FormatosColumnasZGrid)value;
+            FormatosColumnasZGrid temp = (FormatosColumnasZGrid)value;
             return base.GetDisplayText(String.Format("{0}, {1}, {2}",
                 temp.NombreColumna, temp.TipoDato.ToString(),
                 temp.Formato));
