@@ -422,8 +422,7 @@ namespace ConnectKeyVault
                 HttpWReq.Accept = "application/json";
                 HttpWReq.Headers["X-Vault-Token"] = access_token;
 
-                string sInfo = "";
-                sInfo = "{" + String.Format("\"sql\": \"{0}\"", sqlstr) + "}";
+                string sInfo = "{" + String.Format("\"sql\": \"{0}\"", sqlstr) + "}";
                 byte[] bytesInfo = System.Text.Encoding.UTF8.GetBytes(sInfo);
                 HttpWReq.ContentLength = bytesInfo.Length;
 
@@ -435,7 +434,7 @@ namespace ConnectKeyVault
                 HttpWResp = (HttpWebResponse)HttpWReq.GetResponse();
                 sPost = HttpWResp.GetResponseStream();
                 objReader = new StreamReader(sPost);
-                string sResutadoRequest = objReader.ReadToEnd();
+                objReader.ReadToEnd();
 
                 //Validar respuestas..
                 if (HttpWResp.StatusCode == HttpStatusCode.OK)
@@ -535,7 +534,7 @@ namespace ConnectKeyVault
                 HttpWResp = (HttpWebResponse)HttpWReq.GetResponse();
                 sPost = HttpWResp.GetResponseStream();
                 objReader = new StreamReader(sPost);
-                string sResutadoRequestconfig = objReader.ReadToEnd();
+                objReader.ReadToEnd();
 
                 //Validar respuestas..
                 if (HttpWResp.StatusCode == HttpStatusCode.OK)
@@ -623,7 +622,7 @@ namespace ConnectKeyVault
                 HttpWResp = (HttpWebResponse)HttpWReq.GetResponse();
                 sPost = HttpWResp.GetResponseStream();
                 objReader = new StreamReader(sPost);
-                string sResutadoRequest = objReader.ReadToEnd();
+                objReader.ReadToEnd();
 
 
                 //Validar respuestas..
