@@ -36,11 +36,7 @@ namespace ZeusZIM
             
             try
             {
-                bool bitCargado = ZeusIdentityManager.CreateRole(strValor);
-                if (bitCargado)
-                    return true;
-                else
-                    return false;
+                return ZeusIdentityManager.CreateRole(strValor);
             }
             catch(Exception Ex)
             {
@@ -53,9 +49,6 @@ namespace ZeusZIM
 
         public static string getVaultEncrypt(string strValor)
         {
-            System.Data.DataSet dsDatos = new System.Data.DataSet();
-            System.Data.DataTable dtbtabla = new System.Data.DataTable();
-            
             try
             {
                 // Access is captured before LoginToken(RefreshToken) runs, so the null check below
@@ -104,9 +97,6 @@ namespace ZeusZIM
 
         public static string getVaultDecrypt(string strValor)
         {
-            System.Data.DataSet dsDatos = new System.Data.DataSet();
-            System.Data.DataTable dtbtabla = new System.Data.DataTable();
-
             try
             {
                 ZIM.ZeusIdentityManager.ValidateToken();
