@@ -21,7 +21,7 @@ namespace RenriTo.Clases
         public static string NameDb() {
             try
             {
-                string serverName = "";
+                string nombreBaseDatos = "";
                 // The context connection reuses the caller's session, so it only works inside a
                 // SQL CLR call.
                 string cadenaConexion = "context connection=true";
@@ -37,9 +37,9 @@ namespace RenriTo.Clases
                 using (SqlConnection con = new SqlConnection(cadenaConexion))
                 {
                     con.Open();
-                    serverName = con.Database;                    
+                    nombreBaseDatos = con.Database;                    
                 }
-                return serverName;
+                return nombreBaseDatos;
             }
             catch (Exception exc)
             {
@@ -119,32 +119,32 @@ namespace RenriTo.Clases
         public static void GetSerialParametros_adicionales(ref string xml_parametros_adicionales)
         {
             try {
-                XmlDocument xRespuesta = new XmlDocument();
+                XmlDocument xmlParametros = new XmlDocument();
                 // With no resolver, external DTDs and entities are not fetched while parsing.
-                xRespuesta.XmlResolver = null;
+                xmlParametros.XmlResolver = null;
                 // Any parse or hashing failure lands in the empty catch. The ref string is then
                 // left unchanged, because it is only assigned at the end.
-                xRespuesta.LoadXml(xml_parametros_adicionales);
-                XmlNode nodeRespuesta = xRespuesta.DocumentElement;
+                xmlParametros.LoadXml(xml_parametros_adicionales);
+                XmlNode nodoRaiz = xmlParametros.DocumentElement;
 
                 // If a node is missing, "Pruebas" is used, both for the environment and for the
                 // contract.
-                string environment = xRespuesta.SelectSingleNode("parametros_adicionales/environment_url") != null ? xRespuesta.SelectSingleNode("parametros_adicionales/environment_url").InnerText.Trim() : "Pruebas";
-                string contrato = xRespuesta.SelectSingleNode("parametros_adicionales/contrato") != null ? xRespuesta.SelectSingleNode("parametros_adicionales/contrato").InnerText.Trim() : "Pruebas";
+                string environment = xmlParametros.SelectSingleNode("parametros_adicionales/environment_url") != null ? xmlParametros.SelectSingleNode("parametros_adicionales/environment_url").InnerText.Trim() : "Pruebas";
+                string contrato = xmlParametros.SelectSingleNode("parametros_adicionales/contrato") != null ? xmlParametros.SelectSingleNode("parametros_adicionales/contrato").InnerText.Trim() : "Pruebas";
                 string claveContingencia = ClaveContingencia(environment);
                 
                 // The second hash covers the contract and the first key. The contract is not
                 // upper-cased, so its case changes the result.
-                string cleanDocument = HashText(string.Format("{0}-{1}", contrato, claveContingencia));
+                string claveHash = HashText(string.Format("{0}-{1}", contrato, claveContingencia));
 
-                XmlElement elementNew = xRespuesta.CreateElement("claveContingencia");
-                elementNew.InnerText = cleanDocument;
+                XmlElement elementNew = xmlParametros.CreateElement("claveContingencia");
+                elementNew.InnerText = claveHash;
                 // The element is appended as the last child of whatever the root is. Calling this
                 // twice on the same XML adds a second claveContingencia.
-                nodeRespuesta.AppendChild(elementNew);
+                nodoRaiz.AppendChild(elementNew);
                 // PreserveWhitespace is false by default, so insignificant whitespace from the
                 // input is not kept.
-                xml_parametros_adicionales = xRespuesta.InnerXml;
+                xml_parametros_adicionales = xmlParametros.InnerXml;
             } catch { }            
         }
 
