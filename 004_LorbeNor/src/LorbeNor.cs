@@ -284,7 +284,7 @@ namespace LorbeNor
             // The local file is read from the local folder under the same name it gets on the
             // server.
             StreamReader sr = new StreamReader(rutaArchivoLocal + "\\" + NombreArchivoFtp);
-            string linea = "";
+            string contenido = "";
 
             try
             {
@@ -292,7 +292,7 @@ namespace LorbeNor
                 {
                     // Every line, including the last, is rejoined with "\r\n" whatever its
                     // original ending was. An empty file yields an empty string.
-                    linea = linea + sr.ReadLine() + "\r\n";
+                    contenido = contenido + sr.ReadLine() + "\r\n";
                 }
             }
             catch (Exception ex)
@@ -304,7 +304,7 @@ namespace LorbeNor
                 sr.Close();
             }
 
-            crearArchivoFtp(linea, NombreArchivoFtp, validarExistenciaArchivoFtp);
+            crearArchivoFtp(contenido, NombreArchivoFtp, validarExistenciaArchivoFtp);
         }
 
         public void crearArchivoFtp(string datos, string NombreArchivoFtp, bool validarExistenciaArchivoFtp)
@@ -352,9 +352,9 @@ namespace LorbeNor
                 ftpStream = ftpRequest.GetRequestStream();
 
                 // GetBytes emits no byte-order mark, so the remote file holds only the text bytes.
-                byte[] datosCifrados = Encoding.UTF8.GetBytes(datos);
+                byte[] bytesDatos = Encoding.UTF8.GetBytes(datos);
 
-                ftpStream.Write(datosCifrados, 0, datosCifrados.Length);
+                ftpStream.Write(bytesDatos, 0, bytesDatos.Length);
 
                 // Closing the request stream completes the upload. No response object is read
                 // here.
