@@ -328,7 +328,7 @@ namespace draroVel
         /// </summary>
         protected string AddNodeToXml(int indexRow)
         {
-            string caracterX = "<row> ";
+            string xmlFila = "<row> ";
             String nombreColumna = String.Empty;
             foreach (DataGridViewColumn column in this.Columns)
             {
@@ -337,7 +337,7 @@ namespace draroVel
                 {
                     nombreColumna = nombreColumna.Substring(1, nombreColumna.Length - 1);
                 }
-                caracterX = caracterX + "<" + nombreColumna + ">";
+                xmlFila = xmlFila + "<" + nombreColumna + ">";
                 // A null cell is written as a single space.
                 if (Rows[indexRow].Cells[nombreColumna].Value != null)
                 {
@@ -368,16 +368,16 @@ namespace draroVel
                             valorCelda = str;
                         }
                     }
-                    caracterX = caracterX + System.Security.SecurityElement.Escape(valorCelda);
+                    xmlFila = xmlFila + System.Security.SecurityElement.Escape(valorCelda);
                 }
                 else
                 {
-                    caracterX = caracterX + " ";
+                    xmlFila = xmlFila + " ";
                 }
-                caracterX = caracterX + "</" + nombreColumna + ">";
+                xmlFila = xmlFila + "</" + nombreColumna + ">";
             }
-            caracterX = caracterX + "</row>";
-            return caracterX;
+            xmlFila = xmlFila + "</row>";
+            return xmlFila;
         }
 
         /// <summary>
@@ -463,8 +463,6 @@ namespace draroVel
             try
             {
                 DataTable t = (DataTable)this.DataSource;
-                
-                List<DataColumn> colunmas = new List<DataColumn>();
                 
                 return string.Empty;
             }
