@@ -49,7 +49,7 @@ namespace FRNetToVB6
         private void InitReporte(string rCodigo)
         {
             SqlConnection connection = new SqlConnection();
-            List<string> list = new List<string>();
+            List<string> botonesDeshabilitados = new List<string>();
             bool fromXML = false;
             try
             {
@@ -72,25 +72,25 @@ namespace FRNetToVB6
                 for (int i = 0; i < this.dsDatosRpt.Tables[1].Rows.Count; i++)
                 {
                     string item = this.dsDatosRpt.Tables[1].Rows[i]["cd_boton"].ToString();
-                    bool flag2 = Convert.ToBoolean(this.dsDatosRpt.Tables[1].Rows[i]["bt_checked"]);
-                    if (flag2)
+                    bool deshabilitado = Convert.ToBoolean(this.dsDatosRpt.Tables[1].Rows[i]["bt_checked"]);
+                    if (deshabilitado)
                     {
-                        list.Add(item);
+                        botonesDeshabilitados.Add(item);
                     }
                 }
-                this.BotonesDeshabilitado = (list.Contains<string>(PreviewButtons.All.ToString().ToUpper()) ? PreviewButtons.All : PreviewButtons.Find)
-                    | (list.Contains<string>(PreviewButtons.Close.ToString().ToUpper()) ? PreviewButtons.Close : PreviewButtons.Find)
-                    | (list.Contains<string>(PreviewButtons.Edit.ToString().ToUpper()) ? PreviewButtons.Edit : PreviewButtons.Find)
-                    | (list.Contains<string>(PreviewButtons.Email.ToString().ToUpper()) ? PreviewButtons.Email : PreviewButtons.Find)
-                    | (list.Contains<string>(PreviewButtons.Navigator.ToString().ToUpper()) ? PreviewButtons.Navigator : PreviewButtons.Find)
-                    | (list.Contains<string>(PreviewButtons.None.ToString().ToUpper()) ? PreviewButtons.None : PreviewButtons.Find)
-                    | (list.Contains<string>(PreviewButtons.Open.ToString().ToUpper()) ? PreviewButtons.Open : PreviewButtons.Find)
-                    | (list.Contains<string>(PreviewButtons.Outline.ToString().ToUpper()) ? PreviewButtons.Outline : PreviewButtons.Find)
-                    | (list.Contains<string>(PreviewButtons.PageSetup.ToString().ToUpper()) ? PreviewButtons.PageSetup : PreviewButtons.Find)
-                    | (list.Contains<string>(PreviewButtons.Print.ToString().ToUpper()) ? PreviewButtons.Print : PreviewButtons.Find)
-                    | (list.Contains<string>(PreviewButtons.Save.ToString().ToUpper()) ? PreviewButtons.Save : PreviewButtons.Find)
-                    | (list.Contains<string>(PreviewButtons.Watermark.ToString().ToUpper()) ? PreviewButtons.Watermark : PreviewButtons.Find)
-                    | (list.Contains<string>(PreviewButtons.Zoom.ToString().ToUpper()) ? PreviewButtons.Zoom : PreviewButtons.Find);
+                this.BotonesDeshabilitado = (botonesDeshabilitados.Contains<string>(PreviewButtons.All.ToString().ToUpper()) ? PreviewButtons.All : PreviewButtons.Find)
+                    | (botonesDeshabilitados.Contains<string>(PreviewButtons.Close.ToString().ToUpper()) ? PreviewButtons.Close : PreviewButtons.Find)
+                    | (botonesDeshabilitados.Contains<string>(PreviewButtons.Edit.ToString().ToUpper()) ? PreviewButtons.Edit : PreviewButtons.Find)
+                    | (botonesDeshabilitados.Contains<string>(PreviewButtons.Email.ToString().ToUpper()) ? PreviewButtons.Email : PreviewButtons.Find)
+                    | (botonesDeshabilitados.Contains<string>(PreviewButtons.Navigator.ToString().ToUpper()) ? PreviewButtons.Navigator : PreviewButtons.Find)
+                    | (botonesDeshabilitados.Contains<string>(PreviewButtons.None.ToString().ToUpper()) ? PreviewButtons.None : PreviewButtons.Find)
+                    | (botonesDeshabilitados.Contains<string>(PreviewButtons.Open.ToString().ToUpper()) ? PreviewButtons.Open : PreviewButtons.Find)
+                    | (botonesDeshabilitados.Contains<string>(PreviewButtons.Outline.ToString().ToUpper()) ? PreviewButtons.Outline : PreviewButtons.Find)
+                    | (botonesDeshabilitados.Contains<string>(PreviewButtons.PageSetup.ToString().ToUpper()) ? PreviewButtons.PageSetup : PreviewButtons.Find)
+                    | (botonesDeshabilitados.Contains<string>(PreviewButtons.Print.ToString().ToUpper()) ? PreviewButtons.Print : PreviewButtons.Find)
+                    | (botonesDeshabilitados.Contains<string>(PreviewButtons.Save.ToString().ToUpper()) ? PreviewButtons.Save : PreviewButtons.Find)
+                    | (botonesDeshabilitados.Contains<string>(PreviewButtons.Watermark.ToString().ToUpper()) ? PreviewButtons.Watermark : PreviewButtons.Find)
+                    | (botonesDeshabilitados.Contains<string>(PreviewButtons.Zoom.ToString().ToUpper()) ? PreviewButtons.Zoom : PreviewButtons.Find);
                 if (fromXML)
                 {
                     if (string.IsNullOrEmpty(this.xmlRptBase))
@@ -780,7 +780,7 @@ namespace FRNetToVB6
                     nueva = nueva.Insert(positions[i], "+\" \"+");
                 }
             }
-            if (nueva.Substring(Convert.ToInt32(nueva.Length - 1), 1) != "]")
+            if (nueva.Substring(nueva.Length - 1, 1) != "]")
             {
                 nueva = nueva.Insert(nueva.LastIndexOf(']') + 1, "+\" \"+\"");
                 nueva = nueva.Insert(nueva.Length, "\"");
@@ -813,7 +813,7 @@ namespace FRNetToVB6
                     where (c.Parent.GetType().ToString() != "FastReport.PageHeaderBand") && (c.Parent.GetType().ToString() != "FastReport.PageFooterBand") && (c.Text != "")
                     orderby c.Left
                     select c;
-                int capacity = Convert.ToInt32(query.Count<TextObject>().ToString());
+                int capacity = query.Count<TextObject>();
                 float[] lefts = new float[capacity];
                 float[,] columns = new float[capacity, 2];
                 float[,] uniqueColumns = new float[capacity, 2];
@@ -1124,12 +1124,12 @@ namespace FRNetToVB6
             }
             catch (Exception exception)
             {
-                string text0 = exception.Message;
+                string mensaje = exception.Message;
                 if (exception.InnerException != null && !string.IsNullOrEmpty(exception.InnerException.Message))
                 {
-                    text0 += "\r\nDetalles:\r\n" + exception.InnerException.Message;
+                    mensaje += "\r\nDetalles:\r\n" + exception.InnerException.Message;
                 }
-                MessageBox.Show(text0, "FastReport Net");
+                MessageBox.Show(mensaje, "FastReport Net");
             }
         }
 
