@@ -210,8 +210,7 @@ namespace RenriTo
             }
             catch (Exception e)
             {
-                string respuesta = "ClaveContingencia - " + e.Message + " ";
-                throw new ArgumentException(respuesta);
+                throw new ArgumentException("ClaveContingencia - " + e.Message + " ");
             }
         }
     

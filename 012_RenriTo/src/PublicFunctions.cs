@@ -262,8 +262,7 @@ namespace RenriTo
             comando.Connection = con;
             comando.CommandText = query;
             comando.CommandType = cmdType;
-            object result = comando.ExecuteScalar();
-            return result;
+            return comando.ExecuteScalar();
         }
 
         public static object ExecuteScalar(SqlConnection con, string query, CommandType cmdType, List<SqlParameter> parametros)

@@ -81,8 +81,7 @@ namespace PelreNex.Clases
             XmlNode subscriptionKeyReceptionNode = doc.SelectSingleNode("//appSettings/add[@key='PLColab.Api.SubscriptionKeyReception']/@value");
             // The values are passed in constructor order: user name, password, subscription key,
             // reception key. Any missing key throws before this line.
-            AppSettingsConfiguration appSettingsConfiguration = new AppSettingsConfiguration(userNameNode.InnerText, passwordNode.InnerText, subscriptionKeyNode.InnerText, subscriptionKeyReceptionNode.InnerText);
-            return appSettingsConfiguration;
+            return new AppSettingsConfiguration(userNameNode.InnerText, passwordNode.InnerText, subscriptionKeyNode.InnerText, subscriptionKeyReceptionNode.InnerText);
         }
 
     }

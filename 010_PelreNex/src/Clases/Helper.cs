@@ -140,8 +140,7 @@ namespace PelreNex.Clases
                     {
                         throw new ArgumentException(respuesta["message"].ToString());
                     }
-                    string MensajeError = "";
-                    throw new ArgumentException(MensajeError);
+                    throw new ArgumentException("");
                 }
 
                 // The result is ready for the authorization header, for example token abc becomes
@@ -197,8 +196,7 @@ namespace PelreNex.Clases
                 // With no table or no row, the key stays empty and a hash is still produced;
                 // contract C hashes "C-".
                 RetornoSp = ClaveContingencia;
-                string hash = HashText(string.Format("{0}-{1}", Contrato, ClaveContingencia));
-                return hash;
+                return HashText(string.Format("{0}-{1}", Contrato, ClaveContingencia));
             }
             catch (Exception ex)
             {
@@ -342,10 +340,9 @@ namespace PelreNex.Clases
             // "S,1433". A null port throws.
             servidor = !puerto.Equals(string.Empty) ? servidor + "," + puerto : servidor;
 
-            string ConnectionString = "Data Source=" + servidor + ";" +
-                                      "Initial Catalog=" + baseDatos + ";" +
-                                      "User ID=" + usuario + ";Password=" + password + ";Application Name=TellaVo;" ;
-            return ConnectionString;
+            return "Data Source=" + servidor + ";" +
+                   "Initial Catalog=" + baseDatos + ";" +
+                   "User ID=" + usuario + ";Password=" + password + ";Application Name=TellaVo;" ;
         }
     }
 }

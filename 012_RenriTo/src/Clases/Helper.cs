@@ -101,8 +101,7 @@ namespace RenriTo.Clases
                 // upper-cased, so "pruebas" and "Pruebas" give the same key. A failed GUID lookup
                 // still yields a key, built from the environment alone. A null ambiente throws and
                 // is rethrown as ArgumentException.
-                string clave = HashText(string.Format("{0}-{1}", serial.Trim(), ambiente.ToUpper()));
-                return clave;
+                return HashText(string.Format("{0}-{1}", serial.Trim(), ambiente.ToUpper()));
             }catch(Exception exc) { throw new ArgumentException(exc.Message); }
         }
 
