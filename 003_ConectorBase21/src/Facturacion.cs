@@ -56,7 +56,6 @@ namespace ConectorBase21
             catch (Exception ex)
             {
                 service = null;
-                DocumentoElectronico Documento = null;
                 return "ERROR AL CONSUMIR EL SERVICIO: " + ex.Message;
             }
 

@@ -58,11 +58,10 @@ namespace RenriTo
                     Xml_parametros_adicionales = xml_parametros_adicionales
                 };
 
-                FactureCommunication.SoapResponse Response = new FactureCommunication.SoapResponse();
                 FactureCommunication.ServiceWSFacture ws = new FactureCommunication.ServiceWSFacture();
                 ws.Url = url;
                 ws.Timeout = 300000;
-                Response = ws.ExecFacturacionElectronica(Request);
+                FactureCommunication.SoapResponse Response = ws.ExecFacturacionElectronica(Request);
                 sCode = "OK";
                 sMessage = Response.Xml;
             }

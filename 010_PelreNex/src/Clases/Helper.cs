@@ -306,7 +306,6 @@ namespace PelreNex.Clases
                 XmlDocument doc = new XmlDocument();
                 doc.Load(ruta);
                 XmlNodeList configuration = doc.GetElementsByTagName("configuration");
-                XmlNodeList appSettings = ((XmlElement)configuration[0]).GetElementsByTagName("appSettings");
                 // This searches every add element under configuration, not only those in
                 // appSettings, and the first element whose key matches wins.
                 XmlNodeList item = ((XmlElement)configuration[0]).GetElementsByTagName("add");
