@@ -105,8 +105,6 @@ namespace TellaVo
         private static SoapResponse CargarDocumento(SoapRequest _Request)
         {
             ClsXMLFile xmlFile = new ClsXMLFile(_Request.Xml_parametros_adicionales);
-            EnvironmentURL = xmlFile.GetValueNodo("parametros_adicionales/environment_url", "PRUEBAS");
-            EnvironmentURL = string.IsNullOrEmpty(EnvironmentURL) ? "PRODUCCION" : EnvironmentURL;
 
             try
             {

@@ -117,8 +117,6 @@ namespace TellaVo
             string Seguimiento = "CD001";
 
             ClsXMLFile oXMLRequest = new ClsXMLFile(_Request.Xml_parametros_adicionales);
-            EnvironmentURL = oXMLRequest.GetValueNodo("parametros_adicionales/environment_url", "PRUEBAS");
-            EnvironmentURL = string.IsNullOrEmpty(EnvironmentURL) ? "PRODUCCION" : EnvironmentURL;
             try
             {
                 Seguimiento = "CD002";

@@ -134,8 +134,6 @@ namespace TellaVo
         private static SoapResponse CargarDocumento(SoapRequest _Request)
         {
             ClsXMLFile oXmlFile = new ClsXMLFile(_Request.Xml_parametros_adicionales);
-            EnvironmentURL = oXmlFile.GetValueNodo("parametros_adicionales/environment_url", "PRUEBAS");
-            EnvironmentURL = string.IsNullOrEmpty(EnvironmentURL) ? "PRODUCCION" : EnvironmentURL;
 
             try
             {

@@ -113,8 +113,6 @@ namespace TellaVo._Code.Argentina.Afip_Argentina
             // the failing stage can be read from the text.
             string Paso = "CD001";
             var file = new TellaVo.Clases.ClsXMLFile(_Request.Xml_parametros_adicionales);
-            EnvironmentURL = file.GetValueNodo("parametros_adicionales/environment_url", "PRUEBAS");
-            EnvironmentURL = string.IsNullOrEmpty(EnvironmentURL) ? "PRODUCCION" : EnvironmentURL;
             try
             {
                 Paso = "CD002";
