@@ -61,7 +61,7 @@ namespace TellaVo
                 request.AddHeader("authorization", Token);
 
                 request.AddParameter(Content_type, documment, ParameterType.RequestBody);
-                IRestResponse response = client.Execute(request);
+                IRestResponse<Object> response = client.Execute<Object>(request);
 
                 var Respuesta = response.Content;
                 // Parse throws when the reply is not a JSON object. The catch below
@@ -71,7 +71,7 @@ namespace TellaVo
                 dynamic jsonResponse = null;
                 // The cast assumes the reply body deserializes to a JSON object. Any other body
                 // makes it throw.
-                var output = (Dictionary<string, Object>)new RestSharp.Serialization.Json.JsonSerializer().Deserialize<Object>(response);
+                var output = (Dictionary<string, Object>)response.Data;
                 string retorno = "";
 
                 switch (response.StatusCode)

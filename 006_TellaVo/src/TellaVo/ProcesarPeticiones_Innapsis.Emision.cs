@@ -71,7 +71,7 @@ namespace TellaVo
                     Helper_FactureColombia.GuardarLog(RutaLog, Parametros, Url);
                 }
 
-                IRestResponse response = Cliente.Execute(Parametros);
+                IRestResponse<object> response = Cliente.Execute<object>(Parametros);
 
                 var respuesta = response.Content;                
 
@@ -85,7 +85,7 @@ namespace TellaVo
                 JObject datos = JObject.Parse(respuesta);
                 dynamic _detail = null;
 
-                var data = new RestSharp.Serialization.Json.JsonSerializer().Deserialize<object>(response);
+                var data = response.Data;
 
                 // This cast assumes the body deserializes to a dictionary. Only the key checks
                 // below use dict; the values are read from datos.

@@ -65,7 +65,7 @@ namespace TellaVo
                 // The XML goes as the raw request body, unchanged.
                 request.AddParameter("application/xml", _Request.Xml_peticion, ParameterType.RequestBody);
                 if (GuardarLog) { Helper_FactureColombia.GuardarLog(RutaLog, request, urlCrear); }
-                IRestResponse response = client.Execute(request);
+                IRestResponse<dynamic> response = client.Execute<dynamic>(request);
                 string _response = response.Content;
 
                 if (GuardarLog) { Log.CreateLog(RutaLog, "Respuesta en JSon: " + _response, false, "", true, "log"); }
@@ -74,7 +74,7 @@ namespace TellaVo
                 JObject joResponse = JObject.Parse(_response);
 
                 dynamic _Response = null;
-                var dyn_data = new RestSharp.Serialization.Json.JsonSerializer().Deserialize<dynamic>(response);
+                var dyn_data = response.Data;
                 Dictionary<string, dynamic> dict = dyn_data;
                 string respuesta_xml = "";
                 // A JSON boolean prints as "True" or "False". A missing isSuccess throws here
