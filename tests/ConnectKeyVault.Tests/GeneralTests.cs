@@ -60,10 +60,7 @@ namespace ConnectKeyVault.Tests
         [Fact]
         public void VaultUnreachable_GivesErrorStatus()
         {
-            var libre = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, 0);
-            libre.Start();
-            int puerto = ((System.Net.IPEndPoint)libre.LocalEndpoint).Port;
-            libre.Stop();
+            int puerto = StandIn.FreePort();
             string mensaje, estado;
             General.encrypt("http://127.0.0.1:" + puerto + "/v1", "llave", "token-de-prueba", "texto", out mensaje, out estado);
             Assert.Equal("error", estado);
