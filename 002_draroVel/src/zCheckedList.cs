@@ -121,20 +121,19 @@ namespace draroVel
         public SqlParameter getParametro()
         {
             // Only the first group whose name matches the form's active group counts. A match with
-            // no ParametroSP, or no match at all, returns null, so the control is left out of the
-            // call.
+            // no ParametroSP or, when the selected item is sent, no selection, or no match at all,
+            // returns null, so the control is left out of the call.
             IzUserControlForm formulario = Aplicacion.BuscarContenedorPrincipal(this);
             foreach (GrupoZControl item in this.ListaGruposDraroVel)
             {
                 if (formulario.nombreGrupoActivo.Equals(item.NombreGrupo))
                 {
-                    if (item.ParametroSP == null) { return null; }
+                    if (item.ParametroSP == null || (this.enviarValorItemSeleccionado && this.SelectedIndex < 0)) { return null; }
                     else
                     {
                         parametroSQL.ParameterName = "@" + item.ParametroSP;
                         // Selected here means the highlighted item, not the checked ones. With
-                        // nothing selected, SelectedIndex is -1 and the lookup in getValueColValor
-                        // throws.
+                        // nothing selected, the control is left out as above.
                         parametroSQL.Value = (this.enviarValorItemSeleccionado) ? getValueColValor(this.SelectedIndex) : checkedListToXML();
                         return parametroSQL;
                     }

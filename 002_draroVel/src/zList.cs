@@ -145,21 +145,20 @@ namespace draroVel
         public SqlParameter getParametro()
         {
             // Only the first group whose NombreGrupo equals the container's active group is used.
-            // No match, or a match with a null ParametroSP, returns null so the caller can skip
-            // this control.
+            // No match, or a match with a null ParametroSP or, in single-value mode, no selected
+            // item, returns null so the caller can skip this control.
             IzUserControlForm contenedorPrincipal = Aplicacion.BuscarContenedorPrincipal(this);
             foreach (GrupoZControl grupoActual in this.ListaGruposDraroVel)
             {
                 if (contenedorPrincipal.nombreGrupoActivo.Equals(grupoActual.NombreGrupo))
                 {
-                    if (grupoActual.ParametroSP == null)
+                    if (grupoActual.ParametroSP == null || (this.enviarValorItemSeleccionado && this.SelectedIndex < 0))
                     {
                         return null;
                     }
                     // ParametroSP "Ids" yields "@Ids".
                     this.parametroSQL.ParameterName = "@" + grupoActual.ParametroSP;
-                    // The single-value path needs a selected item. With none, SelectedIndex is -1
-                    // and the indexer throws. The XML path yields null if building the XML failed.
+                    // The XML path yields null if building the XML failed.
                     this.parametroSQL.Value = this.enviarValorItemSeleccionado ? getValorItemSeleccionado() : this.ListToXML();
                     return this.parametroSQL;
                 }

@@ -218,7 +218,7 @@ namespace draroVel
 
         public bool validarControlDatoSQL(string nombreGrupo)
         {
-            return procesarControles.validarControl(); ;
+            return procesarControles.validarControlDatoSQL(nombreGrupo); ;
         }
         public bool enviar(string nombreG)
         {

@@ -73,11 +73,12 @@ namespace draroVel
                 IzUserControlForm contenedor = Aplicacion.BuscarContenedorPrincipal(this);
                 if (contenedor != null)
                 {
-                    // Each group overwrites the previous one, so only the last group stays active.
+                    // The group not marked Procesar becomes active; with several, the last one.
                     // zComboBox.getParametro picks its parameter by this active group name.
                     foreach (GrupoZBoton item in ListaGruposZBoton)
                     {
-                        contenedor.nombreGrupoActivo = item.NombreGrupo;
+                        if (!item.Procesar)
+                            contenedor.nombreGrupoActivo = item.NombreGrupo;
                     }
                 }
             }

@@ -8,7 +8,7 @@ namespace LorbeNor.Example
 {
     class Program
     {
-        // Una instancia por operación: cargarArchivoFtp cambia la ruta remota de la suya.
+        // Una instancia por ruta remota: descargar toma la del archivo; las demás, la de la carpeta.
         static LorbeNor Ftp(string[] args, string ruta)
         {
             return new LorbeNor(args[0], int.Parse(args[1]), args[2], args[3], true, ruta);

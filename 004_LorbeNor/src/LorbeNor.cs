@@ -330,20 +330,20 @@ namespace LorbeNor
                 }
             }
 
-            // This changes the field itself. After an upload, later calls on the same instance use
-            // the path that includes the file name.
+            // The field keeps the folder, so later uploads on the same instance go to it too.
+            string rutaArchivo;
             if (rutaArchivoFtp.Length == 0)
             {
-                rutaArchivoFtp = NombreArchivoFtp;
+                rutaArchivo = NombreArchivoFtp;
             }
             else
             {
-                rutaArchivoFtp = rutaArchivoFtp + "//" + NombreArchivoFtp;
+                rutaArchivo = rutaArchivoFtp + "//" + NombreArchivoFtp;
             }
 
             try
             {
-                ftpRequest = (FtpWebRequest)WebRequest.Create(host + "//" + rutaArchivoFtp);
+                ftpRequest = (FtpWebRequest)WebRequest.Create(host + "//" + rutaArchivo);
                 ftpRequest.Credentials = new NetworkCredential(usuario, clave);
                 ftpRequest.UseBinary = true;
                 ftpRequest.UsePassive = pasivo;

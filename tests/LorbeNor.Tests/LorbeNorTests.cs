@@ -52,8 +52,11 @@ namespace LorbeNor.Tests
         {
             Ftp("a/b/c").crearDirectorios();
             Assert.True(Directory.Exists(Path.Combine(raiz, "a", "b", "c")));
-            Ftp("a/b").crearArchivoFtp("contenido", "nuevo.txt", false);
+            var carpeta = Ftp("a/b");
+            carpeta.crearArchivoFtp("contenido", "nuevo.txt", false);
             Assert.Equal("contenido", File.ReadAllText(Path.Combine(raiz, "a", "b", "nuevo.txt")));
+            carpeta.crearArchivoFtp("otro", "segundo.txt", false);
+            Assert.Equal("otro", File.ReadAllText(Path.Combine(raiz, "a", "b", "segundo.txt")));
         }
     }
 }

@@ -34,6 +34,7 @@ namespace TellaVo.Tests
                 var ajustes = new Dictionary<string, string>();
                 foreach (string c in new[] { "In", "Out", "Error", "Baja", "Respuesta" })
                     ajustes["EfactPeru_Path" + c] = Carpeta + "\\" + (c == "Error" ? "err" : c.ToLower()) + "\\";
+                ajustes["Efact_Produccion"] = "http://127.0.0.1:1/efact/";
                 Sitio = new AspNetHost(proveedores: Proveedores.Port, ajustes: ajustes);
             }
 
@@ -48,12 +49,13 @@ namespace TellaVo.Tests
         private readonly Entorno e;
         public EfactPeruTests(Entorno entorno) { e = entorno; }
 
-        private XmlNode Procesar(string proceso, string xml, string clave = "clave")
+        private XmlNode Procesar(string proceso, string xml, string clave = "clave", string ambiente = "PRUEBAS")
         {
             var request = new SoapRequest
             {
                 Facturador = "FACTURADOR UNIVERSAL", Proceso = proceso, Xml_peticion = xml,
-                Xml_parametros_adicionales = "<parametros_adicionales><facturador_electronico>Efact</facturador_electronico><username>usuario</username><password>" + clave + "</password></parametros_adicionales>"
+                Xml_parametros_adicionales = "<parametros_adicionales><facturador_electronico>Efact</facturador_electronico><username>usuario</username><password>" + clave +
+                                             "</password><environment_url>" + ambiente + "</environment_url></parametros_adicionales>"
             };
             SoapResponse r = e.Sitio.Run(() => ProcesarPeticiones_FacturadorUniversal.Procesar(request));
             return SitioPeru.Xml(r.Xml).SelectSingleNode("respuesta/respuesta_facturador/response");
@@ -109,6 +111,10 @@ namespace TellaVo.Tests
                 Assert.Equal("true|11|" + nombre, r["estado"].InnerText + "|" + r["result_code"].InnerText + "|" + r["archivo_emitido"].InnerText);
                 Assert.Contains(tipo == "Xml" ? "serie=\"F001\" numero=\"49\"" : "(20100000001-01-F001-49 ACEPTADO) Tj", File.ReadAllText(Path.Combine(e.Carpeta, "respuesta", nombre)));
             }
+
+            XmlNode desconocido = Procesar("ESTADO_DOCUMENTO", "<Listar><code>Cdr|noexiste|" + transaccion[2] + "|01</code></Listar>");
+            Assert.Equal("false|99||No existe cdr/noexiste", desconocido["estado"].InnerText + "|" + desconocido["result_code"].InnerText + "|" +
+                         desconocido["archivo_emitido"].InnerText + "|" + desconocido["descripcion"].InnerText);
         }
 
         [Fact]
@@ -126,6 +132,7 @@ namespace TellaVo.Tests
 
             var error = Assert.Throws<ArgumentException>(() => Procesar("ENVIAR_DOCUMENTO", Factura("48"), "otra"));
             Assert.StartsWith("03 - Error: Usuario o clave incorrectos", error.Message);
+            Assert.Matches("^0[12] - Error: ", Assert.Throws<ArgumentException>(() => Procesar("ENVIAR_DOCUMENTO", Factura("50"), ambiente: "PRODUCCION")).Message);
         }
     }
 }

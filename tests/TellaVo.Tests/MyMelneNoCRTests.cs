@@ -57,9 +57,9 @@ namespace TellaVo.Tests
             Assert.Equal("11", Nodo(envio, dto + "result_code"));
             Assert.Equal("true", Nodo(envio, dto + "isSuccess"));
             Assert.Equal("50610052400310123456700100001010000000025100000025", Nodo(envio, dto + "ClaveAcceso"));
-            string consulta = Procesar("FACTURADOR UNIVERSAL", "BUSCAR_DOCUMENTO",
-                                       "<Requerimiento><IdComprobante>" + Nodo(envio, dto + "IdComprobanteSAT") + "</IdComprobante></Requerimiento>", parametros);
-            Assert.Equal("00100001010000000025", Nodo(consulta, dto + "numeroComprobante"));
+            string requerimiento = "<Requerimiento><IdComprobante>" + Nodo(envio, dto + "IdComprobanteSAT") + "</IdComprobante></Requerimiento>";
+            foreach (string proceso in new[] { "BUSCAR_DOCUMENTO", "ESTADO_DOCUMENTO" })
+                Assert.Equal("00100001010000000025", Nodo(Procesar("FACTURADOR UNIVERSAL", proceso, requerimiento, parametros), dto + "numeroComprobante"));
         }
     }
 }

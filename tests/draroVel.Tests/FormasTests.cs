@@ -6,6 +6,8 @@ using System.Linq;
 using System.Windows.Forms;
 using draroVel.Clases;
 using draroVel.Clases.GruposDraroVel;
+using draroVel.Clases.GruposZBoton;
+using draroVel.Clases.GrupoZPropiedad;
 using draroVel.zForms;
 using draroVel.zForms.AdmonDelSistema;
 using Xunit;
@@ -115,6 +117,72 @@ namespace draroVel.Tests
                 grid.reset();
                 Assert.Empty(grid.Rows.Cast<DataGridViewRow>().Where(f => !f.IsNewRow));
                 grid.Dispose();
+            });
+        }
+
+        /// <summary>zText1 in group "g", typed Int, as a field of a form or of a panel.</summary>
+        private class FormaTipos : zForm
+        {
+            private zText zText1 = new zText { TipoDatoSQL = SqlDbType.Int, Text = "abc" };
+            public FormaTipos() { zText1.ListaGruposDraroVel.Add(new GrupoZControl { NombreGrupo = "g" }); Controls.Add(zText1); }
+        }
+
+        private class PanelTipos : zUserControl
+        {
+            private zText zText1 = new zText { TipoDatoSQL = SqlDbType.Int, Text = "abc" };
+            public PanelTipos() { zText1.ListaGruposDraroVel.Add(new GrupoZControl { NombreGrupo = "g" }); Controls.Add(zText1); }
+        }
+
+        [Fact]
+        public void ValidarControlDatoSQL_ChecksTheGroupsSqlTypes()
+        {
+            Ui.Run(() =>
+            {
+                Assert.False(new FormaTipos().validarControlDatoSQL("g"));
+                zForm forma = new zForm();
+                PanelTipos panel = new PanelTipos();
+                forma.Controls.Add(panel);
+                Assert.False(panel.validarControlDatoSQL("g"));
+                forma.Dispose();
+                Assert.True(new FormaTipos().validarControlDatoSQL("otro"));
+            });
+        }
+
+        [Fact]
+        public void SpParameters_ListWithNothingSelectedIsLeftOut_BigIntKeepsItsValue()
+        {
+            Ui.Run(() =>
+            {
+                zForm forma = new zForm();
+                zList lista = new zList { EnviarValorItemSeleccionado = true };
+                zCheckedList marcas = new zCheckedList { EnviarValorItemSeleccionado = true };
+                lista.ListaGruposDraroVel.Add(new GrupoZControl { NombreGrupo = "g", ParametroSP = "Id" });
+                marcas.ListaGruposDraroVel.Add(new GrupoZControl { NombreGrupo = "g", ParametroSP = "Ids" });
+                forma.Controls.Add(lista);
+                forma.Controls.Add(marcas);
+                forma.nombreGrupoActivo = "g";
+                Assert.Null(lista.getParametro());
+                Assert.Null(marcas.getParametro());
+                forma.Dispose();
+            });
+            GrupozPropiedad total = new GrupozPropiedad { tipoDatoSQL = SqlDbType.BigInt, Value = "5000000000" };
+            total.ListaGruposDraroVel.Add(new GrupoZControl { NombreGrupo = "g", ParametroSP = "Total" });
+            Assert.Equal(5000000000L, total.getParametros("g").Single().Value);
+        }
+
+        [Fact]
+        public void Restablecer_ActivatesTheGroupNotMarkedProcesar()
+        {
+            Ui.Run(() =>
+            {
+                zForm forma = new zForm();
+                zbRestablecer restablecer = new zbRestablecer();
+                restablecer.ListaGruposZBoton.Add(new GrupoZBoton { NombreGrupo = "restablecer" });
+                restablecer.ListaGruposZBoton.Add(new GrupoZBoton { NombreGrupo = "consulta", Procesar = true });
+                forma.Controls.Add(restablecer);
+                restablecer.funcionAdicional();
+                Assert.Equal("restablecer", forma.nombreGrupoActivo);
+                forma.Dispose();
             });
         }
 

@@ -12,14 +12,15 @@ using Newtonsoft.Json;
 using System.Text;
 using System.Net.Http;
 using System.Collections.Generic;
+using System.Linq;
 
 namespace TellaVo
 {
     /// <summary>
     /// Talks to the Efact REST service through files. A request is written as CSV into an input
-    /// folder, and its result is picked up from per-type out or err folders. Settings are static
-    /// fields set by InicializarParametros, so they hold whatever the latest request set. The
-    /// public entry points that use them call it first.
+    /// folder, and its result is picked up from per-type out or err folders. Settings are
+    /// per-thread static fields set by InicializarParametros, so they hold what the latest request
+    /// on the thread set. The public entry points that use them call it first.
     /// </summary>
     public class ProcesarPeticiones_EfactPeru
     {
@@ -31,11 +32,11 @@ namespace TellaVo
         private const string PRUEBAS = "PRUEBAS";
         private const string URLPRODUCCION = "Efact_Produccion";
         private const string URLTEST = "Efact_Test";
-        private static string Servicio; //URLTEST ó URLPRODUCCION
-        private static string URL_EFACT;
-        private static string EnvironmentURL;
-        private static string RutaLog;
-        private static bool GuardarLog;
+        [ThreadStatic] private static string Servicio; //URLTEST ó URLPRODUCCION
+        [ThreadStatic] private static string URL_EFACT;
+        [ThreadStatic] private static string EnvironmentURL;
+        [ThreadStatic] private static string RutaLog;
+        [ThreadStatic] private static bool GuardarLog;
 
         /// <summary>
         /// Reads guardar_log, ruta_log and environment_url from the request's extra parameters. An
@@ -362,9 +363,9 @@ namespace TellaVo
                 request.AddHeader("Authorization", token);
                 Clases.Log.Debug("LoggerDebug", "Obteniendo Token de autorización");
                 IRestResponse respuesta = cliente.Execute(request);
-                // Takes the sixth response header by position and strips "attachment;filename=" to
+                // Takes the Content-Disposition header, if any, and strips "attachment;filename=" to
                 // leave the file name.
-                string contDispArchivo = respuesta.Headers[5].Value.ToString();
+                string contDispArchivo = respuesta.Headers.Where(h => h.Name.Equals("Content-Disposition", StringComparison.OrdinalIgnoreCase)).Select(h => h.Value.ToString()).FirstOrDefault() ?? "";
                 contDispArchivo = contDispArchivo.Replace("attachment;filename=", "");
                 string PathFilePdf = ConfigurationManager.AppSettings["EfactPeru_PathRespuesta"];
                 string Response = respuesta.Content;
@@ -419,12 +420,12 @@ namespace TellaVo
         
         /// <summary>
         /// Builds base URL plus the setting "Efact"+met, e.g. "Document" reads
-        /// AppSettings["EfactDocument"]. An unknown met returns the base alone. The base is always
-        /// read from Efact_Test here and replaces URL_EFACT.
+        /// AppSettings["EfactDocument"]. An unknown met returns the base alone. The base is read
+        /// from the setting of the request's environment (Servicio) and replaces URL_EFACT.
         /// </summary>
         public static string GetUrlMethod(string met)
         {
-            URL_EFACT = ConfigurationManager.AppSettings[URLTEST];
+            URL_EFACT = ConfigurationManager.AppSettings[Servicio];
             string url_met = "";
 
             switch (met)

@@ -29,12 +29,12 @@ namespace TellaVo
     {
         const string CARGAR_DOCUMENTO = "ENVIAR_DOCUMENTO";
         const string ESTADO_DOCUMENTO = "ESTADO_DOCUMENTO";
-        static string Request_Password;
-        static string EnvironmentURL;
-        static string RutaLog;
-        static bool GuardarLog;
-        static bool isBoletaOffLine;
-        static bool isNotaBoleta;
+        [ThreadStatic] static string Request_Password;
+        [ThreadStatic] static string EnvironmentURL;
+        [ThreadStatic] static string RutaLog;
+        [ThreadStatic] static bool GuardarLog;
+        [ThreadStatic] static bool isBoletaOffLine;
+        [ThreadStatic] static bool isNotaBoleta;
 
         public static SoapResponse Procesar(SoapRequest _Request)
         {

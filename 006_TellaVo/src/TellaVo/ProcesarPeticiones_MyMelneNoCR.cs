@@ -29,11 +29,11 @@ namespace TellaVo
         private const string URLPRODUCCION = "MyMelneNoCR_Url_Produccion";
         private const string URLTEST = "MyMelneNoCR_Url_Test";
         #endregion
-        private static string EnvironmentURL;
+        [ThreadStatic] private static string EnvironmentURL;
 
-        private static string RutaLog;
-        private static bool GuardarLog;
-        private static BridgeClient ServiceSoapClient;
+        [ThreadStatic] private static string RutaLog;
+        [ThreadStatic] private static bool GuardarLog;
+        [ThreadStatic] private static BridgeClient ServiceSoapClient;
 
         public static SoapResponse Procesar(SoapRequest _Request)
         {
@@ -45,6 +45,7 @@ namespace TellaVo
                 case CARGAR_DOCUMENTO:
                     Response = CargarDocumento(ServiceSoapClient, _Request);
                     break;
+                case ESTADO_DOCUMENTO:
                 case BUSCAR_DOCUMENTO:
                     Response = EstadoDocumento(ServiceSoapClient, _Request);
                     break;

@@ -333,7 +333,7 @@ namespace Log.Service.Domain
         /// </summary>
         public void WriteHeader(string AApplicationName)
         {
-            if (_logStarted & !(_path == string.Empty) & !(_prefix == string.Empty)) Start();//Proteccion
+            if (!_logStarted & !(_path == string.Empty) & !(_prefix == string.Empty)) Start();//Proteccion
 
             string message = "Inicio de sesión: " + DateTime.Now.ToString("dd/MM/yyyy - hh:mm:ss");
 

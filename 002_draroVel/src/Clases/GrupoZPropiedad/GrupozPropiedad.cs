@@ -155,9 +155,9 @@ namespace draroVel.Clases.GrupoZPropiedad
         }
 
         /// <summary>
-        /// Integer SQL types parse Value's text as int, and real types parse it as double; other
-        /// types return Value unchanged. ValueNumeric = 7 gives "7", which becomes 7. But 3.5 fails
-        /// int.Parse and yields null, as does a null Value or a number beyond the int range.
+        /// Integer SQL types parse Value's text as int (BigInt as long), and real types parse it as
+        /// double; other types return Value unchanged. ValueNumeric = 7 gives "7", which becomes 7.
+        /// But 3.5 fails int.Parse and yields null, as does a null Value or a number beyond the range.
         /// </summary>
         private Object getValorSql
         {
@@ -168,6 +168,7 @@ namespace draroVel.Clases.GrupoZPropiedad
                     switch (this.tipoDatoSQL)
                     {
                         case SqlDbType.BigInt:
+                            return long.Parse(Value.ToString());
                         case SqlDbType.SmallInt:
                         case SqlDbType.TinyInt:
                             return int.Parse(Value.ToString());

@@ -148,7 +148,7 @@ namespace TellaVo._Code.Panama.EBI
             else
             {
                 urlEstadoDocumento = "Panama_EBI_Consulta_Test";
-                urlDocumentos = "Panama_EBI_Consulta_Test";
+                urlDocumentos = "Panama_EBI_Documentos_Test";
             }
 
 
