@@ -841,7 +841,7 @@ namespace ConectorBase21
             {
                 Percepcion percepcion = new Percepcion();
 
-                percepcion.monto = camposLine[1];
+                percepcion.codigo = camposLine[1];
                 percepcion.baseImponible = camposLine[2];
                 percepcion.porcentaje = camposLine[3];
                 percepcion.monto = camposLine[4];
@@ -905,8 +905,7 @@ namespace ConectorBase21
                 recursosH.cantidadEspecie = camposLine[5];
                 recursosH.unidadMedida = camposLine[6];
                 recursosH.lugarDescarga = camposLine[7];
-                recursosH.lugarDescarga = camposLine[8];
-                recursosH.fechaDescarga = camposLine[9];
+                recursosH.fechaDescarga = camposLine[8];
 
                 this.recursosH = recursosH;
 

@@ -314,6 +314,7 @@ namespace ConectorBase21 {
     [XmlTypeAttribute(Namespace="http://schemas.datacontract.org/2004/07/PeruService.Classes")]
     public partial class Percepcion {
         public string baseImponible;
+        public string codigo;
         public string monto;
         public string porcentaje;
     }

@@ -6,7 +6,7 @@
 //   POST   /api/security, DELETE          {"tenantId","token"} (bearer): registers / drops the software key "token" of a tenant
 //   POST   /api/emission                  the document as JSON of its XML (root left out) -> {isSuccess, requestId, UUID, LDF, URL, URLPDF}
 //   GET    /api/emission, /api/documents  {"items": [...]} the tenant's documents
-//   GET    /api/emission/{LDF}/timeline|status   the life-cycle stages [{name, currentStage:{name, metadata}}]
+//   GET    /api/emission/{LDF}/timeline|status   the life-cycle stages [{name, currentStage:{name, metadata if it has any}}]
 //   GET    /api/documents/{LDF}/file      {LDF, fileName, content (base64 XML), currentStage}
 //   GET    /api/branches, PUT|POST /api/branches/{codigo}   the tenant's branches (upsert)
 // Refusals in Facture's shapes: 400 {"maximumSeverityCode":"ERROR","eventItems":[...]}, 401/404 {"statusCode","message"}.
@@ -238,7 +238,7 @@ namespace Providers
         protected virtual JToken Estado(Documento d)
         {
             Func<string, string, JObject, JObject> etapa = (paso, actual, datos) =>
-                new JObject { ["name"] = paso, ["currentStage"] = new JObject { ["name"] = actual, ["metadata"] = datos ?? new JObject() } };
+                new JObject { ["name"] = paso, ["currentStage"] = datos == null ? new JObject { ["name"] = actual } : new JObject { ["name"] = actual, ["metadata"] = datos } };
             return new JArray(
                 etapa("REVOKE", "ISSUED", null),
                 etapa("DELIVER", "DELIVERED", null),

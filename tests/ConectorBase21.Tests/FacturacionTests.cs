@@ -155,6 +155,17 @@ namespace ConectorBase21.Tests
         }
 
         [Fact]
+        public void Enviar_Percepcion_GuardaSuCodigoYSuMonto()
+        {
+            string path = Txt("01", "F001");
+            File.AppendAllText(path, "PER|51|118.00|2.00|2.36|\n");
+            Class1 lector = new Class1();
+            lector.Enviar(path);
+            Assert.Equal("51", lector.getDocumento().percepcion.codigo);
+            Assert.Equal("2.36", lector.getDocumento().percepcion.monto);
+        }
+
+        [Fact]
         public void FoliosRestantes_DescuentaLosEnviados()
         {
             f.FacturaBoleta(Txt("01", "F001"));

@@ -110,6 +110,8 @@ namespace TellaVo.Tests
                 XmlNode c = Pedir(sitio, "LISTAR_DOCUMENTOS", documento, Consulta(nodo, tipo, pto, "1"), servicio).SelectSingleNode(ruta);
                 Assert.Equal(cae, c.SelectSingleNode("codigoAutorizacion").InnerText);
                 Assert.Equal("30712345678", c.SelectSingleNode("numeroDocumento").InnerText);
+                // The service's errors come back to the caller.
+                Assert.Contains("No existen datos", Pedir(sitio, "LISTAR_DOCUMENTOS", documento, Consulta(nodo, tipo, pto, "2"), servicio).OuterXml);
             }
         }
 

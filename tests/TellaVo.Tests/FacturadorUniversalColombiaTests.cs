@@ -87,6 +87,7 @@ namespace TellaVo.Tests
             Assert.Equal("True", Colombia.Nodo(emitido, "//estado"));
             Assert.Equal("11", Colombia.Nodo(emitido, "//result_code"));
             Assert.EndsWith("|FA|SETP|4101", Colombia.Nodo(emitido, "//transactionId"));
+            Assert.Equal("face_f09001234560000001005.xml", Colombia.Nodo(emitido, "//archivo_emitido"));
 
             envio = Peticion("CARVAJAL", "ENVIAR_DOCUMENTO", Colombia.Documento("4102", nit: ""), Cuenta("demo123"));
             string rechazado = entorno.Nortetec.Run(() => ProcesarPeticiones_FacturadorUniversal.Procesar(envio)).Xml;

@@ -99,9 +99,8 @@ namespace TellaVo.Tests
             Caf("61");
             Assert.Equal("61", Nodo(Procesar("ENVIAR_DOCUMENTO", Documento("61", 8, 2500, tipoRef: "39"), Parametros(true)), R + "Ted/Valor/TED/DD/TD"));
 
-            // The note of a factura goes to the online sending, which in offline mode asks for the TED.
-            var error = Assert.ThrowsAny<Exception>(() => Procesar("ENVIAR_DOCUMENTO", Documento("61", 9, 1190, tipoRef: "33"), Parametros(true)));
-            Assert.Equal("Error: El servicio de boleta offline se encuentra habilitado y no se enviaron los datos del timbre", error.Message);
+            // The note of a factura goes to the online sending, which in offline mode stamps it as it does a factura.
+            Assert.Equal("0", Nodo(Procesar("ENVIAR_DOCUMENTO", Documento("61", 9, 1190, tipoRef: "33"), Parametros(true)), R + "ExisteError"));
         }
     }
 }

@@ -160,7 +160,7 @@ namespace TellaVo
             try
             {
                 AFIP.CodigoDescripcionType Errores;
-                AFIP.CodigoDescripcionType[] MisTiposComprobante, Observaciones, Eventos;
+                AFIP.CodigoDescripcionType[] MisTiposComprobante, Observaciones = null, Eventos;
                 AFIP.CodigoDescripcionStringType[] Monedas;
                 long ultimoId;
                 String responseXML = "";                
@@ -223,6 +223,9 @@ namespace TellaVo
                             "[consultarUnidadesMedida] [consultarTiposTributo] [consultarCondicionesIVA] [consultarUltimoComprobanteAutorizado]");
                 }
                 #endregion
+                // The service's arrayErrores arrive in Observaciones (consultarUltimoComprobanteAutorizado, consultarComprobante).
+                if (Observaciones != null)
+                    throw new Exception(Observaciones[0].codigo + " - " + Observaciones[0].descripcion);
                 return responseXML;
             }
             catch (Exception ex)

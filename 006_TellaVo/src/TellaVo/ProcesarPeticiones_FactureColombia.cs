@@ -1007,7 +1007,7 @@ namespace TellaVo
                             }
                             else
                             {
-                                codigoRetorno = string.Format("{0}{1}", dicEstadosEmision["REVOKE"], dicEstadosEmision["ACKNOWLEDGE"]);
+                                codigoRetorno = string.Format("{0}{1}", dicEstadosEmision["REVOKE"].Estado, dicEstadosEmision["ACKNOWLEDGE"].Estado);
                                 response.Content = response.Content != null ? response.Content : "";
                             }
 
@@ -1070,7 +1070,7 @@ namespace TellaVo
                 dynamic jsonObject = content;
                 string name_FC = jsonObject.name;
 
-                if (contiene_propiedad(jsonObject: jsonObject.currentStage, propiedad: "metadata"))
+                if (contiene_propiedad(jsonObject: jsonObject.currentStage, propiedad: "name"))
                 {
                     string currentStage = jsonObject.currentStage.name;
 

@@ -1163,7 +1163,7 @@ namespace TellaVo
                 Servicio servicio = new Servicio(urlBoxClienteRest, password_cliente);
 
                 ResultadoEnvioDte resultadoEnvioDte = null;
-                if (!isBoletaOffLine)
+                if (!isBoletaOffLine || !isNotaBoleta)
                 {
                     resultadoEnvioDte = servicio.EnviarDocumento(documentoXMLNacByDefault, ambiente, fechaResolucion, numeroResolucion, tipoPdf417, timbre);
                 }

@@ -128,7 +128,7 @@ namespace TellaVo
                     mensaje = mensaje.Replace(ReplaceTag, ReplaceTag + "<result_code>99</result_code><isSuccess>false</isSuccess>");
                     break;
                 case "Aceptado":
-                    mensaje = mensaje.Replace(ReplaceTag, ReplaceTag + "<result_code>11</result_code><isSuccess>false</isSuccess>");
+                    mensaje = mensaje.Replace(ReplaceTag, ReplaceTag + "<result_code>11</result_code><isSuccess>true</isSuccess>");
                     break;
                 case "Autorizado":
                     mensaje = mensaje.Replace(ReplaceTag, ReplaceTag + "<result_code>11</result_code><isSuccess>true</isSuccess>");

@@ -240,7 +240,7 @@ namespace TellaVo._Code.Universal.FacturadorUniversal
                         // On HTTP 200 the caller gets the status/download result, not an emission
                         // response. The C15 response below is built only for 500 and other
                         // statuses.
-                        response = ConsultarDocumentos(_RequestConsulta);
+                        response = ConsultarDocumentos(_RequestConsulta, nombreDocumento);
                         if(activar_log) Log.CreateLog(rutaLog, "Respuesta Emision Documento " + prefijo +"-"+ numero + " - Respuesta Nimbus: " + response, false, "", true, "log");
                         return response;
                         
@@ -277,9 +277,11 @@ namespace TellaVo._Code.Universal.FacturadorUniversal
         /// <summary>
         /// Queries processing status for one transaction and then downloads the DIAN_RESULT
         /// resource. It returns a standard emission response XML. Xml_peticion must be a Listar
-        /// document whose code field follows the pipe format built during emission.
+        /// document whose code field follows the pipe format built during emission. The emission
+        /// passes its file name in nombre_documento; without it the name is built from the
+        /// request's Facture nodes.
         /// </summary>
-        public static  string ConsultarDocumentos(SoapRequest _Request)
+        public static  string ConsultarDocumentos(SoapRequest _Request, string nombre_documento = "")
         {
             string actionTransform = "CD000";
             string response = "";
@@ -372,7 +374,7 @@ namespace TellaVo._Code.Universal.FacturadorUniversal
                 string tipoDoc = objXmlPeticion.GetValueNodo(NODO_TIPO_DOCUMENTO, string.Empty);
                 string nitDoc = objXmlPeticion.GetValueNodo(NODO_NIT, string.Empty);
 
-                string nombreDocumento = Helper_NortetecColombia.NombreArchivo(tipoDoc, nitDoc, numeroDoc);
+                string nombreDocumento = nombre_documento.Equals(string.Empty) ? Helper_NortetecColombia.NombreArchivo(tipoDoc, nitDoc, numeroDoc) : nombre_documento;
                 string xmlFileRequest = _Request.Xml_peticion_transformado;
                 // The download runs before the status is examined and whatever the status says.
                 // Its exceptions leave this method, and its result replaces the status result
