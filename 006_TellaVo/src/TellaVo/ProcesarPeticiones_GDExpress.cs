@@ -1169,7 +1169,7 @@ namespace TellaVo
                 }
                 else
                 {
-                    if (datos.m_Ted.Valor != null && isNotaBoleta) resultadoEnvioDte = servicio.EnviarDocumento(documentoXMLNacByDefault, ambiente, fechaResolucion, numeroResolucion, tipoPdf417, datos.m_Ted.Valor, timbre);
+                    if (datos.m_Ted.Valor != null) resultadoEnvioDte = servicio.EnviarDocumento(documentoXMLNacByDefault, ambiente, fechaResolucion, numeroResolucion, tipoPdf417, datos.m_Ted.Valor, timbre);
                     else throw new ArgumentException("El servicio de boleta offline se encuentra habilitado y no se enviaron los datos del timbre");
                 }
 
